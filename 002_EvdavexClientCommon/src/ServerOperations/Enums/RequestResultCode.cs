@@ -1,0 +1,11 @@
+namespace Evdavex.Client.Common.ServerOperations.Enums
+{
+    /// <summary>
+    /// Outcome of a request; starts at 1 so a default zero is no valid code.
+    /// </summary>
+    public enum RequestResultCode
+    {
+        OK = 1,
+        Exception = 2
+    }
+}

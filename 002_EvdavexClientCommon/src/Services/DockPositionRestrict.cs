@@ -1,0 +1,13 @@
+namespace Evdavex.Client.Common.Services
+{
+  /// <summary>
+  /// Limits how the user may move a docked pane.
+  /// </summary>
+  public enum DockPositionRestrict
+  {
+    None = 0,
+    NoChange = 1,
+    NoHorizontal = 2,
+    NoVertical = 3
+  }
+}

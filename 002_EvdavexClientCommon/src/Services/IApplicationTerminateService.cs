@@ -1,0 +1,7 @@
+namespace Evdavex.Client.Common.Services
+{
+  public interface IApplicationTerminateService
+  {
+    void Terminate();
+  }
+}

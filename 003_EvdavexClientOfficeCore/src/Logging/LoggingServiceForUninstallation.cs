@@ -1,0 +1,26 @@
+using System;
+using Evdavex.Common;
+
+namespace Evdavex.Client.Office.Core.Logging
+{
+    /// <summary>
+    /// Writes to the console instead of to files, so nothing depends on the log folder or on
+    /// scheduled flushing.
+    /// </summary>
+    internal class LoggingServiceForUninstallation : ILoggingService
+    {
+        public void Log(LoggingLevel level, string message, object[] arguments)
+        {
+            // The message is used as a composite format string, so braces in it must match the
+            // arguments or the write throws.
+            Console.WriteLine(level + ": " + message, arguments);
+        }
+
+        public void LogEssential(LoggingLevel level, string message, object[] arguments)
+        {
+            // Same as Log but tagged essential; the level is not checked here, so every message is
+            // printed.
+            Console.WriteLine(level + " (essential): " + message, arguments);
+        }
+    }
+}

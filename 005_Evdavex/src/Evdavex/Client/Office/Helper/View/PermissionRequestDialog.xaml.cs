@@ -1,0 +1,12 @@
+namespace Evdavex.Client.Office.Helper.View
+{
+    using System.Windows;
+
+    public partial class PermissionRequestDialog
+    {
+        public PermissionRequestDialog()
+        {
+            InitializeComponent();
+        }
+    }
+}

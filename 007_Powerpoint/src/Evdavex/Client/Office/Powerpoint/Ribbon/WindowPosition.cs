@@ -1,0 +1,11 @@
+namespace Evdavex.Client.Office.Powerpoint.Ribbon
+{
+    /// <summary>
+    /// Y is declared before X, which sets the field order in memory; keep that order.
+    /// </summary>
+    internal struct WindowPosition
+    {
+        public int Y;
+        public int X;
+    }
+}

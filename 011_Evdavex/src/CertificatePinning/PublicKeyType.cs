@@ -1,0 +1,18 @@
+using System;
+
+namespace Evdavex.CertificatePinning
+{
+    /// <summary>
+    /// Enum for Public Key type
+    /// </summary>
+    public enum PublicKeyType
+    { 
+        /// <summary>
+        /// Values are fixed explicitly at zero to two, so stored or exchanged numbers keep meaning
+        /// if members are reordered.
+        /// </summary>
+        CTO = 0,
+        ISO = 1,
+        LEG = 2
+    }
+}
