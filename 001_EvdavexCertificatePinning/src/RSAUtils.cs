@@ -81,7 +81,7 @@ namespace Evdavex.CertificatePinning
         /// <summary>
         /// Validates the RSA signature on a TrustedEntitySignature
         /// </summary>
-        internal static bool ValidateSignature(string data, AsymmetricKeyParameter publicKey, TrustedEntitySignature trustedEntitySignature)
+        internal static bool VerifyData(string data, AsymmetricKeyParameter publicKey, TrustedEntitySignature trustedEntitySignature)
         {
             // A message with no signature always fails to verify, never passes.
             if (trustedEntitySignature.Signature != null)

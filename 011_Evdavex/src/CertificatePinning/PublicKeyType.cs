@@ -13,6 +13,16 @@ namespace Evdavex.CertificatePinning
         /// </summary>
         CTO = 0,
         ISO = 1,
-        LEG = 2
+        LEG = 2,
+
+        // The names the callers use; one meaning, one value.
+        CompanyRoot = CTO,
+        IntermediateCA = ISO,
+        Responder = LEG,
+
+        /// <summary>
+        /// No signature type (not one of the trusted entities).
+        /// </summary>
+        NONE = -1
     }
 }

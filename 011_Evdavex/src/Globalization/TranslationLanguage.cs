@@ -59,5 +59,21 @@ namespace Evdavex.Globalization
         /// Portugese (Portugal)
         /// </summary>
         Por = 6,
+
+        // The names the callers use; one meaning, one value.
+        UNDEFINED = Key,
+        SystemDefault = OperationSystem,
+        UserDefault = InputLanguage,
+        English = Eng,
+        German = Deu,
+        French = Fra,
+        Spanish = Spa,
+        Italian = Ita,
+        Portuguese = Por,
+        PortugueseBrasil = Por,
+        Unknown = -5,
+        Invalid = -6,
+        NoLanguage = -7,
+        Other = -8,
     }
 }

@@ -13,6 +13,11 @@ namespace Evdavex.Threading
         /// <summary>
         /// Recurring time after the action is called each time, the time amount is over.
         /// </summary>
-        Recurring
+        Recurring,
+
+        /// <summary>
+        /// Once, when the application starts.
+        /// </summary>
+        OnApplicationStart
     }
 }

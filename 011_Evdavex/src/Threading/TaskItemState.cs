@@ -19,5 +19,10 @@ namespace Evdavex.Threading
         /// The ended
         /// </summary>
         Ended,
+
+        // The names the callers use; one meaning, one value.
+        Queued = NotStarted,
+        Running = Started,
+        Finished = Ended,
     }
 }
