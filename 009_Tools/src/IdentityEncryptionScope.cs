@@ -1,6 +1,5 @@
 using System;
 using Evdavex.Client.Tools.Encryption;
-using Evdavex.Contracts;
 using Evdavex.Security;
 
 /// <summary>

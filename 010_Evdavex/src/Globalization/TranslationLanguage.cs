@@ -90,8 +90,8 @@ namespace Evdavex.Globalization
     }
 
     /// <summary>
-    /// The fields have no writer in this class, so the values read through these properties stay at
-    /// their defaults.
+    /// One language with its two- and three-letter codes, as listed by
+    /// TranslationLanguageLookUpService.
     /// </summary>
     public class TranslationLanguageLookUpItem
     {
@@ -102,6 +102,14 @@ namespace Evdavex.Globalization
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TranslationLanguageLookUpItem() 
         { }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TranslationLanguageLookUpItem(TranslationLanguage translationLanguage, string twoLetterISOLanguageName, string threeLetterISOLanguageName)
+        {
+            this._translationLanguage = translationLanguage;
+            this._twoLetterISOLanguageName = twoLetterISOLanguageName;
+            this._threeLetterISOLanguageName = threeLetterISOLanguageName;
+        }
 
         public TranslationLanguage TranslationLanguage
         {

@@ -39,6 +39,15 @@ namespace Evdavex.Settings
         {
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected SettingItem(string id, string groupId, bool isReadOnly, SettingsLevel settingsLevel)
+        {
+            this.id = id;
+            this.groupId = groupId;
+            this.isReadOnlyForUser = isReadOnly;
+            this.settingsLevel = settingsLevel;
+        }
+
         #endregion
 
         #region Properties

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 namespace Evdavex.Threading
 {
-    using Evdavex.Contracts;
 
     #region class MonitorExtended
 
@@ -20,6 +19,13 @@ namespace Evdavex.Threading
         private readonly object lockObj;
 
         #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MonitorExtended(object lockObj)
+        {
+            this.lockObj = lockObj;
+            Monitor.Enter(lockObj, ref this.hasLock);
+        }
 
         #region Operations: IDisposable
 

@@ -42,6 +42,14 @@ namespace Evdavex.Threading
         /// </summary>
         private bool mProcessingStarted;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ScheduledTaskService(IDateTimeService dateTimeService, ITaskService taskService)
+        {
+            mDateTimeService = dateTimeService;
+            mTaskService = taskService;
+            mPlannedActions = new ConcurrentDictionary<string, PlannedAction>();
+        }
+
         /// <summary>
         /// Gets the name of the provider.
         /// </summary>

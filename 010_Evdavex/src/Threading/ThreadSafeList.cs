@@ -23,6 +23,14 @@ namespace Evdavex.Threading
 
         #endregion
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ThreadSafeList()
+        {
+            // Recursive, because ExecuteLocked enumerates this list under its own read lock.
+            itemsList = new List<T>();
+            readerWriterLock = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+        }
+
         /// <summary>
         /// Only settable here, so the default of true holds for every instance.
         /// </summary>

@@ -5,11 +5,11 @@ using System.Net.Http;
 using System.Threading;
 using System.Collections.Generic;
 using System.Net;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace Evdavex.Web
 {
-	using Evdavex.Contracts;
 	using Evdavex.IO;
 	using Evdavex.Threading;
 
@@ -32,6 +32,18 @@ namespace Evdavex.Web
         private readonly HttpStatusCode statusCode;
         private readonly IEnumerable<NameValuePair> headers;
         #endregion 
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public HttpResponse(WebResponse response, TimeSpan timeout)
+        {
+            this.response = response;
+            this.timeout = timeout;
+            // Recursive, because GetString reads the stream while holding the write lock.
+            this.readWriteLock = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
+            var httpWebResponse = response as HttpWebResponse;
+            this.statusCode = httpWebResponse != null ? httpWebResponse.StatusCode : HttpStatusCode.OK;
+            this.headers = response.Headers.AllKeys.Select(CreateNameValuePairForKey).ToList();
+        }
 
         #region Public Properties
 

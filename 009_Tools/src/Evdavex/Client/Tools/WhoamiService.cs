@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
+using Evdavex.Client.Tools.Services;
 
 namespace Evdavex.Client.Tools
 {

@@ -10,7 +10,6 @@ namespace Evdavex.Client.Tools.Encryption
 	using System.Linq;
 	using System.Security.Cryptography;
 	using System.Text;
-	using Evdavex.Contracts;
 	using Evdavex.Security;
 
 	/// <summary>

@@ -4,7 +4,6 @@ namespace Evdavex.Client.Tools.Encryption
 {
 	using System;
 	using System.Diagnostics.CodeAnalysis;
-	using Evdavex.Contracts;
 	using Evdavex.Security;
 
 	/// <summary>

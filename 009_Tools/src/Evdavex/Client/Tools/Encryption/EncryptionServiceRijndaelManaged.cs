@@ -11,7 +11,6 @@ namespace Evdavex.Client.Tools.Encryption
 	using System.Linq;
 	using System.Security.Cryptography;
 	using System.Text;
-	using Evdavex.Contracts;
 	using Evdavex.Security;
 
 	/// <summary>
@@ -81,7 +80,7 @@ namespace Evdavex.Client.Tools.Encryption
 				var encryptor = rijndaelManaged.CreateEncryptor();
 				using (var memoryStream = new MemoryStream())
 				{
-					using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write))
+					using (var cryptoStream = new System.Security.Cryptography.CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write))
 					{
 						cryptoStream.Write(value, 0, value.Length);
 					}
@@ -119,7 +118,7 @@ namespace Evdavex.Client.Tools.Encryption
 			using (var memoryStream = new MemoryStream(value))
 			{
 				var decryptor = rijndaelManaged.CreateDecryptor();
-				using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
+				using (var cryptoStream = new System.Security.Cryptography.CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
 				{
 					var bytecollection = new List<Byte[]>();
 

@@ -1,7 +1,6 @@
 using Evdavex.Client.Tools.Encryption;
 using Evdavex.Client.Tools.Services;
 using Evdavex.Security;
-using Evdavex.Security.Identity;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -54,7 +53,9 @@ namespace Evdavex.Client.Tools.Helpers
 		/// <summary>
 		/// Represents the encryption service to use for all    <see cref="String"/>encryptions.
 		/// </summary>
-		private static readonly IEncryptionServiceSimple encryptionServiceSimple = new EncryptionServiceRijndaelManaged(new SecurityIdentityService(), PaddingMode.ISO10126);
+		// Built on first use, so the string helpers do not depend on reading the Windows identity.
+		private static IEncryptionServiceSimple encryptionServiceSimpleInstance;
+		private static IEncryptionServiceSimple encryptionServiceSimple => encryptionServiceSimpleInstance ?? (encryptionServiceSimpleInstance = new EncryptionServiceRijndaelManaged(new SecurityIdentityService(), PaddingMode.ISO10126));
 
 		/// <summary>
 		/// Encrypts the string value for current user.

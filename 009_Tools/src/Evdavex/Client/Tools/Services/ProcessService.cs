@@ -1,6 +1,6 @@
 namespace Evdavex.Client.Tools.Services
 {
-	using Evdavex.Client.Tools.WinApi.Kernel32.NativeMethods;
+	using static Evdavex.Client.Tools.WinApi.Kernel32.NativeMethods;
 	using System.Diagnostics;
 	using System.IO;
 

@@ -1,7 +1,7 @@
 namespace Evdavex.Client.Tools.WinApi
 {
-	using Evdavex.Client.Tools.WinApi.Kernel32.NativeMethods;
-	using Evdavex.Client.Tools.WinApi.User32.NativeMethods;
+	using static Evdavex.Client.Tools.WinApi.Kernel32.NativeMethods;
+	using static Evdavex.Client.Tools.WinApi.User32.NativeMethods;
 	using System.Diagnostics;
 
 	/// <summary>

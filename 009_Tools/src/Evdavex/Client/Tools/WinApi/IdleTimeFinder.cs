@@ -1,10 +1,10 @@
 namespace Evdavex.Client.Tools.WinApi
 {
-	using Evdavex.Client.Tools.WinApi.User32.NativeMethods;
+	using static Evdavex.Client.Tools.WinApi.User32.NativeMethods;
 	using System;
 	using System.Runtime.InteropServices;
 	using System.Globalization;
-	using Evdavex.Client.Tools.WinApi.Kernel32.NativeMethods;
+	using static Evdavex.Client.Tools.WinApi.Kernel32.NativeMethods;
 
 	/// <summary>
 	/// Gets the idle time.

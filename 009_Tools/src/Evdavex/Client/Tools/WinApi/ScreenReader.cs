@@ -3,7 +3,7 @@ namespace Evdavex.Client.Tools.WinApi
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	using Evdavex.Client.Tools.Services;
-	using Evdavex.Client.Tools.WinApi.User32.NativeMethods;
+	using static Evdavex.Client.Tools.WinApi.User32.NativeMethods;
 	using Evdavex.Common;
 
     /// <summary>
