@@ -1297,7 +1297,15 @@ namespace Evdavex.Client.Common.Enums
 		Open,
 		Save,
 		CreateTask,
-		ProgressStatus
+		ProgressStatus,
+		Outlook,
+		NoTaskPane = None,
+		Openfrom = Open,
+		Saveto = Save,
+		Create = CreateTask,
+		Tasks = CreateTask,
+		Status = ProgressStatus,
+		Progress = ProgressStatus
 	}
 }
 
@@ -1307,10 +1315,17 @@ namespace Evdavex.Client.Common.Enums
 	{
 		Attach,
 		StoreInDataroom,
-		Cancel
+		Cancel,
+		No = Attach,
+		SendEmailOnly = Cancel,
+		Yes = StoreInDataroom,
+		Other = StoreInDataroom,
+		Abort = Cancel
 	}
 }
 
+// Twin of ServerOperations.Enums.AuthenticationPrompt, the one the callers use; left out of the build.
+#if AUTHENTICATIONPROMPT_TWIN
 namespace Evdavex.Client.Common.Enums
 {
 	public enum AuthenticationPrompt
@@ -1319,6 +1334,7 @@ namespace Evdavex.Client.Common.Enums
 		None
 	}
 }
+#endif
 
 namespace Evdavex.Client.Common.Enums
 {
@@ -1326,7 +1342,13 @@ namespace Evdavex.Client.Common.Enums
 	{
 		Full,
 		DataroomDocumentFolders,
-		DataroomDocuments
+		DataroomDocuments,
+		Normal = Full,
+		Open = Full,
+		ReadOnly = Full,
+		WithServer = Full,
+		DocumentCollections = DataroomDocumentFolders,
+		Documents = DataroomDocuments
 	}
 }
 
@@ -1336,7 +1358,10 @@ namespace Evdavex.Client.Common.Enums
 	{
 		Full,
 		DataroomFolders,
-		DataroomDocuments
+		DataroomDocuments,
+		Archive = DataroomFolders,
+		FileBrowser = DataroomDocuments,
+		ItemsOnly = DataroomDocuments
 	}
 }
 
@@ -1350,7 +1375,16 @@ namespace Evdavex.Client.Common.Enums
 	{
 		AskForLocation = 1,
 		Temp,
-		Setting
+		Setting,
+		EvdavexFolder,
+		AskForPath = AskForLocation,
+		Local = AskForLocation,
+		Temporary = Temp,
+		TempFolder = Temp,
+		DownloadFolder = Temp,
+		UserPath = Setting,
+		Custom = Setting,
+		SaveToSpecializedLocation = Setting
 	}
 }
 
@@ -1365,7 +1399,9 @@ namespace Evdavex.Client.Common.Enums
 		Download = 1,
 		Upload,
 		TotpLogin,
-		PermissionRequest
+		PermissionRequest,
+		PermissionsRequest = PermissionRequest,
+		Otp = TotpLogin
 	}
 }
 
@@ -1382,7 +1418,12 @@ namespace Evdavex.Client.Common.Enums
 		Group,
 		User,
 		ServerListing,
-		NoServersConfigured
+		NoServersConfigured,
+		Item = Object,
+		NotAccessible = Error,
+		NavigateUp = ServerListing,
+		FolderListing = ServerListing,
+		NoServers = NoServersConfigured
 	}
 }
 
@@ -1427,7 +1468,18 @@ namespace Evdavex.Client.Common.Enums
 		None,
 		UsernamePassword,
 		Certificate,
-		Saml
+		Saml,
+		UsernameAndPassword = UsernamePassword,
+		Password = UsernamePassword,
+		NTLM = UsernamePassword,
+		UserPasswordAuthentication = UsernamePassword,
+		X509 = Certificate,
+		CertificateAuthentication = Certificate,
+		Passport = Saml,
+		TokenAndPassword = Saml,
+		BOSS = Saml,
+		WindowsAuthentication = Saml,
+		Linto = Saml
 	}
 }
 
@@ -1464,7 +1516,17 @@ namespace Evdavex.Client.Common.Enums
 		Excel,
 		Word,
 		Powerpoint,
-		ProtocolHandler
+		ProtocolHandler,
+		None = Any,
+		NONE = Any,
+		Unset = Any,
+		Unknown = Any,
+		Office = Any,
+		OCOutlook = Outlook,
+		OneClientComponentExcelAddin = Excel,
+		WordAddIn = Word,
+		OneClient = Powerpoint,
+		OfficeHelper = ProtocolHandler
 	}
 }
 
@@ -1478,7 +1540,14 @@ namespace Evdavex.Client.Common.Enums
 		NotDefined,
 		None,
 		System,
-		Manual
+		Manual,
+		NoProxy = None,
+		DefaultProxy = System,
+		Default = System,
+		IE = System,
+		CustomProxy = Manual,
+		ManualConfig = Manual,
+		Custom = Manual
 	}
 }
 
@@ -1488,7 +1557,18 @@ namespace Evdavex.Client.Common.Enums
 	{
 		Any,
 		Folder,
-		Document
+		Document,
+		All = Any,
+		None = Any,
+		Unset = Any,
+		Unknown = Any,
+		DataRoom = Folder,
+		Dataroom = Folder,
+		DataroomFolder = Folder,
+		LibraryCollectionOrFolder = Folder,
+		Outlook = Folder,
+		File = Document,
+		RecentEvdavexServerObject = Document
 	}
 }
 
@@ -1497,7 +1577,9 @@ namespace Evdavex.Client.Common.Enums
 	public enum RecentTextType
 	{
 		Name,
-		ToolTip
+		ToolTip,
+		Displayname = Name,
+		Tooltip = ToolTip
 	}
 }
 
@@ -1506,7 +1588,12 @@ namespace Evdavex.Client.Common.Enums
 	public enum SaveAs
 	{
 		AsIs,
-		PDF
+		PDF,
+		LocalDrive,
+		Plain = AsIs,
+		No = AsIs,
+		Unknown = AsIs,
+		Pdf = PDF
 	}
 }
 
@@ -1542,7 +1629,10 @@ namespace Evdavex.Client.Common.Enums
 	{
 		Add,
 		Edit,
-		Remove
+		Remove,
+		Added = Add,
+		Edited = Edit,
+		Removed = Remove
 	}
 }
 
@@ -1562,7 +1652,11 @@ namespace Evdavex.Client.Common.Enums
 		NoMigrationNeeded,
 		MigrationSuccessful,
 		MigrationFailed,
-		NoMigrationPossible
+		NoMigrationPossible,
+		NOP = NoMigrationNeeded,
+		Success = MigrationSuccessful,
+		Failure = MigrationFailed,
+		NotApplicable = NoMigrationPossible
 	}
 }
 
@@ -1577,7 +1671,8 @@ namespace Evdavex.Client.Common.Enums
 	{
 		Normal = 0,
 		Advanced = 500,
-		Full = 9999
+		Full = 9999,
+		User = Normal
 	}
 }
 
@@ -1609,7 +1704,17 @@ namespace Evdavex.Client.Common.Enums
 		Pending,
 		Running,
 		Failed,
-		Complete
+		Complete,
+		Wait = Pending,
+		Queued = Pending,
+		Started = Running,
+		InProgress = Running,
+		Error = Failed,
+		Completed = Complete,
+		Finished = Complete,
+		Succeed = Complete,
+		Success = Complete,
+		Active = Complete
 	}
 }
 
@@ -1619,7 +1724,11 @@ namespace Evdavex.Client.Common.Enums
 	{
 		New,
 		Existing,
-		Discover
+		Discover,
+		FileUpload = New,
+		Extended = New,
+		FileUploadNewVersion = Existing,
+		Overwrite = Existing
 	}
 }
 
@@ -1637,7 +1746,12 @@ namespace Evdavex.Client.Common.Forms.ReturnValues
 	{
 		GetLatestFromServer,
 		SaveLocalToServer,
-		Nothing
+		Nothing,
+		GetLatest = GetLatestFromServer,
+		OpenServerVersion = GetLatestFromServer,
+		SaveLocal = SaveLocalToServer,
+		DoNothing = Nothing,
+		OpenServerVersionDontAskMeAgain = Nothing
 	}
 }
 

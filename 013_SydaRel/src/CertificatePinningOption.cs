@@ -23,5 +23,10 @@ namespace SydaRel
     /// transport protocols are taken over as usual.
     /// </summary>
     ForceCheckCertificate = 0x2,
+
+    /// <summary>
+    /// The name Connect uses for <see cref="Deactivated"/>.
+    /// </summary>
+    DontCheckCertificate = Deactivated,
   }
 }

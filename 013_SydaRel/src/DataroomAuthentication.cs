@@ -1,7 +1,6 @@
 namespace SydaRel {
     using SydaRel.EvdavexServices;
-    using Microsoft.Practices.Unity;
-    using Microsoft.Practices.Unity.Utility;
+    using Unity;
     using System;
 
     using System.ServiceModel.Description;

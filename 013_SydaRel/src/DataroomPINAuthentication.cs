@@ -2,7 +2,7 @@ namespace SydaRel {
 
     using SydaRel.EvdavexServices;
     using SydaRel.Extensions;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using System;
     using System.ServiceModel.Description;
 

@@ -6,7 +6,8 @@ namespace SydaRel
     using System.Collections.Generic;
     using System.ServiceModel;
     using System.ServiceModel.Description;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Resolution;
 
     /// <summary>
     /// Resolves a dataroom fault by reconnecting, accepting terms and conditions or authenticating

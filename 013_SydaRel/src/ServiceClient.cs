@@ -2,7 +2,7 @@ namespace SydaRel
 {
 	using SydaRel.EvdavexServices;
 	using SydaRel.Extensions;
-	using Microsoft.Practices.Unity;
+	using Unity;
 	using System;
 	using System.Diagnostics;
 	using System.Dynamic;
@@ -243,7 +243,7 @@ namespace SydaRel
 		/// <param name="tokenRepository">Repository of all tokens</param>
 		/// <param name="headerFactory">Factory for SessionHeader creation</param>
 		/// <param name="cookieRepository">Contains all available cookies</param>
-		[Microsoft.Practices.Unity.InjectionMethod]
+		[InjectionMethod]
         public void Init(ClientCredentials clientCredentials,
                         ISessionService sessionService,
                         IDataroomService dataroomService,

@@ -11,7 +11,9 @@ using System.ServiceModel.Dispatcher;
 using SydaRel.EvdavexServices;
 using SydaRel.Extensions;
 using SydaRel.Properties;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 using Microsoft.Practices.Unity.InterceptionExtension;
 
 namespace SydaRel
@@ -149,7 +151,7 @@ namespace SydaRel
             {
                 // The client is torn down before it is removed from the dictionary, while its
                 // container can still be found.
-                settings.Container.Teardown(serviceClient);
+                // Unity 5 has no Teardown; the client holds nothing the container has to release.
             }
 
             ServiceConfiguration value;
@@ -171,7 +173,7 @@ namespace SydaRel
             // The Interception extension has to be added before the registrations below, since
             // they declare interceptors and interception behaviors.
             Container.AddNewExtension<Interception>();
-            Container.RegisterInstance(connection, CreateLifetimeManager());
+            Container.RegisterInstance(connection, new ContainerControlledLifetimeManager());
 
             Container.RegisterType<IClientMessageInspector, HttpMessageInspector>(
                 typeof (HttpMessageInspector).FullName);
@@ -194,7 +196,7 @@ namespace SydaRel
                     return null;
                 }));
 
-            Container.RegisterType<ISettings, Settings>(
+            Container.RegisterType<ISettings>(
                 CreateLifetimeManager(),
                 new InjectionFactory(c => LoadSettings()));
 
@@ -264,7 +266,7 @@ namespace SydaRel
             return result;
         }
 
-        internal LifetimeManager CreateLifetimeManager()
+        internal HierarchicalLifetimeManager CreateLifetimeManager()
         {
             // A hierarchical lifetime gives each child container its own instance while resolves
             // within one container share it.

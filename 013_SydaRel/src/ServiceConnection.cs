@@ -81,9 +81,10 @@ namespace SydaRel
 		public virtual string SessionEndpoint => "ISession";
 
 		/// <summary>
-		/// Holds the certificate pinning storage
+		/// Holds the certificate pinning storage; unless the application sets another one, the pinned keys are kept in
+		/// CertificatePinning/TrustedPublicKeys.json under <see cref="SessionTokenRepository.TokenDirectory"/>.
 		/// </summary>
-		public static ITrustedPublicKeyStorageService CertificatePinningStorage { get => trustedPublicKeyStorageService; set => trustedPublicKeyStorageService = value; }
+		public static ITrustedPublicKeyStorageService CertificatePinningStorage { get => trustedPublicKeyStorageService ?? (trustedPublicKeyStorageService = new TrustedPublicKeyStorageService(Path.Combine(SessionTokenRepository.TokenDirectory, "CertificatePinning", "TrustedPublicKeys.json"))); set => trustedPublicKeyStorageService = value; }
 
 		/// <summary>
 		/// Determines if and how the pinning process is handled
@@ -190,6 +191,15 @@ namespace SydaRel
 			}
 
 			return result;
+		}
+
+		/// <summary>
+		/// Obtains the session info through the session service; each kind of connection overrides it with its own login.
+		/// </summary>
+		/// <returns>The session info, or null when no session was started.</returns>
+		protected internal virtual SessionInfo ConnectInternal(ISessionService sessionService, ClientCredentials clientCredentials)
+		{
+			return null;
 		}
 
 		/// <summary>

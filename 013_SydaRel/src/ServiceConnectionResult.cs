@@ -43,5 +43,25 @@ namespace SydaRel
     /// Certificate not matched pubkey supplied to the client.
     /// </summary>
     VerifyCertificateFailedInvalidCertificate = 0x40,
+
+    /// <summary>
+    /// The name Connect reports for <see cref="ConnectionSucceeded"/>.
+    /// </summary>
+    Success = ConnectionSucceeded,
+
+    /// <summary>
+    /// The name Connect reports for <see cref="VerifyCertificateFailedUnsupportedByServer"/> (the server offers no pin message).
+    /// </summary>
+    VerifyCertificateFailedNotSupported = VerifyCertificateFailedUnsupportedByServer,
+
+    /// <summary>
+    /// The name Connect reports for <see cref="VerifyCertificateFailedCanNotReceiveServerInformation"/>.
+    /// </summary>
+    VerifyCertificateFailedConnectionFailed = VerifyCertificateFailedCanNotReceiveServerInformation,
+
+    /// <summary>
+    /// The name Connect reports for <see cref="VerifyCertificateFailedInvalidCertificate"/>: the user has to verify the certificate.
+    /// </summary>
+    ShowVerifyCertificateDialog = VerifyCertificateFailedInvalidCertificate,
   }
 }

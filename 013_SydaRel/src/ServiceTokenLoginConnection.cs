@@ -75,7 +75,7 @@ namespace SydaRel
 
             // The user name has to be set on the credentials before this call, because the service
             // reads it from the credentials and not from the arguments.
-            return sessionService.StartLoginTokenSession(intTokenID: tokenId.Value, strTokenValue: TokenValue);
+            return sessionService.StartLoginTokenSession(intTokenID: tokenId.Value, sTokenHash: TokenValue);
         }
 
         #endregion Protected Methods

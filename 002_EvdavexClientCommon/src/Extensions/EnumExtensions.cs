@@ -15,7 +15,7 @@ namespace Evdavex.Client.Common.Extensions
         /// <summary>
         /// Returns enum value of generic type using an object of type T as input
         /// </summary>
-        public static T EnumFromObject<T>(object value) where T: struct
+        public static T EnumFromObject<T>(this object value) where T: struct
         {
             // Null input yields default(T), the enum member with value 0 or just 0 if no such
             // member exists.

@@ -57,7 +57,7 @@ namespace Evdavex.Client.Common.Service
         /// <summary>
         /// A timestamp may be given to tie the undo to a known checkout.
         /// </summary>
-        IServerRequestResult<bool> UndoCheckoutDocument(int itemId, DateTime? timestamp);
+        IServerRequestResult<bool> UndoCheckoutDocument(int itemId, DateTime? timestamp = null);
         
         IServerRequestResult<bool> CheckoutDocument(int itemId);
 
@@ -112,11 +112,11 @@ namespace Evdavex.Client.Common.Service
         /// <summary>
         /// Results may come from cache; GetItemNoCache always goes to the server.
         /// </summary>
-        IServerRequestResult<WebServices.BLItem> GetItem(int itemID, int version);
+        IServerRequestResult<WebServices.BLItem> GetItem(int itemID, int version = 0);
 
         IServerRequestResult<WebServices.BLItem> GetItemByName(int folderID, string name);
 
-      IServerRequestResult<WebServices.BLItem> GetItemNoCache(int itemID, int version);
+      IServerRequestResult<WebServices.BLItem> GetItemNoCache(int itemID, int version = 0);
 
         IServerRequestResult<WebServices.BLItemCollection> GetItemVersions(int itemID);
 

@@ -8,6 +8,8 @@ namespace Evdavex.Client.Common.Services
     None = 0,
     NoChange = 1,
     NoHorizontal = 2,
-    NoVertical = 3
+    NoVertical = 3,
+    NoRestrict = None,
+    Restrict = NoChange
   }
 }

@@ -15,28 +15,23 @@ namespace SydaRel.EvdavexServices {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class CollaborationServiceClient : System.ServiceModel.ClientBase<ICollaborationService>, ICollaborationService {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public CollaborationServiceClient() {
-            InitializeDefaultEndpoint(this);
+        public CollaborationServiceClient() : base() {
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public CollaborationServiceClient(string endpointConfigurationName) {
-            InitializeConfiguredEndpoint(this, endpointConfigurationName);
+        public CollaborationServiceClient(string endpointConfigurationName) : base(endpointConfigurationName) {
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public CollaborationServiceClient(string endpointConfigurationName, string remoteAddress) {
-            InitializeConfiguredEndpointWithAddress(this, endpointConfigurationName, remoteAddress);
+        public CollaborationServiceClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress) {
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public CollaborationServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) {
-            InitializeConfiguredEndpointWithEndpointAddress(this, endpointConfigurationName, remoteAddress);
+        public CollaborationServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress) {
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public CollaborationServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) {
-            InitializeBindingEndpoint(this, binding, remoteAddress);
+        public CollaborationServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : base(binding, remoteAddress) {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -6,23 +6,19 @@ namespace SydaRel.EvdavexServices {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class DRCAdminServiceClient : System.ServiceModel.ClientBase<IDRCAdminService>, IDRCAdminService {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public DRCAdminServiceClient() {
-            DRCAdminServiceClientCtor0(this);
+        public DRCAdminServiceClient() : base() {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public DRCAdminServiceClient(string endpointConfigurationName) {
-            DRCAdminServiceClientCtor1(this, endpointConfigurationName);
+        public DRCAdminServiceClient(string endpointConfigurationName) : base(endpointConfigurationName) {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public DRCAdminServiceClient(string endpointConfigurationName, string remoteAddress) {
-            DRCAdminServiceClientCtor2(this, endpointConfigurationName, remoteAddress);
+        public DRCAdminServiceClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress) {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public DRCAdminServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) {
-            DRCAdminServiceClientCtor3(this, endpointConfigurationName, remoteAddress);
+        public DRCAdminServiceClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress) {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -41,7 +41,6 @@ namespace SydaRel.EvdavexServices
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DRCCollection()
         {
-            InitializeInstance(this);
         }
 
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData

@@ -135,6 +135,12 @@ namespace SydaRel.EvdavexServices {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         All = 4294967295,
+
+        // Names the client code uses for the members above (same values).
+        ItemId = None,
+        ItemName = None,
+        IsContainer = None,
+        HasChildContainers = HasChildren,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

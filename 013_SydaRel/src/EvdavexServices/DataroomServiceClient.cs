@@ -11,23 +11,19 @@ namespace SydaRel.EvdavexServices {
     public partial class DataroomServiceClient : ClientBase<IDataroomService>, IDataroomService {
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        public DataroomServiceClient() {
-            InitializeClient(this);
+        public DataroomServiceClient() : base() {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        public DataroomServiceClient(string endpointConfigurationName) {
-            InitializeClientFromConfiguration(this, endpointConfigurationName);
+        public DataroomServiceClient(string endpointConfigurationName) : base(endpointConfigurationName) {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        public DataroomServiceClient(string endpointConfigurationName, string remoteAddress) {
-            InitializeClientWithAddress(this, endpointConfigurationName, remoteAddress);
+        public DataroomServiceClient(string endpointConfigurationName, string remoteAddress) : base(endpointConfigurationName, remoteAddress) {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
-        public DataroomServiceClient(string endpointConfigurationName, EndpointAddress remoteAddress) {
-            InitializeClientWithEndpointAddress(this, endpointConfigurationName, remoteAddress);
+        public DataroomServiceClient(string endpointConfigurationName, EndpointAddress remoteAddress) : base(endpointConfigurationName, remoteAddress) {
         }
         
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

@@ -162,7 +162,6 @@ namespace SydaRel.EvdavexServices {
         private System.ComponentModel.PropertyChangedEventHandler propertyChangedField;
         public Audit()
         {
-            InitializeInstance(this);
         }
 
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {

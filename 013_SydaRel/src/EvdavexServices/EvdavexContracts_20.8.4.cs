@@ -54,6 +54,42 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Review = 0x0026u,
+
+        // Names the client code uses for the members above (same values).
+        Undefined = Unknown,
+        File = Document,
+        DocumentCollection = DocCollection,
+        ItList = Folder,
+        ItDocument = Document,
+        ItDocCollection = DocCollection,
+        OfficeDocument = DocCollection,
+        Note = Article,
+        
+        // Names the client code uses that have no member above.
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Brainmark = 0x0101u,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ENTRY = 0x0102u,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Site = 0x0103u,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TransferPackage = 0x0104u,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        dataroom = 0x0105u,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        roomFolderLink = 0x0106u,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        sendLink = 0x0107u,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        sharedSendLink = 0x0108u,
     }
     
     [System.Runtime.Serialization.DataContractAttribute(Name="LoginMethods", Namespace="http://schemas.datacontract.org/2004/07/Evdavex.ServiceLibrary.DataModel")]
@@ -84,6 +120,9 @@ namespace SydaRel.EvdavexServices {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         TotpToken = 0X00020000U,
+
+        // Names the client code uses for the members above (same values).
+        Password = UsernamePasswordLogin,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
@@ -380,6 +419,24 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SystemManageBackups = 0x4000000000000000,
+
+        // Names the client code uses for the members above (same values).
+        Read = View,
+        ReadProperties = View,
+        EditProperties = Modify,
+        Save = Modify,
+        Download = DocumentDownloadOriginal,
+        SaveNewVersion = Versioning,
+        DrAccessSet = DataroomInviteUsersInOwnGroup,
+        DrFullPermissionSet = DataroomInviteUsersInAnyGroup,
+        
+        // Names the client code uses that have no member above.
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Print = 0X0000000004000000UL,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Export = 0X0000000008000000UL,
     }
     
     
@@ -537,6 +594,25 @@ namespace SydaRel.EvdavexServices {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         DRMembers = 10,
+
+        // Names the client code uses for the members above (same values).
+        Undefined = Unknown,
+        View = ExternalsAnonymous,
+        DirectLink = ExternalsAnonymous,
+        ViewPasswordProtected = Externals,
+        CommonLink = Externals,
+        ExternalsWithPin = ExternalsWithPIN,
+        PrivateLink = ExternalsWithPIN,
+        Sendlink_PINisSMS = ExternalsWithPIN,
+        Dataroom = DRMembers,
+        
+        // Names the client code uses that have no member above.
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OneClick = 12,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ssl = 14,
     }
 
     
@@ -613,6 +689,22 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ContentFrozen = 0X00000012U,
+
+        // Names the client code uses for the members above (same values).
+        Inherited = None,
+        EditVersion = InProgress,
+        FinalVersion = Frozen,
+        
+        // Names the client code uses that have no member above.
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        OriginalVersion = 0X00000020U,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Overwritten = 0X00000040U,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        StorageReleased = 0X00000080U,
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Name="VoteStatus", Namespace="http://schemas.datacontract.org/2004/07/Evdavex.ServiceLibrary.DataModel")]

@@ -16,7 +16,6 @@ namespace SydaRel.EvdavexServices {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Valueboolean() {
-            InitializeInstance(this);
         }
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -75,7 +74,6 @@ namespace SydaRel.EvdavexServices {
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public LoginTokenRequest() {
-            InitializeInstance(this);
         }
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {

@@ -35,12 +35,10 @@ namespace SydaRel.EvdavexServices
 
         public CreateMailItemResponse()
         {
-            InitializeInstance(this);
         }
 
         public CreateMailItemResponse(CreateMailItemResult Result)
         {
-            InitializeInstance(this);
             this.Result = Result;
         }
     }

@@ -267,7 +267,7 @@ namespace SydaRel.EvdavexServices {
         public void RemoveChild(TreeItem item)
         {
             this.items_IsDirty = true;
-            Children_BackingField[item.ID].Parent = item;
+            Children_BackingField[item.ID].Parent = null;
             Children_BackingField.Remove(item.ID);
         }
 

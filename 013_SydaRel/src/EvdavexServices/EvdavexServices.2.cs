@@ -432,6 +432,32 @@ namespace SydaRel.EvdavexServices
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         BrainmarkConversionError = 8014,
+
+        // Names the client code uses for the members above (same values).
+        Unknown = UnknownError,
+        SessionStateExpired = AccessDenied_InvalidSession,
+        DataroomPINRequired = AccessDenied_SMSRequired,
+        DataroomCertificateRequired = AccessDenied_CertificateRequired,
+        
+        // Names the client code uses that have no member above.
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NoCertificate = 4015,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ItemNotLoaded = 5013,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LoginFailedWrongCredentials = 6004,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LoginRequired = 6005,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LoginRequiredRegistrationRequired = 6006,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        LoginRequiredSMSRequired = 6007,
     }
     
     
@@ -501,6 +527,14 @@ namespace SydaRel.EvdavexServices
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         CompleteNegative = 16,
+
+        // Names the client code uses for the members above (same values).
+        Done = Complete,
+        
+        // Names the client code uses that have no member above.
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Accepted = 4,
     }
     
     
@@ -628,6 +662,14 @@ namespace SydaRel.EvdavexServices
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         UnderAudit = 16384,
+
+        // Names the client code uses that have no member above.
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Locked = 32768,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ReadOnly = 65536,
     }
     
     
@@ -657,5 +699,8 @@ namespace SydaRel.EvdavexServices
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         LockedThroughWebdav = 32,
+
+        // Names the client code uses for the members above (same values).
+        Unknown = None,
     }
 }

@@ -73,7 +73,6 @@ using SydaRel.EvdavexServices;
           
           [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
           public ServiceInfo() {
-              InitializeInstance(this);
           }
       }
 
@@ -194,7 +193,6 @@ using SydaRel.EvdavexServices;
           
           [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
           public ArticleCollection() {
-              InitializeInstance(this);
           }
       }
   }

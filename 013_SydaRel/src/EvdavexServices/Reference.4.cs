@@ -119,7 +119,6 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public stringAndItemSendStatus() {
-            TP14HXDAR6Lm2oGjL02(this);
         }
 
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {

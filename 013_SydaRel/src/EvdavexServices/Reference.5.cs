@@ -135,7 +135,6 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public PublishRuleCollection() {
-            InitializeInstance(this);
         }
 
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {

@@ -81,6 +81,11 @@ namespace SydaRel.EvdavexServices {
         /// <remarks/>
         [System.Runtime.Serialization.EnumMemberAttribute()]
         OriginalZipIfMalicious = 8,
+
+        // Names the client code uses for the members above (same values).
+        File = Original,
+        PdfDocument = BrainmarkPDF,
+        Brainmark = BrainmarkPDF,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

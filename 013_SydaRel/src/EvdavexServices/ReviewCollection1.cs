@@ -146,7 +146,6 @@ namespace SydaRel.EvdavexServices {
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ReviewCollection() {
-            H02p0H8jjFpKyOOyWg1(this);
         }
     }
 }

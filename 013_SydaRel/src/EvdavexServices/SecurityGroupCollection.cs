@@ -23,7 +23,6 @@ namespace SydaRel.EvdavexServices
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SecurityGroupCollection()
         {
-            InitializeInstance(this);
         }
 
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData

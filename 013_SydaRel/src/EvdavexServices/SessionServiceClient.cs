@@ -91,7 +91,7 @@ namespace SydaRel.EvdavexServices
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Task EndSessionAsync(string sSessionID)
+        public System.Threading.Tasks.Task EndSessionAsync(string sSessionID)
         {
             return this.Channel.EndSessionAsync(sSessionID);
         }
@@ -163,7 +163,7 @@ namespace SydaRel.EvdavexServices
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Task IdentifyAsync(string sSessionKey, string sClient, string sVersion, string sClientKey, string sOS, long lTimestamp, string sHash)
+        public System.Threading.Tasks.Task IdentifyAsync(string sSessionKey, string sClient, string sVersion, string sClientKey, string sOS, long lTimestamp, string sHash)
         {
             return this.Channel.IdentifyAsync(sSessionKey, sClient, sVersion, sClientKey, sOS, lTimestamp, sHash);
         }
@@ -175,7 +175,7 @@ namespace SydaRel.EvdavexServices
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Task AuthenticateAsync(string sSessionKey, int iDataroomID)
+        public System.Threading.Tasks.Task AuthenticateAsync(string sSessionKey, int iDataroomID)
         {
             return this.Channel.AuthenticateAsync(sSessionKey, iDataroomID);
         }

@@ -28,6 +28,16 @@ namespace SydaRel.Extensions
         /// </summary>
         private SessionTokenRepository _TokenRepository;
 
+        /// <summary>
+        /// The container hands in the connection, the error handler and the token repository.
+        /// </summary>
+        public SessionServiceInterceptionBehavior(ServiceConnection connection, ErrorHandler errorHandler, SessionTokenRepository tokenRepository)
+        {
+            Connection = connection;
+            ErrorHandler = errorHandler;
+            TokenRepository = tokenRepository;
+        }
+
         public ServiceConnection Connection
         {
             get { return _Connection; }

@@ -1,5 +1,3 @@
-using Evdavex.Client.Common.Forms.DataTransferObjects;
-
 namespace Evdavex.Client.Common.Forms.ReturnValues
 {
     /// <summary>

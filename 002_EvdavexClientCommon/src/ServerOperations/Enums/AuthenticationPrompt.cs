@@ -6,6 +6,23 @@ namespace Evdavex.Client.Common.ServerOperations.Enums
     public enum AuthenticationPrompt
     {
         All,
-        None
+        None,
+        Default = All,
+        Prompt = All,
+        Full = All,
+        User = All,
+        Normal = All,
+        OK = All,
+        DisplayLoginGUI = All,
+        CapiPrompt = All,
+        ForceModal = All,
+        Hide = None,
+        Never = None,
+        Blocking = None,
+        SuppressSsoPrompt = None,
+        DontPrompt = None,
+        DoNotDisplayLoginGUI = None,
+        Detailed = None,
+        Silent = None
     }
 }

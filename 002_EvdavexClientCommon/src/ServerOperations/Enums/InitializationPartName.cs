@@ -8,6 +8,10 @@ namespace Evdavex.Client.Common.ServerOperations.Enums
         WriteStartupInformation,
         MigrateSettings,
         SetLoggingLevel,
-        DisabledMsoCommands
+        DisabledMsoCommands,
+        LoggingInitialize = WriteStartupInformation,
+        SettingsMigrationInitialize = MigrateSettings,
+        LoggingSettingsInitialize = SetLoggingLevel,
+        ListDisabledMsoCommandsInitialize = DisabledMsoCommands
     }
 }

@@ -6,6 +6,14 @@ namespace Evdavex.Client.Common.ServerOperations.Enums
     public enum RequestResultCode
     {
         OK = 1,
-        Exception = 2
+        Exception = 2,
+        Success = OK,
+        Succeeded = OK,
+        Successful = OK,
+        SUCCESS = OK,
+        Ok = OK,
+        Error = Exception,
+        Failed = Exception,
+        FAILURE = Exception
     }
 }

@@ -5,6 +5,7 @@ namespace Evdavex.Client.Common.ServerOperations.Enums
 	/// </summary>
 	public enum TerminationPartName
 	{
-		WriteTerminationInformationAndFlushLogFile
+		WriteTerminationInformationAndFlushLogFile,
+		LoggingTerminate = WriteTerminationInformationAndFlushLogFile
 	}
 }

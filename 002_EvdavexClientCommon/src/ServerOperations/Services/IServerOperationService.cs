@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Evdavex.Client.Common.ServerOperations.Data;
 using Evdavex.Client.Common.LocalServices;
+using Evdavex.Client.Common.Service;
 
 namespace Evdavex.Client.Common.ServerOperations.Services
 {

@@ -8,6 +8,12 @@ namespace Evdavex.Client.Common.Service.Operations.Enums
     Pending = 5,
     Running = 6,
     Complete = 7,
-    Failed = 8
+    Failed = 8,
+    Started = Running,
+    Completed = Complete,
+    Finished = Complete,
+    Succeeded = Complete,
+    Cancelled = Failed,
+    Error = Failed
   }
 }

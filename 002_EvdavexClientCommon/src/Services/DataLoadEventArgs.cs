@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using Evdavex.Client.Common.DataContainer;
+using Evdavex.Client.Common.Service;
+using Evdavex.Client.Common.ServerOperations.Services;
+
+namespace Evdavex.Client.Common.Services
+{
+    /// <summary>
+    /// Carries a loaded value, or the server fault that stopped the load, from a background
+    /// worker or an event source to its handler.
+    /// </summary>
+    public class DataLoadEventArgsBase<T> : EventArgs
+    {
+        public T Data { get; set; }
+
+        public IServerException Exception { get; set; }
+    }
+
+    /// <summary>
+    /// A load together with the browser context it belongs to (server, item tag, list or tree
+    /// entry, dataroom) and any extra value the worker hands back.
+    /// </summary>
+    public class DataLoadEventArgs<T> : DataLoadEventArgsBase<T>
+    {
+        public object ExtraData { get; set; }
+
+        public IItemTag ItemTag { get; set; }
+
+        public ListViewItem ListViewItem { get; set; }
+
+        public TreeNode TreeNode { get; set; }
+
+        public SydaRel.EvdavexServices.BLItem BLItem { get; set; }
+
+        public SydaRel.EvdavexServices.Dataroom Dataroom { get; set; }
+
+        public IServer Server { get; set; }
+    }
+}
