@@ -14,6 +14,7 @@ namespace SydaRel.EvdavexServices
     [KnownType(typeof(Milestone))]
     [KnownType(typeof(Task))]
     [KnownType(typeof(Vote))]
+    [KnownType(typeof(CalendarEvent))]
     public class CollaborationItem : TreeItem
     {
         private DateTime? endDateField;
