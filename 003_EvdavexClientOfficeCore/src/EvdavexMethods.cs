@@ -3,7 +3,6 @@ using System;
 using System.Windows.Controls;
 using System.Windows;
 using SydaRel.EvdavexServices;
-using Evdavex.Client.Office.Core.UI.Dialog;
 #endregion
 
 

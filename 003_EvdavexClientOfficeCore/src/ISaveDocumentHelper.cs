@@ -5,11 +5,7 @@ namespace Evdavex.Client.Office.Core
     using Evdavex.Client.Common.DataContainer;
     using Evdavex.Client.Common.Enums;
     using Evdavex.Client.Common.Exceptions;
-    using Evdavex.Client.Common.Localization;
-    using Evdavex.Client.Common.Logging;
     using Evdavex.Client.Common.Office;
-    using Evdavex.Client.Common.Rest;
-    using Evdavex.Client.Common.Rest.DataProvider;
     using Evdavex.Client.Common.Service;
     using Evdavex.Client.Common.Setting;
     using Evdavex.Client.Office.Core.Util;

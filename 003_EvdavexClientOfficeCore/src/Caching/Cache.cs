@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
 using Evdavex.Client.Common.Caching;
-using Evdavex.Client.Common.Entities;
 using Evdavex.Client.Common.Setting;
 using Evdavex.Client.Office.Core.Caching.Messages;
 using Evdavex.Client.Office.Core.DependencyInjection;
 using Evdavex.Common;
 using Evdavex.Client.Common.ServerOperations.Services;
-using Evdavex.Client.Common.Logging;
-using Evdavex.Client.Common.Logging.Loggers;
 
 namespace Evdavex.Client.Office.Core.Caching
 {
@@ -50,7 +47,7 @@ namespace Evdavex.Client.Office.Core.Caching
         /// </summary>
         public void Clear()
         {
-            MemoryCache.Clear();
+            DataCache.Clear();
             PersistentCache.Clear();
         }
 
@@ -71,17 +68,17 @@ namespace Evdavex.Client.Office.Core.Caching
                 throw new Exception("Do not include # in cache key name");
             }
 
-            var cachingTypeInformations = new CachingTypeInformation(_settingsService, valueToStore);
+            var cachingTypeInformations = new BusinessCacheingPolicy(_settingsService, valueToStore);
 
             // A duration of -1 means the value type is not cached at that level.
-            if (cachingTypeInformations.MemoryCacheDurationInSeconds != -1)
+            if (cachingTypeInformations.CacheDuration != -1)
             {
-                MemoryCache.Add<T>(key, valueToStore, cachingTypeInformations.MemoryCacheDurationInSeconds);
+                DataCache.CacheValue<T>(key, valueToStore, cachingTypeInformations.CacheDuration);
             }
 
-            if (cachingTypeInformations.PersistentCacheDurationInSeconds != -1)
+            if (cachingTypeInformations.PersistentCacheDuration != -1)
             {
-                PersistentCache.Add<T>(key, valueToStore, cachingTypeInformations.PersistentCacheDurationInSeconds);
+                PersistentCache.CacheValue<T>(key, valueToStore, cachingTypeInformations.PersistentCacheDuration);
             }
 		}
 
@@ -99,12 +96,12 @@ namespace Evdavex.Client.Office.Core.Caching
             if (!_settingsService.CacheEnabled) return false;
 
             // Memory is checked first; the persistent level is only read on a memory miss.
-            if (MemoryCache.Get<T>(key, out cachedObject))
+            if (DataCache.GetValue<T>(key, out cachedObject))
             {
                 return true;
             }
 
-            if (PersistentCache.Get<T>(key, out cachedObject))
+            if (PersistentCache.GetValue<T>(key, out cachedObject))
             {
                 // A persistent hit is re-added so it is also in memory; this also rewrites the
                 // persistent entry with a new duration.
@@ -140,7 +137,7 @@ namespace Evdavex.Client.Office.Core.Caching
         /// </summary>
         private void RemoveMessage(string key)
         {
-            MemoryCache.Remove(key);
+            DataCache.Remove(key);
             PersistentCache.Remove(key);
         }
 

@@ -14,8 +14,6 @@ using Evdavex.Client.Tools.Wrappers;
 using Evdavex.Globalization;
 using Evdavex.Client.Office.Core.Caching.Messages;
 using Evdavex.Client.Office.Core.Caching;
-using Evdavex.Client.Common.Logging.Loggers;
-using Evdavex.Client.Common.Logging;
 using Evdavex.Client.Common.Service;
 
 namespace Evdavex.Client.Office.Core.Commands

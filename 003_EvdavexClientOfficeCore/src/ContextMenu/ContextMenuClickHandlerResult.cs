@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 using Evdavex.Client.Office.Core.Commands;
 using Evdavex.Client.Office.Core.Service;
-using Microsoft.Practices.Unity;
+using Unity;
 
 using Evdavex.Client.Common.ServerOperations.Services;
 

@@ -80,7 +80,7 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
             unityContainer.RegisterInstance<IServiceLocator>(unityContainer);
 
             // needed for generic depenency injections like new services or components with a lot of constructor parameters; but no extra instanciation within those constructors
-            DesignTime.Unity = unityContainer; 
+            DesignTime.ServiceLocator = unityContainer; 
 	
 			// Dispatcher.CurrentDispatcher takes the dispatcher of the calling thread, so the
 			// first read of Instance must happen on the thread that later dispatches work,
@@ -102,7 +102,6 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
             
             // Initialization parts are named registrations keyed by the enum member's ToString(),
             // so renaming an enum member changes the key that callers resolve by.
-            unityContainer.RegisterType<IInitializationPart, SettingsMigrationService>(InitializationPartName.SettingsMigrationInitialize.ToString()); 
             unityContainer.RegisterType<IInitializationPart, LoggingSettingsService>(InitializationPartName.LoggingSettingsInitialize.ToString());  
             unityContainer.RegisterType<IInitializationPart, LogDisabledMsoCommandsService>(InitializationPartName.ListDisabledMsoCommandsInitialize.ToString());
             unityContainer.RegisterType<IDateTimeService, DateTimeService>();
@@ -122,7 +121,7 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
             unityContainer.RegisterType<IApplicationTerminateService, ApplicationTerminateService>();
             unityContainer.RegisterType<ITrustedProtocolService, TrustedProtocolService>();
             unityContainer.RegisterType<ICustomTaskPaneService, CustomTaskPaneService>();
-            unityContainer.RegisterType<ICacheEventAggregator, CacheEventAggregator>();
+            unityContainer.RegisterInstance<ICacheEventAggregator>(new CacheEventAggregator());
             unityContainer.RegisterType<IAutoUpdater, Evdavex.Client.Office.Core.AutoUpdater.AutoUpdater>();
             unityContainer.RegisterType<IEmailService, EmailService>();
             unityContainer.RegisterType<ICollectLogFilesService, CollectLogFilesService>();

@@ -3,7 +3,7 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
     using System;
     using System.Collections.Generic;
     using Evdavex.DependencyInjection;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     /// <summary>
     /// Wraps a Unity container and records each service type passed to a register call.

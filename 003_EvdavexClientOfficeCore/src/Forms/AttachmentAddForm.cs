@@ -8,11 +8,9 @@ using Evdavex.Client.Common.Setting;
 using Evdavex.Client.Office.Core.Accessibility;
 using Evdavex.Client.Office.Core.Converters;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
-using Evdavex.Client.Office.Core.Extensions;
 using Evdavex.Client.Office.Core.Translations;
 using Evdavex.Client.Office.Core.Util;
 using SydaRel;
-using SydaRel.DrContent;
 using Evdavex.Client.Common.Controls;
 
 namespace Evdavex.Client.Office.Core.Forms

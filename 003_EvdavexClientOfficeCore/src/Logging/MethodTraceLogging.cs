@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Evdavex.Client.Common.Helpers;
 using Evdavex.Client.Office.Core.Converters;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
 using Evdavex.Client.Tools.Converters;

@@ -5,7 +5,6 @@ using Evdavex.Client.Office.Core.Logging;
 using System.Net.Mail;
 using Evdavex.Client.Tools.Helpers;
 using Evdavex.Client.Common.Service;
-using SydaRel.EvdavexResources;
 using SydaRel.EvdavexServices;
 
 namespace Evdavex.Client.Office.Core.Outlook

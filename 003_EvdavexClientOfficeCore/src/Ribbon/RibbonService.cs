@@ -15,7 +15,6 @@ using Evdavex.Client.Common.Office;
 using Evdavex.Client.Common.Service.FileTransfer;
 using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
-using Evdavex.Client.Extensions;
 using Evdavex.Client.Office.Core.Controls.TaskPane;
 using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.Util;
@@ -403,7 +402,7 @@ namespace Evdavex.Client.Office.Core.Ribbon
             return false;
         }
 
-		protected void ShowOpenFromDataroomPane(IOfficeWrappedObject wrapped, Object context)
+		protected void ShowOpenFromDataroomPane(IOfficeWrappedObject wrapped, object context)
 		{
             try
             {
@@ -416,7 +415,7 @@ namespace Evdavex.Client.Office.Core.Ribbon
             }
         }
 
-		protected void ShowSaveToDataroomPane(IOfficeWrappedObject wrapped, Object context)
+		protected void ShowSaveToDataroomPane(IOfficeWrappedObject wrapped, object context)
 		{
 			try
 			{
@@ -428,7 +427,7 @@ namespace Evdavex.Client.Office.Core.Ribbon
 			}
 		}
 
-		protected void ShowPropertiesPane(IOfficeWrappedObject wrapped, Object context)
+		protected void ShowPropertiesPane(IOfficeWrappedObject wrapped, object context)
 		{
 			try
 			{
@@ -451,7 +450,7 @@ namespace Evdavex.Client.Office.Core.Ribbon
 			}
 		}
 
-		protected void ShowTaskPane(IOfficeWrappedObject wrapped, Object context)
+		protected void ShowTaskPane(IOfficeWrappedObject wrapped, object context)
 		{
 			try
 			{

@@ -9,7 +9,6 @@ using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
-using Evdavex.Client.Common.Setting.ModelObjects;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Globalization;
 using Evdavex.Client.Common.Properties;

@@ -13,7 +13,6 @@ using Evdavex.Client.Common.ServerOperations.Services;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Common.ServerOperations.Enums;
 using System.ServiceModel;
-using Evdavex.Common.IPC;
 using System.Linq;
 using Evdavex.Client.Common.Caching;
 using Evdavex.Client.Office.Core.DependencyInjection;

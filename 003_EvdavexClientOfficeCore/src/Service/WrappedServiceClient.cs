@@ -4,7 +4,7 @@ namespace Evdavex.Client.Office.Core.Service
     using Evdavex.Client.Common.Service;
     using SydaRel;
     using SydaRel.EvdavexServices;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     /// <summary>
     /// Service client used by the server operations. It adds only the Load method to the base

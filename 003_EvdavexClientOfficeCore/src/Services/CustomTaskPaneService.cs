@@ -9,18 +9,16 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Evdavex.Client.Common;
 using Evdavex.Client.Common.DataContainer;
-using Evdavex.Client.Common.Entities;
 using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Extensions;
 using Evdavex.Client.Common.Office;
-using Evdavex.Client.Common.Office.Extensions;
 using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
-using Evdavex.Client.Invariants;
 using Evdavex.Client.Office.Core.Controls;
 using Evdavex.Client.Office.Core.Controls.TaskPane;
 using Evdavex.Common;
 using Evdavex.Globalization;
+using JetBrains.Annotations;
 
 #endregion
 

@@ -12,14 +12,12 @@ using Evdavex.Client.Common.Setting;
 using Evdavex.Client.Office.Core.Outlook;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Tools.WinApi.Mapi32;
-using Evdavex.Client.Tools.WinApi.Mapi32.NativeMethods;
+using static Evdavex.Client.Tools.WinApi.Mapi32.NativeMethods;
 using Evdavex.Common;
-using Evdavex.Contracts;
 using Evdavex.Globalization;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Interop.Word;
 #if !Errors_Disabled
-using Evdavex.Client.Common.CommonAspects;
 
 #endif
 
@@ -135,11 +133,11 @@ namespace Evdavex.Client.Office.Core.Services
             Task.Factory.StartNew(() => _threadDispatcherService.Invoke(action));
         }
 
-        private void HandleOutlookAction(bool sendWithoutDisplayEmail, string subject, string body, IEnumerable<string> attachments, Action<Application, MailItem> sentAction)
+        private void HandleOutlookAction(bool sendWithoutDisplayEmail, string subject, string body, IEnumerable<string> attachments, Action<Microsoft.Office.Interop.Outlook.Application, MailItem> sentAction)
         {
             HandleOutlookAction(() =>
             {
-                var outlookApp = (Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046")));
+                var outlookApp = (Microsoft.Office.Interop.Outlook.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("0006F03A-0000-0000-C000-000000000046")));
                 var mailItem = (MailItem)outlookApp.CreateItem(OlItemType.olMailItem);
                 mailItem.Subject = subject;
 
@@ -191,7 +189,7 @@ namespace Evdavex.Client.Office.Core.Services
                 }
                 var result = mapi.SendMailPopup(subject, body);
 
-                if (result != MapiErrorType.MAPI_E_SUCCESS && result != MapiErrorType.MAPI_E_USER_ABORT)
+                if (result != MapiErrorType.OK && result != MapiErrorType.UserAbort)
                 {
                     _loggingService.LogEssential(LoggingLevel.Error, "SendEmailViaMapiEmail failed because [ " + result + " ].");
                 }

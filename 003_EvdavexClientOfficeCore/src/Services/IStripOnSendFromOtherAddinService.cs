@@ -11,7 +11,6 @@ namespace Evdavex.Client.Office.Core.Services
 
     using Microsoft.Office.Interop.Word;
 
-    using ApplicationSettings = Evdavex.Client.Office.Core.Settings.ApplicationSettings;
     using Outlook = Microsoft.Office.Interop.Outlook;
     #endregion
 

@@ -7,12 +7,8 @@ using Evdavex.Client.Common.Service.Operations;
 using Evdavex.Client.Common.Service.Operations.Enums;
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
-using Evdavex.Client.Common.Office.Document;
-using Evdavex.Client.Common.OfficeProvisioning;
 using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
-using Evdavex.Client.Common.Tasks;
-using Evdavex.Client.Common.Tasks.Progress;
 using Evdavex.Client.Office.Core.DependencyInjection;
 using Evdavex.Client.Office.Core.Util;
 

@@ -1,8 +1,6 @@
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.DataStorage;
-using Evdavex.Client.Common.DataStorage.Container;
 using Evdavex.Client.Common.DataStorage.ValueConverter;
-using Evdavex.Client.Common.DataStorage.Values;
 using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Setting;
 using Evdavex.Client.Office.Core.BL;
@@ -30,7 +28,7 @@ namespace Evdavex.Client.Office.Core.Setting
     {
         #region private fields
         private readonly IDateTimeService dateTimeService;
-        private readonly IStorageService storageService;
+        private readonly Common.DataStorage.IStorageService storageService;
         private string settingsFilePath;
         #endregion
 

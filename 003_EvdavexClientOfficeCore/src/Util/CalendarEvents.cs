@@ -2,7 +2,6 @@ using SydaRel.EvdavexServices;
 using Evdavex.Client.Common;
 using Evdavex.Client.Common.Service;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
-using Evdavex.Client.Office.Core.Extensions;
 using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.Service;
 using Microsoft.Office.Interop.Outlook;

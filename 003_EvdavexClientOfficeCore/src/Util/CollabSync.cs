@@ -3,7 +3,6 @@ using Evdavex.Client.Common;
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.ServerOperations.Enums;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
-using Evdavex.Client.Office.Core.Extensions;
 using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.Service;
 using Evdavex.Client.Office.Outlook.BL.CollaborationRetrieval;
@@ -33,7 +32,7 @@ namespace Evdavex.Client.Office.Core.Util
         /// <summary>
         /// The timer is created disabled and is armed only by Start.
         /// </summary>
-        private static readonly Timer timer = new Timer(timerDelegate, null, Timeout.Infinite, Timeout.Infinite);
+        private static readonly System.Threading.Timer timer = new System.Threading.Timer(timerDelegate, null, Timeout.Infinite, Timeout.Infinite);
         private static int collabTimer = Timeout.Infinite;
 
         private static bool isSyncInProgress = false;
@@ -246,7 +245,7 @@ namespace Evdavex.Client.Office.Core.Util
         /// The timer is stopped while the sync starts, then re-armed for a full period. SyncCollab
         /// returns as soon as the worker is queued, so this does not wait for completion.
         /// </summary>
-        private static void createCollabSyncTimerTimerCallback(Object sync)
+        private static void createCollabSyncTimerTimerCallback(object sync)
         {
             CollabSync.timer.Change(Timeout.Infinite, Timeout.Infinite);
             CollabSync.SyncCollab();

@@ -9,7 +9,6 @@ namespace Evdavex.Client.Office.Core.Util
     using Evdavex.Client.Common.Service;
     using Evdavex.Client.Common.Services;
     using Evdavex.Client.Office.Core.DesignTimeWrapper;
-    using Controls.SearchControl;
     using SydaRel.EvdavexServices;
     using System.ComponentModel;
     using Evdavex.Common;

@@ -58,6 +58,22 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
         {
         }
 
+        public ActionPaneControl(IApplicationInfo applicationInfo)
+        {
+            _applicationInfo = applicationInfo;
+            InitializeComponent();
+
+            _statusPanelService = new Services.StatusPanelOnAddInPaneService(DependencyContainer.Instance.GetInstance<ICacheEventAggregator>(), code => this.UIThread(code), pnlError, lblErrorTitle, lblErrorDescription);
+            _progressServiceService = new Services.ProgressPanelOnAddInPaneService(code => this.UIThread(code), IsDisposed, statusstripProgress, tspbProgress, lblStatus);
+
+            // Delete and rename report progress before the server call and the result after it.
+            _contextMenuHelper = new ContextMenuHelper(DesignTime.TranslationService);
+            dataroomBrowser.ContextMenuStrip = _contextMenuHelper.GetContextMenu(new[] { ContextMenuItem.ViewDocument, ContextMenuItem.ViewInWebBrowser, ContextMenuItem.Rename, ContextMenuItem.Delete });
+            dataroomBrowser.ContextMenuStrip.Items[ContextMenuItem.ViewDocument.ToString()].Visible = false;
+            _contextMenuHelper.BeforeClickHandlerServerOperation += CtxMenuClick;
+            _contextMenuHelper.MenuItemClicked += CtxMenuClickHandler;
+        }
+
         private IEnumerable<string> _allowedExtensions;
 
         public IEnumerable<string> AllowedExtensions 
@@ -700,7 +716,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
             this.btnCreateFolder = new Evdavex.Client.Office.Core.Accessibility.EvdavexButton();
             this.btnShowRecent = new Evdavex.Client.Office.Core.Accessibility.EvdavexButton();
             this.btnSearch = new Evdavex.Client.Office.Core.Accessibility.EvdavexButton();
-            this.dataroomBrowser = new Evdavex.Client.Office.Core.Controls.TaskPane.DataroomBrowser();
+            this.dataroomBrowser = new Evdavex.Client.Office.Core.Controls.DataroomBrowser();
             this.pnlSaveOptions.SuspendLayout();
             this.pnlError.SuspendLayout();
             this.configureServerPanel.SuspendLayout();

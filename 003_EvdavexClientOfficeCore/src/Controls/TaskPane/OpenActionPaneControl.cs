@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Evdavex.Client.Common;
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Services;
-using Evdavex.Client.Office.Core.Const;
 using Evdavex.Client.Office.Core.Controls;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Office.Core.ContextMenu;
@@ -16,7 +15,6 @@ using Evdavex.Client.Office.Core.Converters;
 using SydaRel.EvdavexServices;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
 using Evdavex.Client.Common.Setting;
-using Evdavex.Client.Office.Core.Resources;
 using Evdavex.Client.Office.Core.Accessibility;
 using Evdavex.Client.Common.Enums;
 

@@ -17,8 +17,6 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer
     using Globalization;
     using PostSharp.Patterns.Diagnostics;
     using Util;
-    using Util.Extensions;
-    using Util.Helper;
 
     /// <summary>
     /// The document downloader class

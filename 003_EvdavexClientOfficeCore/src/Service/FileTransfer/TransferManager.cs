@@ -11,7 +11,6 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer
     using Setting;
     using Tools.Helpers;
     using Transfers;
-    using Util.Helper;
     using Util.Timer;
 
     /// <summary>

@@ -3,7 +3,7 @@ using System;
 using Evdavex.Client.Common.Office;
 using Evdavex.Client.Common.Service.FileTransfer.Handlers;
 using Evdavex.Client.Common.Service.Operations.Enums;
-using Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime;
+using static Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Tools.Wrappers;
 using Evdavex.Common;

@@ -6,7 +6,7 @@ using SydaRel.EvdavexServices;
 using Evdavex.Client.Common.Service.FileTransfer.Handlers;
 using Evdavex.Globalization;
 using Evdavex.Common;
-using Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime;
+using static Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime;
 using Evdavex.Client.Tools.Wrappers;
 using UserInteractionHelper = Evdavex.Client.Office.Core.Util.UserInteractionHelper;
 using Evdavex.Client.Common.Service.Operations;

@@ -9,7 +9,7 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Handlers
     using Evdavex.Client.Common.Services;
     using Evdavex.Client.Common.ServerOperations.Enums;
     using Evdavex.Client.Common.Setting;
-    using Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime;
+    using static Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime;
     using Evdavex.Client.Office.Core.Util;
     using Evdavex.Client.Tools.Wrappers;
     using Evdavex.Common;
