@@ -227,6 +227,23 @@ namespace Microsoft.Office.Interop.Outlook
             state.Delete(this);
         }
 
+        /// <summary>Another mail with the same subject, body, recipients, attachments and properties, unsent; as in Outlook,
+        /// the copy of a mail that is in a folder is saved in that folder, the copy of an unsaved mail is unsaved.</summary>
+        public object Copy()
+        {
+            var copy = new MailItem(state.Application) { subject = subject, bodyFormat = bodyFormat, body = body, htmlBody = htmlBody };
+            foreach (Recipient recipient in Recipients)
+                copy.Recipients.AddCopy(recipient);
+            foreach (Attachment attachment in Attachments)
+                copy.Attachments.AddCopy(attachment);
+            lock (state.Properties)
+                foreach (var property in state.Properties)
+                    copy.state.Properties[property.Key] = property.Value;
+            if (state.Folder != null)
+                copy.state.MoveTo(copy, state.Folder);
+            return copy;
+        }
+
         internal void MarkSent(string senderAddress)
         {
             Sent = true;
@@ -423,6 +440,15 @@ namespace Microsoft.Office.Interop.Outlook
             lock (recipients) recipients.Add(recipient);
             changed("To");
             return recipient;
+        }
+
+        internal void AddCopy(Recipient original)
+        {
+            var name = original.Resolved && original.Name != original.Address ? original.Name + " <" + original.Address + ">" : original.Address ?? original.Name;
+            var recipient = new Recipient(name, this, original.Type);
+            if (original.Resolved)
+                recipient.Resolve();
+            lock (recipients) recipients.Add(recipient);
         }
 
         public void Remove(int Index)
@@ -653,6 +679,12 @@ namespace Microsoft.Office.Interop.Outlook
             lock (attachments) return attachments.ToList().GetEnumerator();
         }
 
+        /// <summary>A copy of another mail's attachment (no BeforeAttachmentAdd: the user adds nothing).</summary>
+        internal void AddCopy(Attachment original)
+        {
+            lock (attachments) attachments.Add(original.CopyTo(this));
+        }
+
         internal void Remove(Attachment attachment)
         {
             lock (attachments) attachments.Remove(attachment);
@@ -663,6 +695,7 @@ namespace Microsoft.Office.Interop.Outlook
     {
         private readonly Attachments owner;
         private readonly byte[] content;
+        private readonly Dictionary<string, object> properties = new Dictionary<string, object>();
 
         internal Attachment(Attachments owner, string fileName, string displayName, byte[] content)
         {
@@ -670,7 +703,16 @@ namespace Microsoft.Office.Interop.Outlook
             this.content = content;
             FileName = fileName;
             DisplayName = displayName;
-            PropertyAccessor = new PropertyAccessor(new Dictionary<string, object>());
+            PropertyAccessor = new PropertyAccessor(properties);
+        }
+
+        internal Attachment CopyTo(Attachments other)
+        {
+            var copy = new Attachment(other, FileName, DisplayName, content);
+            lock (properties)
+                foreach (var property in properties)
+                    copy.properties[property.Key] = property.Value;
+            return copy;
         }
 
         public string FileName { get; }

@@ -83,6 +83,10 @@ namespace Microsoft.Office.Interop.Word
 
         AddIns AddIns { get; }
 
+        string Version { get; }
+
+        COMAddIns COMAddIns { get; }
+
         void Quit([Optional] ref object SaveChanges, [Optional] ref object OriginalFormat, [Optional] ref object RouteDocument);
     }
 

@@ -1228,7 +1228,7 @@ namespace Evdavex.Client.Office.Core.Controls
             // 
             // imgLstTreeIcons
             // 
-            this.imgLstTreeIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLstTreeIcons.ImageStream")));
+            this.imgLstTreeIcons.SetImageStream(resources.GetObject("imgLstTreeIcons.ImageStream"), 17);
             this.imgLstTreeIcons.TransparentColor = System.Drawing.Color.Transparent;
             this.imgLstTreeIcons.Images.SetKeyName(0, "article.png");
             this.imgLstTreeIcons.Images.SetKeyName(1, "discussion.png");

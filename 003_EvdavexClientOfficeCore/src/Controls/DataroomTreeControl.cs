@@ -731,7 +731,7 @@ namespace Evdavex.Client.Office.Core.Controls
             this.treeDataroom.AfterSelect += new TreeViewEventHandler(this.treeDataroom_AfterSelect);
             this.treeDataroom.DoubleClick += new EventHandler(this.treeDataroom_DoubleClick);
 
-            this.imgLstTreeIcons.ImageStream = ((ImageListStreamer)(resources.GetObject("imgLstTreeIcons.ImageStream")));
+            this.imgLstTreeIcons.SetImageStream(resources.GetObject("imgLstTreeIcons.ImageStream"), 32);
             this.imgLstTreeIcons.TransparentColor = Color.Transparent;
             this.imgLstTreeIcons.Images.SetKeyName(0, "folder.png");
             this.imgLstTreeIcons.Images.SetKeyName(1, "article.png");

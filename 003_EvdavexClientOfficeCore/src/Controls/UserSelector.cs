@@ -515,9 +515,9 @@ namespace Evdavex.Client.Office.Core.Controls
       ServerException sException = error as ServerException;
       if (sException != null)
       {
-        if (sException.SubCode == ServerExceptionCode.SmsOrCertAuthRequired
-            || sException.SubCode == ServerExceptionCode.SmsAuthRequired
-            || sException.SubCode == ServerExceptionCode.CertAuthRequired
+        if (sException.SubCode == EvdavexFaultCode.AccessDenied_CertificateOrSMSRequired
+            || sException.SubCode == EvdavexFaultCode.AccessDenied_SMSRequired
+            || sException.SubCode == EvdavexFaultCode.AccessDenied_CertificateRequired
             )
         {
           ListViewItem item = new ListViewItem(DesignTime.TranslationService.Translate("Lbl_SmsOrCertificateAuthRequired"));
@@ -651,7 +651,7 @@ namespace Evdavex.Client.Office.Core.Controls
       // 
       // imgLstTreeIcons
       // 
-      this.imgLstTreeIcons.ImageStream = (ImageListStreamer)resources.GetObject("imgLstTreeIcons.ImageStream");
+      this.imgLstTreeIcons.SetImageStream(resources.GetObject("imgLstTreeIcons.ImageStream"), 10);
       this.imgLstTreeIcons.TransparentColor = Color.Transparent;
       this.imgLstTreeIcons.Images.SetKeyName(0, "dr.png");
       this.imgLstTreeIcons.Images.SetKeyName(1, "favicon.ico");

@@ -590,7 +590,7 @@ namespace Evdavex.Client.Office.Core.Controls {
          // 
          // imgLstTreeIcons
          // 
-         this.imgLstTreeIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLstTreeIcons.ImageStream")));
+         this.imgLstTreeIcons.SetImageStream(resources.GetObject("imgLstTreeIcons.ImageStream"), 6);
          this.imgLstTreeIcons.TransparentColor = System.Drawing.Color.Transparent;
          // The key names here are what ImageKey lookups such as "hourglass.png" rely on. Renaming
          // a key breaks the icon for every node that uses it.

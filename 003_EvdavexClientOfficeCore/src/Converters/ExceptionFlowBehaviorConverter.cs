@@ -23,6 +23,6 @@ namespace Evdavex.Client.Office.Core.Converters
             new KeyValuePair<FlowBehavior, ExceptionFlowBehavior>(FlowBehavior.ThrowException, ExceptionFlowBehavior.ThrowException)
         };
 
-        public ExceptionFlowBehaviorConverter() : base(bidirectional:true, EXCEPTION_FLOWBEHAVIOR) { }
+        public ExceptionFlowBehaviorConverter() : base(EnumConvertType.Single, EXCEPTION_FLOWBEHAVIOR) { }
     }
 }

@@ -263,7 +263,7 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
 
                 // The translation service reads the settings service from the container, so it
                 // must come after that registration.
-                var translationService = new TranslationService(unityContainer.GetInstance<ISettingsService>());
+                var translationService = new Translations.TranslationService(unityContainer.GetInstance<ISettingsService>());
                 unityContainer.RegisterInstance<ITranslationService>(translationService);
                 // One object backs both translation interfaces, so a language set through either
                 // is seen by the other.

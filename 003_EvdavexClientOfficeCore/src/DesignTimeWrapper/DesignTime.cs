@@ -187,7 +187,7 @@ namespace Evdavex.Client.Office.Core.DesignTimeWrapper
                     catch
                     {
                         // This catch is necessary when we are in the designer.
-                        translationService = new TranslationService(SettingsService);
+                        translationService = new Translations.TranslationService(SettingsService);
                     }
                 }
 

@@ -25,8 +25,12 @@ namespace Evdavex.Client.Office.Core.Encryption
         /// <summary>
         /// The singleton instance of the AES encryption service to store strings.
         /// </summary>
-        private static readonly IEncryptionServiceSimple encryptionService = 
-            new EncryptionServiceRijndaelManaged(new OfficeEncryptionScopeSimple("<USER_SCOPE_KEY>", "<SYSTEM_SCOPE_KEY>"), PaddingMode.ISO10126);
+        private static IEncryptionServiceSimple encryptionService => lazyEncryptionService.Value;
+
+        // Built on first use by the Custom store only: its scope reads the Windows user's SID,
+        // which the other stores do not need (and Mono does not provide).
+        private static readonly Lazy<IEncryptionServiceSimple> lazyEncryptionService = new Lazy<IEncryptionServiceSimple>(() =>
+            new EncryptionServiceRijndaelManaged(new OfficeEncryptionScopeSimple("<USER_SCOPE_KEY>", "<SYSTEM_SCOPE_KEY>"), PaddingMode.ISO10126));
 
         /// <summary>
         /// Gets the encryption store.

@@ -29,7 +29,7 @@ namespace Evdavex.Client.Office.Core.Logging
             LoggingLevel = LoggingLevel.Info;
             // Logs go below the user's local application data folder, so each Windows user gets a
             // separate folder.
-            _directoryForLogFiles = pathCombineService.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Evdavex", "BSC", "Logs");
+            _directoryForLogFiles = pathCombineService.Combine(new[] { Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Evdavex", "BSC", "Logs" });
             _scheduledActionFlusLogIdentifier = "Flush Log";
             // Line limit per log file, which the file logger uses when it starts a new file.
             _maxLinesPerFile = 2500;

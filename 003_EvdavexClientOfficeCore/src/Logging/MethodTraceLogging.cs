@@ -194,7 +194,7 @@ namespace Evdavex.Client.Office.Core.Logging
             {
                 return argument;
             }
-            return argument.ToString().SanitizeString();
+            return StringUtil.SanitizeString(argument.ToString());
         }
 
         /// <summary>

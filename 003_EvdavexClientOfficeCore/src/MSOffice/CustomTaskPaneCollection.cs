@@ -103,7 +103,7 @@ namespace Evdavex.Client.Office.Core.MSOffice
         {
             // Only the Office collection is changed here; the wrapper dictionary is synchronised
             // afterwards by the reload.
-            this.customTaskPaneCollection.Remove(((CustomTaskPaneWrapper)customTaskPane).CustomTaskPaneInstance);
+            this.customTaskPaneCollection.Remove(((CustomTaskPaneWrapper)customTaskPane).CustomTaskPane);
             this.ReloadTaskPaneLits();
         }
 

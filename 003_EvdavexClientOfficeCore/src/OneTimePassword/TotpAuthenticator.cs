@@ -35,7 +35,7 @@ namespace Evdavex.Client.Office.Core.OneTimePassword
             var counter = Convert.ToInt64(Client.Tools.Helpers.TimeUtil.GetUnixTimestamp(drift)/TIME_STEP_IN_SECONDS);
             // BitConverter yields little-endian bytes on Windows, and reversing them gives the
             // big-endian counter that HMAC input expects.
-            var data = BitConverter.GetBytes(counter).Reverse().ToArray();
+            var data = Enumerable.Reverse(BitConverter.GetBytes(counter)).ToArray();
 
             var hmac = new HMACSHA256(_byteKey);
             _hash = hmac.ComputeHash(data);

@@ -1222,7 +1222,7 @@ namespace Evdavex.Client.Office.Core.Service
                                     // The pass number is added to the title from the second pass
                                     // on, for example "[ 2 ]", so the user can see that earlier
                                     // credentials were rejected.
-                                    proxyCredentialsForm.Title = "Dialog_Title_ProxyCredentials".GetTitle() + (retries > 1 ? " [ " + retries + " ]" : string.Empty);
+                                    proxyCredentialsForm.Title = FormExtensions.GetTitle("Dialog_Title_ProxyCredentials") + (retries > 1 ? " [ " + retries + " ]" : string.Empty);
                                     proxyCredentialsForm.Description = m_TranslationService.Translate("ProxyCredentialsInputDescriptions");
                                     DialogResult proxyCredentialsFormOk = proxyCredentialsForm.ShowDialog();
                                     switch (proxyCredentialsFormOk)
@@ -1357,7 +1357,6 @@ namespace Evdavex.Client.Office.Core.Service
 
                     break;
                 case ProxyMode.Default:
-                case ProxyMode.IE:
                 default:
                     // set default proxy settings (will be set by .net framwork = IE proxy)                        
                     SydaRel.Properties.Settings.Default.Proxy = DesignTime.SettingsService.GetWebProxy() as System.Net.WebProxy;

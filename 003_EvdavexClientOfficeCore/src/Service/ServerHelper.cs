@@ -18,6 +18,7 @@ using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Tools.Helpers;
 using Evdavex.Common;
 using Evdavex.DependencyInjection;
+using LoginMethods = Evdavex.Client.Common.Enums.LoginMethods;
 
 namespace Evdavex.Client.Office.Core.Service
 {
@@ -180,6 +181,8 @@ namespace Evdavex.Client.Office.Core.Service
                                 };
           break;
       }
+      if (serviceConnection != null)
+        serviceConnection.CertificatePinningOptions = serverConfig.EnableCertificatePinning ? CertificatePinningOption.TryCheckCertificate : CertificatePinningOption.DontCheckCertificate;
       return serviceConnection;
     }
 

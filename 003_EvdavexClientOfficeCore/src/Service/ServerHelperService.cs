@@ -60,7 +60,7 @@ namespace Evdavex.Client.Office.Core.Service
                         e.Args(dataLoadEventArgs);
                     }
                 };
-                backgroundWorker.RunWorkerCompleted += delegate(Object sender, RunWorkerCompletedEventArgs e)
+                backgroundWorker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
                     {
                         DataLoadEventArgs<IServerRequestResult<ServiceInfo>> args = e.Args<IServerRequestResult<ServiceInfo>>();
                         // Only a result other than Success produces the "still offline" warning.

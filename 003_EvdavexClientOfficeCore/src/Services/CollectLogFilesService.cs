@@ -53,7 +53,7 @@ namespace Evdavex.Client.Office.Core.Services
             var filteredLogFiles = logFiles.Where(File.Exists);
 
             // The filter is lazy, so File.Exists runs when the caller enumerates, not here.
-            return new WrappedResult<IEnumerable<string>>(exception: null, result: filteredLogFiles, isSuccessful: true);
+            return new WrappedResult<IEnumerable<string>>(ex: null, result: filteredLogFiles, succeeded: true);
         }
 
         #endregion

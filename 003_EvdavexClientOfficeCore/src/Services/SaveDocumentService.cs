@@ -127,7 +127,7 @@ namespace Evdavex.Client.Office.Core.Services
             {
                 // The last flag is true when the caller named a location or the document already
                 // has a server item (ItemID above 0), e.g. ItemID 0 with no location gives false.
-                saveOptions = new SaveOptions(new ItemTag(document.Server), document.ObjectSaveAs, document.Name, saveToLocation != null || document.ItemID > 0);
+                saveOptions = new SaveOptions(new ItemTag(document.Server), document.ObjectSaveAs, document.Name, saveToLocation != null || document.ItemID > 0, false, false);
             }
 
             if (saveToLocation == null)

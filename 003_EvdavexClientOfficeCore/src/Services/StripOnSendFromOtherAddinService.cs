@@ -91,7 +91,7 @@ namespace Evdavex.Client.Office.Core.Services
 
                     // A full refresh is requested so the tree item carries the data room ID and
                     // name needed to build the tag below.
-                    var item = server.GetItem(sentItem.ItemId, RefreshType.Full);
+                    var item = server.GetItem(sentItem.ItemId, 0);
                     if (item.Result != RequestResultCode.Success)
                     {
                         Logger.Write("CheckForSentItem(): Unable to get item");
@@ -106,7 +106,7 @@ namespace Evdavex.Client.Office.Core.Services
                     // the branch that applies the file's own send options.
                     var tag = new ItemTag(server, new Recent(ServerWrappedObjectConverter.TreeItemConvert(itemData.ID, server), OneClientComponentType.Office, RecentObjectType.File))
                         {
-                            TreeItem = itemData,
+                            TreeItem = itemData as TreeItem,
                             Dataroom = dataroom,
                             ItemType = ItemType.sendLink
                         };

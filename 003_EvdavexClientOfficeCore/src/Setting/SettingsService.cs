@@ -415,7 +415,7 @@ namespace Evdavex.Client.Office.Core.Setting
 
                 // The two trigger values are excluded in case they appear among the command
                 // constants themselves.
-                var enumerator = Constants.MsoCommands.GetValues().Where(c => c != "AttachToTrigger" && c != "DoNotAttachToTrigger").GetEnumerator();
+                var enumerator = Evdavex.Client.Common.Constants.MsoCommands.GetValues().Where(c => c != "AttachToTrigger" && c != "DoNotAttachToTrigger").GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
@@ -1213,8 +1213,8 @@ namespace Evdavex.Client.Office.Core.Setting
             {
             }
 
-            string[] serverSettingFields = ServerSettingFields(typeof(Constants.SettingsKey));
-            string[] msoCommands = ServerSettingFields(typeof(Constants.MsoCommands));
+            string[] serverSettingFields = ServerSettingFields(typeof(Evdavex.Client.Common.Constants.SettingsKey));
+            string[] msoCommands = ServerSettingFields(typeof(Evdavex.Client.Common.Constants.MsoCommands));
 
             // The login method starts as Linto and only a DefaultServerMode node that parses to
             // Password changes it. No node switches it back.

@@ -64,7 +64,7 @@ namespace Evdavex.Client.Office.Core.Util
 
         public static ItemTag AddTag(this System.Windows.Forms.TreeNode node, IServer server, Dataroom dataroom)
         {
-            var itemTag = new ItemTag(server, dataroom);
+            var itemTag = new ItemTag(server, dataroom, null);
             node.Tag = itemTag;
             return itemTag;
         }
@@ -257,7 +257,7 @@ namespace Evdavex.Client.Office.Core.Util
 
         public static ItemTag SetTag(this System.Windows.Forms.TreeNode node, IServer server, Dataroom dataroom, TreeItem item)
         {
-            var itemTag = new ItemTag(server, dataroom, item);
+            var itemTag = new ItemTag(server, dataroom, item, null);
             node.Tag = itemTag;
             return itemTag;
         }

@@ -37,6 +37,11 @@ namespace Evdavex.Common
         /// <summary>
         /// The exception is NOT handled by the exception handling service. The exception is re-thrown to the context above the scope of this method or statement. (Yield = 5)
         /// </summary>
-        Yield
+        Yield,
+
+        /// <summary>
+        /// The exception is handled by the exception handling service and counts as handled; the method returns normally.
+        /// </summary>
+        MarkAsHandled
     }
 }

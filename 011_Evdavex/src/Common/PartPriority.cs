@@ -12,6 +12,16 @@ namespace Evdavex.Common
 
         Normal = 0,
 
-        Lower = 1
+        Lower = 1,
+
+        /// <summary>
+        /// Sorts after Lower, so such a part runs after all others.
+        /// </summary>
+        Lowest = 2,
+
+        /// <summary>
+        /// For parts whose order does not matter; sorts like Normal.
+        /// </summary>
+        UsagePriorityAgnostic = Normal
     }
 }

@@ -130,7 +130,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
                 // TranslationService; otherwise only the stored setting changes.
                 DesignTime.SettingsService.CurrentLanguage = selectedLanguage;
 
-                var translationservice = DesignTime.ServiceLocator.GetInstance<ITranslationService>() as TranslationService;
+                var translationservice = DesignTime.ServiceLocator.GetInstance<ITranslationService>() as Translations.TranslationService;
                 if (translationservice != null)
                 {
                     translationservice.SetCurrentTranslationLanguage(selectedLanguage);

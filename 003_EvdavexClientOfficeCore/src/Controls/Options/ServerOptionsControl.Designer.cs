@@ -127,8 +127,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             // 
             // imageList1
             // 
-            this.serverIcons.ImageStream =
-                ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.serverIcons.SetImageStream(resources.GetObject("imageList1.ImageStream"), 1);
             this.serverIcons.TransparentColor = System.Drawing.Color.Transparent;
             this.serverIcons.Images.SetKeyName(0, "server.png");
             // 

@@ -83,7 +83,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                 if (saveOptions.SaveAs != SaveAs.LocalDrive)
                 {
                     // We should get the name from the path here as it can have changed during the save process
-                    name = Path.GetFileName(_saveDocumentHelper.SaveLocally(doc, saveLocationSetting, saveOptions.Name, saveOptions.ForceSaveDialog || doc.IsReadOnly));
+                    name = Path.GetFileName(_saveDocumentHelper.SaveLocally(doc, saveLocationSetting, saveOptions.Name, saveOptions.ForceSaveDialog || doc.IsReadOnly, false));
 
                     // Reuse the document's own server only when it already belongs to a server
                     // item and the caller asked for the stored location; parentId stays -1 in that

@@ -14,7 +14,7 @@ namespace Evdavex.Client.Office.Core.Service.ServerOperations
 
         public object PerformOperation(IWrappedServiceClient serviceClient, params object[] parameters)
         {
-            DRItem result;
+            TreeItem result;
             result = serviceClient.DataroomService.GetItemByName((int)parameters[0],(string)parameters[1]);
             return result;
         }

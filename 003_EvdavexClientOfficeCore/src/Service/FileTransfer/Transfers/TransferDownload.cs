@@ -120,7 +120,7 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Transfers
 
             // The whole download runs on a task-pool thread, so Start returns at once and the
             // completion event is raised from that thread.
-            Task.Factory.StartNew(() =>
+            System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 var request = new DownloadItemRequest();
                 request.Parameters = new DownloadItemParameters();

@@ -37,7 +37,7 @@ namespace Evdavex.Client.Office.Outlook.BL.CollaborationRetrieval
             {
                 var ex = result.Error as ServerException;
                 // Records the dataroom as lacking tasks in the visited-dataroom settings.
-                if (ex != null && ex.Code == ServerException.ServerErrorCode.TaskFeatureNotAvailable)
+                if (ex != null && ex.Code == EvdavexFaultCode.FeatureNotSupported)
                 {
                     SetTaskFeatureNotSupported(server.URLWithoutProtocol, dataroom.ID);
                 }
