@@ -73,6 +73,20 @@ namespace Evdavex.Tests.Server
         }
 
         [Fact]
+        public void PinCheckOnConnect_IsSkippedWhenTheServerHasNoPinMessage()
+        {
+            var client = new ServiceClient(new ServiceUserNamePasswordConnection
+            {
+                Url = Url, UserName = "alice@example.com", Password = "alice-secret",
+                CertificatePinningOptions = CertificatePinningOption.TryCheckCertificate
+            });
+
+            var result = client.Connect();
+            Assert.Equal(ServiceConnectionResult.VerifyCertificateFailedNotSupported | ServiceConnectionResult.ConnectionSucceeded, result);
+            client.Disconnect();
+        }
+
+        [Fact]
         public void Ping_AnswersWithTheServerTime()
         {
             var info = Client().PingService.Ping();
