@@ -36,7 +36,7 @@ namespace Evdavex.Client.Office.Core.Util
         /// <summary>
         /// Sets the property; with <paramref name="save"/> the item is saved afterwards.
         /// </summary>
-        public static void SetProperty(object item, string name, object value, bool save = false)
+        public static void SetProperty(this object item, string name, object value, bool save = false)
         {
             dynamic outlookItem = item;
             outlookItem.PropertyAccessor.SetProperty(GetSchemaName(name), value);

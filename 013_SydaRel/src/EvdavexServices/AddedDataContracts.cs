@@ -23,7 +23,7 @@ namespace SydaRel.EvdavexServices {
         private System.DateTime ModifiedField;
         private string NameField;
         private System.Nullable<int> OwnerIDField;
-        private PermissionBits PermissionMaskField;
+        private uint PermissionMaskField;
         private ItemType TypeField;
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -131,7 +131,7 @@ namespace SydaRel.EvdavexServices {
             }
         }
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public PermissionBits PermissionMask {
+        public uint PermissionMask {
             get {
                 return this.PermissionMaskField;
             }
@@ -1496,6 +1496,13 @@ namespace SydaRel.EvdavexServices {
     public class ConvertResponse {
         public ConvertResponse() {
         }
+    }
+
+    /// <summary>
+    /// The bits of <see cref="BLItem.PermissionMask"/>, the item's permissions as the client tests them.
+    /// </summary>
+    public enum PermissionMask : uint {
+        SeeUser = 0x1,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
