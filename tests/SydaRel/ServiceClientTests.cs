@@ -155,7 +155,7 @@ namespace Evdavex.Tests.SydaRel
             {
                 DataSource = new TreeItem[]
                 {
-                    new Document { ID = 5, Name = "a.docx", Type = ItemType.File, OwnerID = 3, PermissionMask = PermissionBits.View | PermissionBits.Modify },
+                    new Document { ID = 5, Name = "a.docx", Type = ItemType.File, OwnerID = 3, PermissionMask = (uint)PermissionMask.SeeUser },
                     new Folder { ID = 6, Name = "Folder", Type = ItemType.Folder },
                 },
                 TotalRowCount = 2,
@@ -165,7 +165,7 @@ namespace Evdavex.Tests.SydaRel
             var copy = RoundTrip(tree, out xml);
             var document = Assert.IsType<Document>(copy.DataSource[0]);
             Assert.IsType<Folder>(copy.DataSource[1]);
-            Assert.Equal(new object[] { 5, "a.docx", ItemType.Document, (int?)3, PermissionBits.View | PermissionBits.Modify }, new object[] { document.ID, document.Name, document.Type, document.OwnerID, document.PermissionMask });
+            Assert.Equal(new object[] { 5, "a.docx", ItemType.Document, (int?)3, (uint)PermissionMask.SeeUser }, new object[] { document.ID, document.Name, document.Type, document.OwnerID, document.PermissionMask });
             // A name the callers use for a service value goes on the wire under the service's name.
             Assert.Contains("<Type>Document</Type>", xml);
             Assert.Contains("xmlns=\"http://schemas.datacontract.org/2004/07/Evdavex.ServiceLibrary.DataModel\"", xml);
