@@ -111,7 +111,7 @@ namespace Evdavex.Client.Office.Helper.Util
             {
                 _userInteractionResult = UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(_updateWindow), 
                     string.Format(DesignTime.TranslationService.Translate("MsgText_AskForPermissions"), App.Sender), 
-                    DesignTime.TranslationService.Translate("MsgTitle_AccessDenied"));
+                    DesignTime.TranslationService.Translate("MsgTitle_AccessDenied"), UserInteractionResult.Yes, false);
             }));
             
 

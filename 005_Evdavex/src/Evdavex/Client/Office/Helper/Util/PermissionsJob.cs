@@ -11,11 +11,11 @@ using Evdavex.Client.Common.Service;
 using Evdavex.Client.Common.ServerOperations.Enums;
 using Evdavex.Client.Office.Core;
 using SydaRel.EvdavexServices;
-using Outlook = Microsoft.Office.Interop.Outlook;
 using DesignTime = Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime;
 
 namespace Evdavex.Client.Office.Helper.Util
 {
+    using Outlook = Microsoft.Office.Interop.Outlook; // inside the namespace: 003 declares a namespace Evdavex.Client.Office.Outlook
     public class PermissionsJob
     {
         /// <summary>
