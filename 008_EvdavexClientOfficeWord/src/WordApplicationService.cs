@@ -99,9 +99,17 @@ namespace Evdavex.Client.Office.Word
             Globals.ThisAddIn.AddInService.ThreadDispatcherService.Invoke(method);
         }
 
+        public void OpenDocument(string file, bool saveOnOpen)
+        {
+            // save document by default
+            Microsoft.Office.Interop.Word.Document document = Globals.ThisAddIn.Application.Documents.Open(file);
+            if (document != null)
+                Globals.ThisAddIn.GetWrappedObject(document).Save();
+        }
+
         public void CloseDocument(string name)
         {
-            foreach (Document document in Globals.ThisAddIn.Application.Documents)
+            foreach (Microsoft.Office.Interop.Word.Document document in Globals.ThisAddIn.Application.Documents)
             {
                 // Case-insensitive match, and every open document with that name is closed, not
                 // just the first.

@@ -5,6 +5,7 @@ using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Extensions;
 using Evdavex.Client.Common.Office;
 using Evdavex.Client.Common.Service;
+using Evdavex.Client.Common.Service.FileTransfer;
 using Evdavex.Client.Tools.Helpers;
 using Evdavex.Client.Office.Core.Converters;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
@@ -52,9 +53,9 @@ namespace Evdavex.Client.Office.Word
 				DownloadDate = downloadProperties.Downloaded;
 				// A missing folder id or -1 falls back to the object id of the downloaded item.
 				FolderId = downloadProperties.FolderId == null || downloadProperties.FolderId == -1 ? downloadProperties.WrappedObject.ObjectID : downloadProperties.FolderId.Value;
-				// Only true when the download was not flagged as checked out and the checkout user
+				// Only true when the download was flagged as checked out and the checkout user
 				// is a real user (not -1) equal to the current server user.
-				IsCheckedOut = ((downloadProperties.IsCheckedOut == false)
+				IsCheckedOut = ((downloadProperties.IsCheckedOut == true)
 					&& (downloadProperties.CheckedOutUserID != -1)
 					&& (downloadProperties.CheckedOutUserID == Server.CurrentUserID));
 				LastSaveTime = downloadProperties.Downloaded;
@@ -70,7 +71,7 @@ namespace Evdavex.Client.Office.Word
 					SetProperty("EvdavexVersion", downloadProperties.Version.ToString());
 					SetProperty("EvdavexFolderId", downloadProperties.WrappedObject.ObjectID.ToString());
 					SetProperty("EvdavexDataroomID", DataroomId.ToString());
-					SetProperty("EvdavexCheckedOut", ((downloadProperties.IsCheckedOut == false)
+					SetProperty("EvdavexCheckedOut", ((downloadProperties.IsCheckedOut == true)
 						&& (downloadProperties.CheckedOutUserID != -1)
 						&& (downloadProperties.CheckedOutUserID == Server.CurrentUserID)).ToString());
 				}

@@ -275,6 +275,10 @@ namespace Microsoft.Office.Tools
                 if (visible == value)
                     return;
                 visible = value;
+                // Office shows the control in a window: it has its window handle when the pane becomes visible
+                // (the host program docks it in its window).
+                if (visible && !Control.IsHandleCreated)
+                    Control.Handle.ToString();
                 VisibleChanged?.Invoke(this, EventArgs.Empty);
             }
         }

@@ -23,7 +23,7 @@ namespace Evdavex.Client.Office.Core.Converters
       return officeObject.Server.GetServerWrappedObject(itemID).Data;
     }
 
-    public static IServerWrappedObject ItemTagConvert(IItemTag itemtag)
+    public static IServerWrappedObject ItemTagConvert(this IItemTag itemtag)
     {
       string username = String.Empty;
       string password = String.Empty;

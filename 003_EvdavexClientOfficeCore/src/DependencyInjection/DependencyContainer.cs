@@ -85,7 +85,8 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
 			// Dispatcher.CurrentDispatcher takes the dispatcher of the calling thread, so the
 			// first read of Instance must happen on the thread that later dispatches work,
 			// normally the add-in's UI thread.
-			unityContainer.RegisterInstance<IThreadDispatcherService>(new Services.ThreadDispatcherService(Dispatcher.CurrentDispatcher));
+			// Mono's WPF Dispatcher does not run; there the hidden WinForms invoker form does the same work.
+			unityContainer.RegisterInstance<IThreadDispatcherService>(System.Type.GetType("Mono.Runtime") == null ? new Services.ThreadDispatcherService(Dispatcher.CurrentDispatcher) : (IThreadDispatcherService)new Services.ThreadDispatcherServiceInvokerForm());
             
             // RegisterType without a lifetime manager gives transient registrations, so every
             // resolve builds a new object; only RegisterInstance entries are shared.

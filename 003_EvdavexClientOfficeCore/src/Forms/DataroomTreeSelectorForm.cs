@@ -111,25 +111,4 @@ namespace Evdavex.Client.Office.Core.Forms
             return tag.Server != null && (tag.IsDataroom || tag.ItemType == SydaRel.EvdavexServices.ItemType.Folder);
         }
     }
-
-    /// <summary>
-    /// Lets the user choose a dataroom.
-    /// </summary>
-    public class DataroomSelectorForm : DataroomTreeSelectorForm
-    {
-        public DataroomSelectorForm(IApplicationInfo applicationInfo)
-            : base(applicationInfo, "Dialog_DataroomSelector", "lblSelectDataroom")
-        {
-        }
-
-        public TreeNode SelectedItem
-        {
-            get { return ChosenNode; }
-        }
-
-        protected override bool CanChoose(ItemTag tag)
-        {
-            return tag.Server != null && tag.IsDataroom && tag.Dataroom != null;
-        }
-    }
 }

@@ -26,6 +26,23 @@ namespace Evdavex.Client.Office.Core.Object
         public abstract void SaveCopyAs(string filename);
 
         /// <summary>
+        /// Background work of the server item fetch; the wrappers that compare with the server
+        /// (the workbook) supply it.
+        /// </summary>
+        protected virtual void GetItemWorkerDoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+        }
+
+        protected virtual void GetItemWorkerRunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// A text that changes with the document's state; empty unless the wrapper supplies one.
+        /// </summary>
+        protected new virtual string GetHashCode() => string.Empty;
+
+        /// <summary>
         /// Opens the create-task pane for this document, as the ribbon's task button does.
         /// </summary>
         public virtual void CreateDocumentTask()

@@ -175,25 +175,6 @@ namespace Evdavex.Client.Office.Core.Ribbon
             }
 		}
 
-		/// <summary>
-		/// Reads a customUI XML resource embedded in the add-in's assembly; empty when it is missing.
-		/// </summary>
-		private String GetCustomUiFromXmlResource(String resourceName)
-		{
-			using (var stream = _thisAssembly.GetManifestResourceStream(resourceName))
-			{
-				if (stream == null)
-				{
-					return String.Empty;
-				}
-
-				using (var reader = new System.IO.StreamReader(stream))
-				{
-					return reader.ReadToEnd();
-				}
-			}
-		}
-
         /// <summary>
         /// With no wrapped item, and for any control id not listed, every button is disabled.
         /// </summary>

@@ -44,6 +44,25 @@ namespace Evdavex.Client.Office.Core.Ribbon
     }
 
     /// <summary>
+    /// Reads a customUI XML resource embedded in the add-in's assembly; empty when it is missing.
+    /// </summary>
+    protected string GetCustomUiFromXmlResource(string resourceName)
+    {
+      using (var stream = _applicationInfo.HostAssembly.GetManifestResourceStream(resourceName))
+      {
+        if (stream == null)
+        {
+          return String.Empty;
+        }
+
+        using (var reader = new StreamReader(stream))
+        {
+          return reader.ReadToEnd();
+        }
+      }
+    }
+
+    /// <summary>
     /// Queues the action on a pool thread which hands it to the dispatcher, so the caller returns
     /// without waiting for the ribbon refresh.
     /// </summary>

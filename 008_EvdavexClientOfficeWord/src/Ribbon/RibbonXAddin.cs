@@ -37,8 +37,8 @@ namespace Evdavex.Client.Office.Word.Ribbon
     {
       this.Inject(
         Globals.ThisAddIn.AddInService.GetActionPanes(),
-        () => Globals.ThisAddIn.GetWrappedObject(Globals.ThisAddIn.Word.ActiveDocument),
-        () => Globals.ThisAddIn.Word.Documents.Count > 0,
+        () => Globals.ThisAddIn.GetWrappedObject(Globals.ThisAddIn.Application.ActiveDocument),
+        () => Globals.ThisAddIn.Application.Documents.Count > 0,
         Globals.ThisAddIn.AddEvdavexService,
         Globals.ThisAddIn.Login,
         Globals.ThisAddIn.Logout);

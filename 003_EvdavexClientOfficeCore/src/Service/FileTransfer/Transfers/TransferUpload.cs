@@ -69,6 +69,11 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Transfers
         public byte[] CRC { get; set; }
 
         /// <summary>
+        /// Gets or sets whether the local file is deleted once the upload has ended (for temporary copies).
+        /// </summary>
+        public bool DeleteSourceAfterUpload { get; set; }
+
+        /// <summary>
         /// Starts the upload on a task-pool thread; TransferComplete is raised from there.
         /// </summary>
         public override void Start()
@@ -137,6 +142,18 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Transfers
                     Logger.Write("TransferUpload.Start(): Failed: " + exception);
                     transferCompleteEventArgs.Exception = new ServerException(exception);
                     Status = TransferStatus.Failed;
+                }
+
+                if (DeleteSourceAfterUpload)
+                {
+                    try
+                    {
+                        File.Delete(LocalFileLocation);
+                    }
+                    catch (Exception exception)
+                    {
+                        Logger.Write("TransferUpload.Start(): Not able to delete source: " + exception);
+                    }
                 }
 
                 Completed = DateTime.Now;

@@ -49,12 +49,12 @@ namespace Evdavex.Client.Office.Excel
         {
             // Gives an empty string when no workbook is open, for example "Book1.xlsx" becomes
             // "Book1".
-            return OfficeAddInHost.AddIn.ExcelApplication.ActiveWorkbook == null ? string.Empty : System.IO.Path.GetFileNameWithoutExtension(OfficeAddInHost.AddIn.ExcelApplication.ActiveWorkbook.Name);
+            return OfficeAddInHost.AddIn.hostApplication.ActiveWorkbook == null ? string.Empty : System.IO.Path.GetFileNameWithoutExtension(OfficeAddInHost.AddIn.hostApplication.ActiveWorkbook.Name);
         }
 
         public void SetInteractiveStatus(bool status)
         {
-            OfficeAddInHost.AddIn.ExcelApplication.Interactive = status;
+            OfficeAddInHost.AddIn.hostApplication.Interactive = status;
         }
 
         [Core.Logging.MethodTraceExcludeLogging]
@@ -66,7 +66,7 @@ namespace Evdavex.Client.Office.Excel
         public bool IsActiveDataroomCheckOutEnabled
         {
             // Reads the checkout setting of whichever workbook is active at the time of the call.
-            get { return new WrappedWorkbook(OfficeAddInHost.AddIn.ExcelApplication.ActiveWorkbook).IsCheckoutEnabledOnDataroom(); }
+            get { return new WrappedWorkbook(OfficeAddInHost.AddIn.hostApplication.ActiveWorkbook).IsCheckoutEnabledOnDataroom(); }
         }
 
         /// <summary>
@@ -86,16 +86,16 @@ namespace Evdavex.Client.Office.Excel
             // Turns off Excel prompts, including the overwrite warning, so a save can replace an
             // existing file without a dialog. Callers must pair this with DoAfterDocumentSave, or
             // alerts stay off for the rest of the session.
-            OfficeAddInHost.AddIn.ExcelApplication.DisplayAlerts = false;
-            OfficeAddInHost.AddIn.ExcelApplication.AlertBeforeOverwriting = false;
+            OfficeAddInHost.AddIn.hostApplication.DisplayAlerts = false;
+            OfficeAddInHost.AddIn.hostApplication.AlertBeforeOverwriting = false;
         }
 
         public void DoAfterDocumentSave()
         {
             // Switches both prompts back on after a save, whatever state they were in before
             // DoBeforeDocumentSave.
-            OfficeAddInHost.AddIn.ExcelApplication.DisplayAlerts = true;
-            OfficeAddInHost.AddIn.ExcelApplication.AlertBeforeOverwriting = true;
+            OfficeAddInHost.AddIn.hostApplication.DisplayAlerts = true;
+            OfficeAddInHost.AddIn.hostApplication.AlertBeforeOverwriting = true;
         }
 
         public void InvokeOnUiThread(Action method)
@@ -109,7 +109,7 @@ namespace Evdavex.Client.Office.Excel
             // save are marshalled there together.
             OfficeAddInHost.AddIn.AddInService.ThreadDispatcherService.Invoke(() =>
             {
-                OfficeAddInHost.AddIn.ExcelApplication.Workbooks.Open(file, Type.Missing, Type.Missing,
+                OfficeAddInHost.AddIn.hostApplication.Workbooks.Open(file, Type.Missing, Type.Missing,
                                                                             Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                             Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                             Type.Missing, Type.Missing);
@@ -119,9 +119,9 @@ namespace Evdavex.Client.Office.Excel
                 // without the folder. If another open workbook already has that name, this finds
                 // that one instead. The null check skips the save when the indexer returns no
                 // workbook.
-                var existingWorkbook = OfficeAddInHost.AddIn.ExcelApplication.Workbooks[workBookName];
+                var existingWorkbook = OfficeAddInHost.AddIn.hostApplication.Workbooks[workBookName];
                 if(existingWorkbook!=null)
-                    OfficeAddInHost.AddIn.WrapWorkbook(existingWorkbook).Save();
+                    OfficeAddInHost.AddIn.GetWrappedWorkbook(existingWorkbook).Save();
             });
 
         }
@@ -135,7 +135,7 @@ namespace Evdavex.Client.Office.Excel
         {
             // Every matching workbook is closed, not just the first. Close is passed no save flag,
             // so Excel's own rules decide whether to prompt about unsaved changes.
-            foreach (Microsoft.Office.Interop.Excel.Workbook wb in OfficeAddInHost.AddIn.ExcelApplication.Workbooks)
+            foreach (Microsoft.Office.Interop.Excel.Workbook wb in OfficeAddInHost.AddIn.hostApplication.Workbooks)
             {
                 // Matching ignores case, so "Report.xlsx" and "report.XLSX" count as the same
                 // workbook. Name includes the extension, so callers must pass the full file name.
@@ -179,7 +179,7 @@ namespace Evdavex.Client.Office.Excel
         public void HideProgressStatus(IOfficeWrappedObject wrappedObject)
         {
             // Hides the single progress display; the wrappedObject argument is not used.
-            OfficeAddInHost.AddIn.HideProgressStatus();
+            OfficeAddInHost.AddIn.HideTaskPane();
         }
     }
 }

@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using SydaRel;
 using SydaRel.EvdavexServices;
-using SydaRel.EvdavexSyncLib;
 using Evdavex.Client.Common;
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
@@ -22,7 +21,6 @@ using Evdavex.Client.Common.Office;
 using Evdavex.Client.Common.Service.FileTransfer;
 using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
-using Evdavex.Client.Common.SystemHelper;
 using Evdavex.Client.Office.Core;
 using Evdavex.Client.Office.Core.Converters;
 using Evdavex.Client.Office.Core.DependencyInjection;
@@ -35,6 +33,7 @@ using Evdavex.Client.Office.Core.Services;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Tools.Constants;
 using Evdavex.DependencyInjection;
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using ExcelTools = Microsoft.Office.Tools.Excel;
 using ExcelInterop = Microsoft.Office.Interop.Excel;
 using SystemTasks = System.Threading.Tasks;
@@ -317,7 +316,7 @@ namespace Evdavex.Client.Office.Excel
             using (var unhandledExceptionLogger = new MethodTraceLoggerWrapper("Global exception handling"))
             {
                 UnhandledExceptionService unhandledExceptionService = new UnhandledExceptionService(Logger.Write);
-                Application.ThreadException += unhandledExceptionService.Application_ThreadException;
+                System.Windows.Forms.Application.ThreadException += unhandledExceptionService.Application_ThreadException;
                 AppDomain.CurrentDomain.UnhandledException += unhandledExceptionService.CurrentDomain_UnhandledException;
             }
             using (var serverHelperLogger = new MethodTraceLoggerWrapper("Setup token repository"))
@@ -336,6 +335,16 @@ namespace Evdavex.Client.Office.Excel
                 _detectChangesService = ServiceLocatorX.GetInstance<IDetectChangesService>();
                 _detectChangesService.ChangeTimerInterval(500, 500);
             }
+        }
+
+        private void InitAddInCallback(object state)
+        {
+            InitAddIn();
+        }
+
+        private void ThisAddIn_Shutdown(object sender, System.EventArgs e)
+        {
+            ServiceLocatorX.GetInstance<IApplicationTerminateService>().Terminate();
         }
 
         private void ThisAddIn_Startup(object sender, System.EventArgs e)
@@ -438,7 +447,7 @@ namespace Evdavex.Client.Office.Excel
             base.Initialize();
             hostApplication = GetHostItem<ExcelInterop.Application>(typeof(ExcelInterop.Application), "Application");
             OfficeAddInHost.AddIn = this;
-            Application.EnableVisualStyles();
+            System.Windows.Forms.Application.EnableVisualStyles();
             InitializeCachedData();
             InitializeControls();
             InitializeComponents();

@@ -8,9 +8,7 @@ using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Office;
 using Evdavex.Client.Common.Service;
 using Evdavex.Client.Common.Service.FileTransfer;
-using Evdavex.Client.Office.Core.BusinessLayer.Login;
 using Evdavex.Client.Office.Core.Converters;
-using Evdavex.Client.Office.Core.DataLayer.Settings;
 using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.MSOffice;
 using Evdavex.Client.Office.Core.Object;
@@ -164,7 +162,7 @@ namespace Evdavex.Client.Office.Excel
             bool addInSave = base.AddInSave;
             // The flag and the save time are set on the wrapper that the bridge returns for this
             // workbook.
-            IOfficeWrappedObject wrappedObject = OfficeAddInHost.OfficeBridge.WrapWorkbook(this.Workbook);
+            IOfficeWrappedObject wrappedObject = OfficeAddInHost.AddIn.GetWrappedWorkbook(this.Workbook);
             wrappedObject.AddInSave = true;
             // A read-only workbook cannot be written, so it is only marked saved to suppress the
             // unsaved-changes prompt.

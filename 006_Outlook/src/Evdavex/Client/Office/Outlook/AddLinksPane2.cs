@@ -6,6 +6,7 @@ using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Controls;
 using Evdavex.Client.Office.Core.Translations;
+using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Common;
 using Evdavex.Client.Office.Outlook.Controls.AddLink;
 using System.Drawing;
@@ -232,7 +233,7 @@ namespace Evdavex.Client.Office.Outlook
 			// 
 			// imageList1
 			// 
-			imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+			imageList1.SetImageStream(resources.GetObject("imageList1.ImageStream"), 7);
 			imageList1.TransparentColor = Color.Transparent;
 			imageList1.Images.SetKeyName(0, "safe.png");
 			imageList1.Images.SetKeyName(1, "users3.png");

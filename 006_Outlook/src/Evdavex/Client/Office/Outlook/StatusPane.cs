@@ -361,7 +361,7 @@ namespace Evdavex.Client.Office.Outlook
 				{
 					// This runs after ResumeLayout so the pane's layout is complete before the
 					// ribbon part is hidden.
-					this.wrappedInspector.evdavexStatusPaneVisualize.Visible = false;
+					this.wrappedInspector.OneClientStatusPane.Visible = false;
 				}
 			});
 		}

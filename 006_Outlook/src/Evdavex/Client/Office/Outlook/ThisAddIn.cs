@@ -20,9 +20,7 @@ using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.MSOffice;
 using Evdavex.Client.Office.Core.Services;
 using Evdavex.Client.Office.Core.Util;
-using Evdavex.Client.Office.Core.WindowsForms;
 using Evdavex.Client.Office.Outlook.BL;
-using Evdavex.Client.Office.Outlook.Extensions;
 using Evdavex.Client.Tools;
 using Evdavex.Client.Tools.Constants;
 using Evdavex.Common;
@@ -38,6 +36,7 @@ using Task = System.Threading.Tasks.Task;
 namespace Evdavex.Client.Office.Outlook
 {
     using System;
+    using Application = Microsoft.Office.Interop.Outlook.Application;
 
     [Microsoft.VisualStudio.Tools.Applications.Runtime.StartupObject(0)]
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
@@ -79,7 +78,7 @@ namespace Evdavex.Client.Office.Outlook
         /// </summary>
         public IThreadDispatcherService ThreadDispatcherService
         {
-            get { return _threadDispatcherService ?? (_threadDispatcherService = DesignTimeWrapper.DesignTime.ServiceLocator.GetInstance<IThreadDispatcherService>()); }
+            get { return _threadDispatcherService ?? (_threadDispatcherService = Core.DesignTimeWrapper.DesignTime.ServiceLocator.GetInstance<IThreadDispatcherService>()); }
         }
 
         public MAPIFolder Calendar { get; private set; }

@@ -8,12 +8,10 @@ using Microsoft.Office.Tools.Outlook;
 using Evdavex.Client.Common;
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
-using Evdavex.Client.Common.OfflineSupport;
 using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
 using Evdavex.Client.Office.Core;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
-using Evdavex.Client.Office.Core.KeyboardHook;
 using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Office.Outlook.BL;
@@ -35,7 +33,35 @@ namespace Evdavex.Client.Office.Outlook
 
         #endregion
 
+        #region Constructor
+
+        public WrappedExplorer(Explorer explorer, Common.Setting.ISettingsService settingService)
+        {
+            _settingService = settingService;
+            CurrentExplorer = explorer;
+            Win32Window = Win32Window.GetWin32Window(explorer);
+            CreateStorePane();
+
+            explorer.SelectionChange += ProcessSelectedMail;
+            explorer.BeforeFolderSwitch += SetEvdavexRefColumn;
+            explorer.Close += () => Globals.AddIn.RemoveWrappedExplorer(explorer);
+
+            // The pane opens as the last explorer left it.
+            if (_settingService.StartExplorerPaneOpen)
+            {
+                ShowStorePane(((ISettingsServiceRecents)_settingService).GetLastLocation(OneClientComponentType.Outlook));
+            }
+        }
+
+        #endregion
+
         #region Properties
+
+        /// <summary>Whether the store pane is shown.</summary>
+        internal bool IsPaneActive
+        {
+            get { return StorePane != null && StorePane.Visible; }
+        }
 
         public Win32Window Win32Window
         {
@@ -106,9 +132,26 @@ namespace Evdavex.Client.Office.Outlook
             StorePane.DockPositionRestrict = DockPositionRestrict.Restrict;
         }
 
+        /// <summary>Removes the store pane from the window and puts a new, hidden one in its place.</summary>
+        public void RemovePane()
+        {
+            Globals.AddIn.CustomTaskPanes.Remove(StorePane);
+            CreateStorePane();
+        }
+
         #endregion
 
         #region Private Methods
+
+        private void CreateStorePane()
+        {
+            var storePane = new DataroomStorePane(Globals.AddIn.ApplicationInfo);
+            storePane.RecentAdded += (recent, componentType) => Globals.AddIn.AddInRibbon.InvalidateRecentsButtons();
+            StorePane = Globals.AddIn.CustomTaskPanes.Add(storePane, AddInPaneType.Outlook, DesignTime.TranslationService.Translate("Lbl_RibbonLabel_showEvdavexOulookStore"), false, CurrentExplorer);
+            UpdatePaneLocation();
+            StorePane.VisibleChanged += TaskPane_VisibleChanged;
+            storePane.SizeChanged += TaskPane_Resize;
+        }
 
         public void SetFocusToStorePane()
         {

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Evdavex.Client.Common.Controller;
+using Evdavex.Client.Common.Constants;
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Exceptions;
@@ -26,11 +26,11 @@ using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.Outlook;
 using Evdavex.Client.Office.Core.Outlook.Transfers;
 using Evdavex.Client.Office.Core.Service;
+using Evdavex.Client.Office.Core.Services;
 using Evdavex.Client.Office.Core.Service.FileTransfer.Transfers;
 using Evdavex.Client.Office.Core.Translations;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Office.Outlook.BL;
-using Evdavex.Client.Office.Outlook.Items;
 using Evdavex.Client.Tools;
 using Evdavex.Client.Tools.Helpers;
 using Evdavex.Client.Tools.Wrappers;
@@ -38,6 +38,9 @@ using SydaRel.EvdavexServices;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Tools;
 using Outlook = Microsoft.Office.Interop.Outlook;
+using MailItem = Microsoft.Office.Interop.Outlook.MailItem;
+using Task = System.Threading.Tasks.Task;
+using Dataroom = SydaRel.EvdavexServices.Dataroom;
 using Word = Microsoft.Office.Interop.Word;
 using WdGoToItem = Microsoft.Office.Interop.Word.WdGoToItem;
 using WdGoToDirection = Microsoft.Office.Interop.Word.WdGoToDirection;
@@ -75,7 +78,52 @@ namespace Evdavex.Client.Office.Outlook
 
         internal MailItem InspectorMailItem { get; private set; }
 
+        /// <summary>
+        /// The recipient, link and attachment work on this inspector's mail.
+        /// </summary>
+        private IStripOnSendFromOtherAddinService OutlookHelper { get; set; }
+
         internal ICustomTaskPane OneClientStatusPane { get; private set; }
+
+        #endregion
+
+        #region Constructor
+
+        public WrappedInspector(Inspector inspector)
+        {
+            this._oneClientSettingsService = DesignTime.SettingsService;
+            this.Inspector = inspector;
+            this.InspectorMailItem = inspector.CurrentItem as MailItem;
+            this.Win32Window = Win32Window.GetWin32Window(inspector);
+            // -1: no target folder chosen and no body hash taken yet.
+            this._lastAssociatedServerObjectId = -1;
+            this._lastContentHashCode = -1;
+
+            this.OutlookHelper = new StripOnSendFromOtherAddinService(DesignTime.TranslationService, this._oneClientSettingsService, Globals.AddIn.ApplicationInfo, this.Win32Window, this.InspectorMailItem);
+            this._mailParameters = new MailParameters();
+            this._mailParameters.Updated += this.MailParameters_Updated;
+            this.LinksInserted += this.WrappedInspector_LinksInserted;
+
+            if (this.InspectorMailItem != null)
+            {
+                this.InspectorMailItem.BeforeAttachmentAdd += this.Application_AttachmentAdd;
+                this.InspectorMailItem.PropertyChange += this.InspectorMailItem_PropertyChange;
+
+                // A draft keeps the mail parameters it was saved with.
+                var serializedParameters = ItemHelper.GetProperty(this.InspectorMailItem, MailProperties.EvdavexMailParameters, string.Empty);
+                if (!string.IsNullOrWhiteSpace(serializedParameters))
+                {
+                    this.LoadDraftEmailParameters(serializedParameters);
+                }
+            }
+
+            inspector.Activate += this.OnInspectorActivate;
+            inspector.Close += this.OnInspectorClose;
+
+            this._timer = new System.Timers.Timer(1000);
+            this._timer.Elapsed += this.OneClientStatusPane_VisibleChanged;
+            this._timer.Start();
+        }
 
         #endregion
 
@@ -166,7 +214,7 @@ namespace Evdavex.Client.Office.Outlook
         /// <param name="emailAddresses">The SMTP email addresses to insert</param>
         public void AddRecipient(string[] emailAddresses)
         {
-            OutlookHelper.AddRecipient(this.Inspector, emailAddresses);
+            OutlookHelper.AddRecipient(emailAddresses);
         }
 
         /// <summary>
@@ -174,7 +222,7 @@ namespace Evdavex.Client.Office.Outlook
         /// </summary>
         public void AreAllRecipientsInDataroom()
         {
-            OutlookHelper.AreAllRecipientsInDataroom(this.Inspector, this.MailParameters);
+            OutlookHelper.AreAllRecipientsInDataroom(this.MailParameters);
         }
 
         /// <summary>
@@ -200,7 +248,7 @@ namespace Evdavex.Client.Office.Outlook
         /// </summary>
         public void CheckDataroomRecipients()
         {
-			OutlookHelper.CheckDataroomRecipients(this.Inspector, this.MailParameters);
+			OutlookHelper.CheckDataroomRecipients(this.MailParameters);
         }
 
         /// <summary>Checks if the email has already been sent.</summary>
@@ -939,7 +987,7 @@ namespace Evdavex.Client.Office.Outlook
                 this._oneClientInsertLinkPane.cntlOptions.SetWrappedInspector(this);
                 this._oneClientInsertLinkPane.cntrlRecipient.SetWrappedInspector(this);
 
-                this.InsertLinkPane = Globals.AddIn.TaskPaneService.Add(this._oneClientInsertLinkPane, AddInPaneType.Outlook, DesignTime.TranslationService.Translate("Pane_Add_Link"), false, this.Inspector);
+                this.InsertLinkPane = Globals.AddIn.CustomTaskPanes.Add(this._oneClientInsertLinkPane, AddInPaneType.Outlook, DesignTime.TranslationService.Translate("Pane_Add_Link"), false, this.Inspector);
                 this.InsertLinkPane.DockPosition = DockPosition.Right;
                 this.InsertLinkPane.DockPositionRestrict = DockPositionRestrict.NoHorizontal;
                 // Width is restored from the last width the user left the pane at.
@@ -961,6 +1009,41 @@ namespace Evdavex.Client.Office.Outlook
             }));
         }
 
+
+        /// <summary>
+        /// Whether the insert link pane is shown.
+        /// </summary>
+        internal bool IsPaneActive
+        {
+            get { return this.InsertLinkPane != null && this.InsertLinkPane.Visible; }
+        }
+
+        /// <summary>
+        /// Removes the insert link pane from the window; the next ShowInsertLinkPane creates a new one.
+        /// </summary>
+        public void RemovePane()
+        {
+            Globals.AddIn.CustomTaskPanes.Remove(this.InsertLinkPane);
+            this.InsertLinkPane = null;
+        }
+
+        /// <summary>
+        /// Display the insert link pane at the given folder.
+        /// </summary>
+        public void ShowInsertLinkPane(IRecent recent)
+        {
+            this.ShowInsertLinkPane();
+            Globals.AddIn.ThreadDispatcherService.Invoke(() => ((AddLinksPane2)this.InsertLinkPane.Control).cntrlBrowse.ReInitBrowser(recent));
+        }
+
+        /// <summary>
+        /// Shows the add-in's buttons on the compose ribbon of a window that was opened without a
+        /// NewInspector event (reply, forward, Simple MAPI).
+        /// </summary>
+        public void AddEvdavexComposeButton()
+        {
+            Globals.AddIn.AddInRibbon.InvalidateButtons();
+        }
 
         /// <summary>
         /// Goes to the Options tab and shows the Options pane.
@@ -1222,7 +1305,7 @@ namespace Evdavex.Client.Office.Outlook
                     var statusPane = new StatusPane();
                     statusPane.SetTranslatedAccessibleName("Pane_Email_Status");
                     statusPane.SetWrappedInspector(this);
-                    this.OneClientStatusPane = Globals.AddIn.TaskPaneService.Add(statusPane, AddInPaneType.Outlook, DesignTime.TranslationService.Translate("Pane_Email_Status"), true, this.Inspector);
+                    this.OneClientStatusPane = Globals.AddIn.CustomTaskPanes.Add(statusPane, AddInPaneType.Outlook, DesignTime.TranslationService.Translate("Pane_Email_Status"), true, this.Inspector);
                     this.OneClientStatusPane.DockPosition = DockPosition.Bottom;
                     this.OneClientStatusPane.DockPositionRestrict = DockPositionRestrict.NoHorizontal;
                     // Starts at the same 42 pixel minimum that OneClientStatusPane_SizeChanged
@@ -1382,6 +1465,20 @@ namespace Evdavex.Client.Office.Outlook
         private void OnInspectorActivate()
         {
             this.SetWordEditor();
+        }
+
+        /// <summary>
+        /// Invoked when the inspector window closes: its timer stops and the add-in forgets it.
+        /// </summary>
+        private void OnInspectorClose()
+        {
+            var timer = this._timer;
+            this._timer = null;
+            if (timer != null)
+            {
+                timer.Stop();
+            }
+            Globals.AddIn.RemoveWrappedInspector(this.Inspector);
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Returns an empty string when no presentation is active; otherwise the name loses
             // only its last extension, e.g. "Deck.v2.pptx" gives "Deck.v2".
-            return AddInInternals.ThisAddIn.PowerpointApplication.ActivePresentation != null ? Path.GetFileNameWithoutExtension(AddInInternals.ThisAddIn.PowerpointApplication.ActivePresentation.Name) : String.Empty;
+            return Globals.ThisAddIn.Application.ActivePresentation != null ? Path.GetFileNameWithoutExtension(Globals.ThisAddIn.Application.ActivePresentation.Name) : String.Empty;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Builds a fresh list snapshot on every read; later changes to the wrapped objects map
             // are not reflected in a list already taken.
-            get { return AddInInternals.ThisAddIn.AddInService.ApplicationInfo.WrappedOfficeObjects.Values.ToList(); }
+            get { return Globals.ThisAddIn.AddInService.ApplicationInfo.WrappedOfficeObjects.Values.ToList(); }
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Wraps the current ActivePresentation on each read; the answer depends on whichever
             // presentation is active at the moment of the call.
-            get { return new WrappedPresentation(AddInInternals.ThisAddIn.PowerpointApplication.ActivePresentation).IsCheckoutEnabledOnDataroom(); }
+            get { return new WrappedPresentation(Globals.ThisAddIn.Application.ActivePresentation).IsCheckoutEnabledOnDataroom(); }
         }
 
         /// <summary>
@@ -128,13 +128,13 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Adds on first sight and overwrites thereafter, so a later download with the same key
             // replaces the earlier properties instead of throwing.
-            if (!AddInInternals.ThisAddIn.AddInService.ApplicationInfo.DownloadedProperties.ContainsKey(key))
+            if (!Globals.ThisAddIn.AddInService.ApplicationInfo.DownloadedProperties.ContainsKey(key))
             {
-                AddInInternals.ThisAddIn.AddInService.ApplicationInfo.DownloadedProperties.Add(key, downloadProperties);
+                Globals.ThisAddIn.AddInService.ApplicationInfo.DownloadedProperties.Add(key, downloadProperties);
             }
             else
             {
-                AddInInternals.ThisAddIn.AddInService.ApplicationInfo.DownloadedProperties[key] = downloadProperties;
+                Globals.ThisAddIn.AddInService.ApplicationInfo.DownloadedProperties[key] = downloadProperties;
             }
         }
 
@@ -145,7 +145,7 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Alerts are set to all both before and after saving, so PowerPoint prompts stay
             // visible around the save in either case.
-            AddInInternals.ThisAddIn.PowerpointApplication.DisplayAlerts = Microsoft.Office.Interop.PowerPoint.PpAlertLevel.ppAlertsAll;
+            Globals.ThisAddIn.Application.DisplayAlerts = Microsoft.Office.Interop.PowerPoint.PpAlertLevel.ppAlertsAll;
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace Evdavex.Client.Office.Powerpoint
         /// </summary>
         public void DoAfterDocumentSave()
         {
-            AddInInternals.ThisAddIn.PowerpointApplication.DisplayAlerts = Microsoft.Office.Interop.PowerPoint.PpAlertLevel.ppAlertsAll;
+            Globals.ThisAddIn.Application.DisplayAlerts = Microsoft.Office.Interop.PowerPoint.PpAlertLevel.ppAlertsAll;
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Work touching wrapped Office objects must run here to avoid cross-thread calls into
             // the Office object model.
-            AddInInternals.ThisAddIn.AddInService.ThreadDispatcherService.Invoke(method);
+            Globals.ThisAddIn.AddInService.ThreadDispatcherService.Invoke(method);
         }
 
         /// <summary>
@@ -178,18 +178,18 @@ namespace Evdavex.Client.Office.Powerpoint
             // Opened read-only false, untitled false, with a window; the presentation is then
             // looked up by file name alone, so the name must match what PowerPoint reports in
             // Presentations for the item to be found and saved.
-            AddInInternals.ThisAddIn.PowerpointApplication.Presentations.Open(file, InteropOffice.MsoTriState.msoFalse, InteropOffice.MsoTriState.msoFalse, InteropOffice.MsoTriState.msoTrue);
+            Globals.ThisAddIn.Application.Presentations.Open(file, InteropOffice.MsoTriState.msoFalse, InteropOffice.MsoTriState.msoFalse, InteropOffice.MsoTriState.msoTrue);
             var fileName = Path.GetFileName(file);
             // Indexing Presentations by name rather than keeping the Open result means two open
             // presentations sharing a file name from different folders can resolve to the other
             // one.
-            Microsoft.Office.Interop.PowerPoint.Presentation presentation = AddInInternals.ThisAddIn.PowerpointApplication.Presentations[fileName];
+            Microsoft.Office.Interop.PowerPoint.Presentation presentation = Globals.ThisAddIn.Application.Presentations[fileName];
 
             // The wrapped object is saved right after opening whenever the lookup yields a
             // presentation; the saveOnOpen flag is not consulted here.
             if (presentation != null)
             {
-                AddInInternals.ThisAddIn.GetWrappedObject(presentation).Save();
+                Globals.ThisAddIn.GetWrappedObject(presentation).Save();
             }
         }
 
@@ -201,7 +201,7 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Every presentation whose name matches is closed, not just the first; comparison
             // ignores case by lowering both sides, so name must be non-null.
-            foreach (Microsoft.Office.Interop.PowerPoint.Presentation powerpointDocument in AddInInternals.ThisAddIn.PowerpointApplication.Presentations)
+            foreach (Microsoft.Office.Interop.PowerPoint.Presentation powerpointDocument in Globals.ThisAddIn.Application.Presentations)
             {
                 if (powerpointDocument.Name.ToLower() == name.ToLower())
                 {
@@ -215,7 +215,7 @@ namespace Evdavex.Client.Office.Powerpoint
         /// </summary>
         public void RefreshButtons()
         {
-            AddInInternals.ThisAddIn.AddInRibbon.InvalidateButtons();
+            Globals.ThisAddIn.AddInRibbon.InvalidateButtons();
         }
 
         /// <summary>
@@ -227,8 +227,8 @@ namespace Evdavex.Client.Office.Powerpoint
             // The recent entry is stored against the current application so recents stay per
             // Office application; the ribbon is refreshed afterwards so the buttons show the new
             // list.
-            _settingsService.AddRecent(wrappedObject, AddInInternals.ThisAddIn.AddInService.ApplicationInfo.Application);
-            AddInInternals.ThisAddIn.AddInRibbon.InvalidateRecentsButtons();
+            _settingsService.AddRecent(wrappedObject, Globals.ThisAddIn.AddInService.ApplicationInfo.Application);
+            Globals.ThisAddIn.AddInRibbon.InvalidateRecentsButtons();
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace Evdavex.Client.Office.Powerpoint
             _settingsService.RemoveRecent(wrappedObject);
             // Ribbon refresh follows removal so the recents buttons never list an item already
             // removed from settings.
-            AddInInternals.ThisAddIn.AddInRibbon.InvalidateRecentsButtons();
+            Globals.ThisAddIn.AddInRibbon.InvalidateRecentsButtons();
         }
 
         public void ShowProgressStatus(IOfficeWrappedObject wrappedObject, string status)
@@ -253,18 +253,18 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // The progress display is shown with a maximum of 100, so percentages passed to
             // UpdateProgressStatus are expected in the range 0 to 100.
-            AddInInternals.ThisAddIn.ShowProgressStatus(wrappedObject, status, 100, showMarquee);
+            Globals.ThisAddIn.ShowProgressStatus(wrappedObject, status, 100, showMarquee);
         }
 
         public void UpdateProgressStatus(IOfficeWrappedObject wrappedObject, int progressPercentage)
         {
-            AddInInternals.ThisAddIn.UpdateProgressStatus(wrappedObject, progressPercentage);
+            Globals.ThisAddIn.UpdateProgressStatus(wrappedObject, progressPercentage);
         }
 
         public void HideProgressStatus(IOfficeWrappedObject wrappedObject)
         {
             // Hides the single progress display; the wrapped object argument is not passed on.
-            AddInInternals.ThisAddIn.HideProgressStatus();
+            Globals.ThisAddIn.HideProgressStatus();
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Evdavex.Client.Office.Powerpoint
         /// Creates the wrapper for a PowerPoint presentation.
         /// </summary>
         /// <param name="document">PPT Presentation</param>
-        public WrappedPresentation(PP.Presentation document) : base(DesignTimeWrapper.DesignTime.ServiceLocator) {
+        public WrappedPresentation(PP.Presentation document) : base(Core.DesignTimeWrapper.DesignTime.ServiceLocator) {
 
             this.Document = document;
 
@@ -200,7 +200,7 @@ namespace Evdavex.Client.Office.Powerpoint
 
             // The flags are set on the factory's wrapper for this presentation, which is the
             // instance read from elsewhere.
-            IOfficeWrappedObject wrappedObject = WrappedObjectFactory.GetInstance().GetWrappedObject(this.Document);
+            IOfficeWrappedObject wrappedObject = Globals.ThisAddIn.GetWrappedObject(this.Document);
 
             wrappedObject.AddInSave = true;
 

@@ -6,11 +6,9 @@ using Evdavex.Client.Office.Core.Outlook;
 using Evdavex.Client.Office.Core.Service;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Common;
-using Evdavex.Contracts;
 using Evdavex.DependencyInjection;
 using System;
 using Microsoft.Office.Interop.Outlook;
-using Evdavex.Client.Office.Core.Config;
 
 namespace Evdavex.Client.Office.Outlook.BL
 {

@@ -6,7 +6,6 @@ using Evdavex.Client.Office.Core.Logging;
 using Evdavex.Client.Office.Core.Outlook;
 using Evdavex.Client.Office.Core.Util;
 using Microsoft.Office.Interop.Outlook;
-using Evdavex.Client.Office.Core.Config;
 #pragma warning disable 219
 
 namespace Evdavex.Client.Office.Outlook.BL

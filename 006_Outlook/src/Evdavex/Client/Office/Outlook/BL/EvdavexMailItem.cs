@@ -17,8 +17,8 @@ namespace Evdavex.Client.Office.Outlook.BL
 {
     using Evdavex.Client.Common.Enums;
     using Evdavex.Client.Common.Exceptions;
-    using Evdavex.Client.Common.Helpers;
     using Evdavex.Client.Common.Service;
+    using Evdavex.Client.Common.ServerOperations.Enums;
     using Evdavex.Client.Common.Setting;
     using Evdavex.Client.Office.Core.DesignTimeWrapper;
     using Evdavex.Client.Office.Core.Logging;
@@ -28,6 +28,7 @@ namespace Evdavex.Client.Office.Outlook.BL
     using Evdavex.Client.Tools.Helpers;
     using HtmlAgilityPack;
     using Microsoft.Office.Interop.Outlook;
+    using System.Linq;
     using System.Timers;
     using Excepts = Evdavex.Client.Common.Exceptions;
 
@@ -52,6 +53,85 @@ namespace Evdavex.Client.Office.Outlook.BL
             _settingsService = settingsService;
             _mailItem = mailItem;
             _wrappedInspector = activeWrappedInspector;
+        }
+
+        /// <summary>
+        /// Sends the mail through the dataroom: the server makes a link per recipient, and every
+        /// recipient gets an own copy of the mail with that link in place of the item placeholders.
+        /// Returns true (cancel) in every case, since the copies take the place of this mail.
+        /// </summary>
+        public bool Process()
+        {
+            // Uploads still running: the mail would go out without their links.
+            if (HasManualAttachmentsLeft())
+            {
+                UserInteractionHelper.Instance.NotifyInformation(new Evdavex.Client.Tools.Wrappers.WindowWrapper(_wrappedInspector.Win32Window), "MsgText_UploadsNotFinished");
+                return true;
+            }
+
+            var mailParameters = _wrappedInspector.MailParameters;
+            _server = mailParameters.AssociatedServer;
+            _progressBar = new ProgressForm(key => DesignTime.TranslationService.Translate(key), true);
+            _timer = new Timer(1000);
+            _timer.Elapsed += ProgressTimer_Tick;
+            _timer.Start();
+            try
+            {
+                SetReferencedItems();
+
+                var recipients = _wrappedInspector.GetSmtpAddressForRecipients();
+                var tags = mailParameters.GetAssociatedItemIds();
+                var result = _server.CreateMailItem(new SydaRel.EvdavexServices.CreateMailItemRequest
+                {
+                    CreateParameters = new SydaRel.EvdavexServices.CreateMailParameters
+                    {
+                        TOEmails = recipients.GetTo(),
+                        CCEmails = recipients.GetCc().Concat(recipients.GetBcc()).ToArray(),
+                        Subject = _mailItem.Subject,
+                        AttachedItems = tags,
+                        DataroomID = mailParameters.AssociatedDataroom.ID,
+                        LinkType = mailParameters.LinkType,
+                        ExpireDays = mailParameters.ExpireDays,
+                        DueDays = mailParameters.SetReminder ? mailParameters.ReminderDays : (int?)null,
+                        DownloadBrainmark = mailParameters.DownloadBrainmark,
+                        DownloadOriginal = mailParameters.AllowDownloadOriginal
+                    },
+                    HtmlStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(ItemHelper.GetBody(_mailItem)))
+                });
+                if (result.Result != RequestResultCode.Success)
+                {
+                    UserInteractionHelper.Instance.NotifyError(new Evdavex.Client.Tools.Wrappers.WindowWrapper(_wrappedInspector.Win32Window), result.Error == null ? null : result.Error.Message, null, false);
+                    return true;
+                }
+                _md = result.Data;
+
+                ChangeText(DesignTime.TranslationService.Translate("Lbl_ProgressSendingMails"));
+                var mails = new MailItemCollection();
+                foreach (var recipient in recipients.GetAll())
+                {
+                    var mailItemProperties = new MailBodyReplacement.MailItemProperties
+                    {
+                        Recipient = recipient,
+                        RecipientList = recipients,
+                        LinkUrl = GetUrlByEmail(recipient),
+                        ItemUrl = _server.URL + Evdavex.Client.Common.Constants.Web.DataroomURL + mailParameters.AssociatedDataroom.ID,
+                        ServerUrl = _server.URL,
+                        DataroomName = mailParameters.AssociatedDataroom.Name,
+                        MailName = _mailItem.Subject,
+                        LinkExpiry = DateTime.Now.AddDays(mailParameters.ExpireDays).ToShortDateString(),
+                        Protect = mailParameters.Protect,
+                        ShowRecipients = mailParameters.ShowRecipients
+                    };
+                    mails.Add(CreateMailItem((MailItem)_mailItem.Copy(), tags, mailItemProperties));
+                }
+                mails.SendAll();
+                _mailItem.Delete();
+                return true;
+            }
+            finally
+            {
+                SetProgressBarComplete();
+            }
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace Evdavex.Client.Office.Outlook.BL
         /// </summary>
         public static void SendItem(ItemTag[] itemTags)
         {
-            MailItem item = Globals.AddIn.Factory.CreateItem(OlItemType.olMailItem) as MailItem;
+            MailItem item = Globals.AddIn.Application.CreateItem(OlItemType.olMailItem) as MailItem;
             item.Display(false);
             Globals.AddIn.GetWrappedInspector(item.GetInspector).InsertLink(itemTags, false);
         }

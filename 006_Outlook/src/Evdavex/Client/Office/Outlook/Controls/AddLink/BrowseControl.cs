@@ -45,6 +45,8 @@ using Evdavex.Client.Tools.Wrappers;
 using Evdavex.Client.Tools.Extensions;
 using Evdavex.Client.Tools.Helpers;
 using Attachment = Microsoft.Office.Interop.Outlook.Attachment;
+using Task = System.Threading.Tasks.Task;
+using DataObject = System.Windows.Forms.DataObject;
 
 namespace Evdavex.Client.Office.Outlook.Controls.AddLink
 {
@@ -67,6 +69,20 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
         private int originalExStyle = -1;
         private ListView.SelectedListViewItemCollection selectedItems;
         private WrappedInspector wrappedInspector;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="BrowseControl"/> class.
+        /// </summary>
+        public BrowseControl()
+        {
+            this.InitializeComponent();
+            this.syncLock = new object();
+            this.pendingTransfers = new Dictionary<Guid, ITransfer>();
+            this.transferManager = DependencyContainer.Instance.GetInstance<ITransferManager>();
+            this.statusPanelService = new StatusPanelOnAddInPaneService(this.CacheEventAggregator, code => this.UIThread(code), this.pnlError, this.lblErrorTitle, this.lblErrorDescription);
+            this.progressPanelService = new ProgressPanelOnAddInPaneService(code => this.UIThread(code), this.IsDisposed, this.statusstripProgress, this.tspbProgress, this.lblStatus);
+            this.LocalizeAndSetAccessible();
+        }
 
         /// <summary>
         /// Called when [recent added].
@@ -134,7 +150,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
             {
                 if (this.wrappedInspector == null)
                 {
-                    this.wrappedInspector = Globals.AddIn.GetWrappedInspector(Globals.AddIn.OutlookApplication.ActiveInspector());
+                    this.wrappedInspector = Globals.AddIn.GetWrappedInspector(Globals.AddIn.Application.ActiveInspector());
                 }
 
                 return this.wrappedInspector;
@@ -461,7 +477,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
             }
 
             string emptyString = " ";
-            if (this.activeWrappedInspector.Message.BodyFormat != Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatHTML)
+            if (this.activeWrappedInspector.InspectorMailItem.BodyFormat != Microsoft.Office.Interop.Outlook.OlBodyFormat.olFormatHTML)
             {
                 emptyString = "  ";
             }
@@ -469,13 +485,13 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
             var dataObject = new DataObject();
             dataObject.SetText(emptyString, TextDataFormat.Text);
 
-            string oldBody = ItemHelper.GetBody(this.activeWrappedInspector.Message);
+            string oldBody = ItemHelper.GetBody(this.activeWrappedInspector.InspectorMailItem);
             if (this.DoDragDrop(dataObject, DragDropEffects.Copy) != DragDropEffects.Copy)
             {
                 return;
             }
 
-            string newBody = ItemHelper.GetBody(this.activeWrappedInspector.Message);
+            string newBody = ItemHelper.GetBody(this.activeWrappedInspector.InspectorMailItem);
             if (oldBody == newBody)
             {
                 return;
@@ -1163,7 +1179,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
         {
             Logger.Write("UploadOnTransferComplete() transfer completed [ " + e.ID + " ]");
 
-            if (!this.isBrowseMode && (this.wrappedInspector == null || this.wrappedInspector.Message == null))
+            if (!this.isBrowseMode && (this.wrappedInspector == null || this.wrappedInspector.InspectorMailItem == null))
             {
                 return;
             }
@@ -1290,13 +1306,23 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
                     this.OnSuccess(DesignTime.TranslationService.Translate("MsgText_SuccessfullyUploaded"), uploadedNames, true);
                 }
 
+                // Uploads started by sending the mail send it when they are done, after their links are in.
+                bool sendMail = uploads.OfType<BoaTransferUpload>().Any(upload => upload.Status == TransferStatus.Success && upload.SendMailOnCompletion);
                 if (linkItems.Count > 0)
                 {
                     this.activeWrappedInspector.LinksInserted += this.InsertLinksOnLinksInserted;
+                    if (sendMail)
+                    {
+                        this.activeWrappedInspector.LinksInserted += this.SendMailOnLinksInserted;
+                    }
                     this.activeWrappedInspector.InsertLink(linkItems.ToArray(), true);
                 }
 
                 Globals.AddIn.ThreadDispatcherService.Invoke(() => this.RemoveUploadedAttachments(attachmentsToRemove));
+                if (sendMail && linkItems.Count == 0)
+                {
+                    Globals.AddIn.ThreadDispatcherService.Invoke(this.activeWrappedInspector.SendMail);
+                }
                 Cache.Instance.Clear();
                 this.dataroomBrowser.RefreshBrowser();
 
@@ -1326,16 +1352,16 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
         {
             if (attachments.Count > 0)
             {
-                string bodyBefore = ItemHelper.GetBody(this.wrappedInspector.Message);
+                string bodyBefore = ItemHelper.GetBody(this.wrappedInspector.InspectorMailItem);
                 foreach (Attachment attachment in attachments)
                 {
                     attachment.Delete();
                 }
 
-                string bodyAfter = ItemHelper.GetBody(this.wrappedInspector.Message);
+                string bodyAfter = ItemHelper.GetBody(this.wrappedInspector.InspectorMailItem);
                 if (bodyBefore != bodyAfter)
                 {
-                    ItemHelper.SetBody(this.wrappedInspector.Message, bodyBefore);
+                    ItemHelper.SetBody(this.wrappedInspector.InspectorMailItem, bodyBefore);
                 }
 
                 if (this.wrappedInspector.MailParameters.Protect)
@@ -1343,7 +1369,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
                     var mailHtml = new MailHtmlWrapper(bodyBefore);
                     if (mailHtml.RemoveImages())
                     {
-                        ItemHelper.SetBody(this.wrappedInspector.Message, mailHtml.Html);
+                        ItemHelper.SetBody(this.wrappedInspector.InspectorMailItem, mailHtml.Html);
                     }
                 }
             }
@@ -1358,6 +1384,15 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
 
             ItemTag item = this.selectedItems[0].GetTag();
             DependencyContainer.Instance.GetInstance<IObjectHelper>().OpenObjectInWebInterface(item.Server, item.ObjectID);
+        }
+
+        private void SendMailOnLinksInserted(object sender, DataLoadEventArgs<bool> e)
+        {
+            this.activeWrappedInspector.LinksInserted -= this.SendMailOnLinksInserted;
+            if (e.Data)
+            {
+                Globals.AddIn.ThreadDispatcherService.Invoke(this.activeWrappedInspector.SendMail);
+            }
         }
 
         private void InsertLinksOnLinksInserted(object sender, DataLoadEventArgs<bool> e)

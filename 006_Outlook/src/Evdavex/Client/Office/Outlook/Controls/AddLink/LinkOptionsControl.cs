@@ -9,13 +9,10 @@ using System;
 using SydaRel.EvdavexServices;
 using Evdavex.Client.Common;
 using Evdavex.Client.Common.Controls;
-using Evdavex.Client.Common.EventArgClass;
-using Evdavex.Client.Common.Resources;
 using Evdavex.Client.Common.Service;
 using Evdavex.Client.Common.ServerOperations.Enums;
 using Evdavex.Client.Office.Core;
 using Evdavex.Client.Office.Core.Accessibility;
-using Evdavex.Client.Office.Core.EvdavexServiceAdapters;
 using Evdavex.Client.Office.Core.Caching;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
 using Evdavex.Client.Office.Core.Forms;
@@ -94,7 +91,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
                 {
                     try
                     {
-                        mSharedWrappedInspector = Globals.AddIn.GetWrappedInspector(Globals.AddIn.OutlookApplication.ActiveInspector());
+                        mSharedWrappedInspector = Globals.AddIn.GetWrappedInspector(Globals.AddIn.Application.ActiveInspector());
                     }
                     catch
                     {

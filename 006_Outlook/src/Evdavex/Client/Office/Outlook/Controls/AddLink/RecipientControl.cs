@@ -19,6 +19,8 @@ using Evdavex.Client.Office.Core.Translations;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Tools.Extensions;
 using SydaRel.EvdavexServices;
+using Task = System.Threading.Tasks.Task;
+using DataObject = System.Windows.Forms.DataObject;
 
 
 namespace Evdavex.Client.Office.Outlook.Controls.AddLink

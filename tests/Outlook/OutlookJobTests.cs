@@ -1,0 +1,236 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Evdavex.Client.Common.DataContainer;
+using Evdavex.Client.Common.Enums;
+using Evdavex.Client.Common.Service;
+using Evdavex.Client.Common.ServerOperations.Enums;
+using Evdavex.Client.Common.Setting;
+using Evdavex.Client.Office.Core.Converters;
+using Evdavex.Client.Office.Core.DataContainer;
+using Evdavex.Client.Office.Core.Service;
+using Evdavex.Client.Office.Core.Util;
+using Evdavex.Client.Office.Outlook;
+using Evdavex.Client.Office.Outlook.Controls;
+using Evdavex.Client.Tools.Helpers;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Outlook;
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
+using SydaRel.EvdavexServices;
+using Xunit;
+using Application = Microsoft.Office.Interop.Outlook.Application;
+using MailItem = Microsoft.Office.Interop.Outlook.MailItem;
+using Exception = System.Exception;
+
+namespace Evdavex.Tests.Outlook
+{
+    /// <summary>
+    /// The Outlook add-in's jobs, each in an Outlook of the Office stand-in (in-memory mailbox) that starts the
+    /// add-in as Office does, against the dataroom server stand-in (stubs/DataroomServer, user alice). Every job
+    /// runs in an AppDomain of its own: the add-in and the core's container exist once per AppDomain.
+    /// </summary>
+    public class OutlookJobTests
+    {
+        [Fact]
+        public void StartShowsTheRibbonsAndTheStorePane()
+        {
+            Run(nameof(OutlookHost.StartShowsTheRibbonsAndTheStorePane));
+        }
+
+        [Fact]
+        public void AddedAttachmentIsStoredInTheDataroomAndLinked()
+        {
+            Run(nameof(OutlookHost.AddedAttachmentIsStoredInTheDataroomAndLinked));
+        }
+
+        [Fact]
+        public void SendingGivesEveryRecipientAnOwnCopyWithItsLink()
+        {
+            Run(nameof(OutlookHost.SendingGivesEveryRecipientAnOwnCopyWithItsLink));
+        }
+
+        private static void Run(string job)
+        {
+            var serverUrl = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("DATAROOM_SERVER_DIR")
+                ?? Path.Combine(Path.GetTempPath(), "dataroomserver"), "server.url")).Trim();
+            var domain = AppDomain.CreateDomain("outlook-" + job, null, AppDomain.CurrentDomain.SetupInformation);
+            var host = (OutlookHost)domain.CreateInstanceAndUnwrap(typeof(OutlookHost).Assembly.FullName, typeof(OutlookHost).FullName);
+            var failure = host.Run(job, serverUrl);
+            Assert.True(failure == null, failure);
+        }
+    }
+
+    /// <summary>Plays Outlook and the add-in runtime inside the job's AppDomain; returns the job's failure, or null.</summary>
+    public class OutlookHost : MarshalByRefObject, IServiceProvider
+    {
+        private const string LinkPlaceholder = "_Evdavex_link_please_do_not_edit_(";
+        private Application outlook;
+        private Explorer explorer;
+        private Microsoft.Office.Tools.Outlook.Factory factory;
+        private ThisAddIn addIn;
+        private RibbonXAddin ribbon;
+        private ISettingsService settings;
+        private IServer server;
+        private string serverUrl;
+
+        public object GetService(Type serviceType)
+        {
+            return serviceType.IsInstanceOfType(outlook) ? outlook : null;
+        }
+
+        public string Run(string job, string url)
+        {
+            var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            var temp = Environment.GetEnvironmentVariable("temp");
+            try
+            {
+                Start(url);
+                GetType().GetMethod(job).Invoke(this, null);
+                return null;
+            }
+            catch (TargetInvocationException e)
+            {
+                return e.InnerException.ToString();
+            }
+            catch (Exception e)
+            {
+                return e.ToString();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+                Environment.SetEnvironmentVariable("temp", temp);
+            }
+        }
+
+        private void Start(string url)
+        {
+            serverUrl = url;
+            // Settings of their own (SqliteSettingsProvider keeps them under XDG_DATA_HOME); Outlook's temp folder.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "evdavex-outlook-" + Guid.NewGuid().ToString("N")));
+            Environment.SetEnvironmentVariable("temp", Path.GetTempPath());
+            // Office runs the add-in on its UI thread, which has a Windows Forms synchronization context.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+            outlook = new Application();
+            explorer = outlook.Explorers.Add(outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox));
+            factory = new Microsoft.Office.Tools.Outlook.Factory();
+            addIn = new ThisAddIn(factory, this);
+            IEntryPoint entryPoint = addIn;
+            entryPoint.Initialize();
+            entryPoint.InitializeDataBindings();
+            ribbon = (RibbonXAddin)addIn.RequestService(typeof(IRibbonExtensibility).GUID);
+            entryPoint.FinishInitialization();
+
+            settings = addIn.ServiceLocatorX.GetInstance<ISettingsService>();
+            settings.SaveServerConfig(new ServerConfig(url, false, "alice@example.com", SecurityUtil.GetSecureString("alice-secret"), true));
+            server = ServerHelper.GetServer(url, addIn.ServiceLocatorX);
+        }
+
+        public void StartShowsTheRibbonsAndTheStorePane()
+        {
+            Assert.True(addIn.WrappedExplorers.ContainsKey(explorer));
+            foreach (var ribbonId in new[] { "Microsoft.Outlook.Explorer", "Microsoft.Outlook.Mail.Compose" })
+            {
+                var xml = XDocument.Parse(ribbon.GetCustomUI(ribbonId));
+                Assert.Contains("grpEvdavex", xml.Descendants().Select(e => (string)e.Attribute("id")));
+                var callbacks = xml.Descendants().SelectMany(e => e.Attributes())
+                    .Where(a => a.Name.LocalName.StartsWith("on") || a.Name.LocalName.StartsWith("get")).Select(a => a.Value);
+                Assert.All(callbacks, name => Assert.NotNull(typeof(RibbonXAddin).GetMethod(name)));
+            }
+
+            ribbon.ShowEvdavexOutlookStore(new RibbonControl { Id = "showEvdavexOulookStore", Context = explorer });
+            var storePane = factory.CustomTaskPaneCollections.SelectMany(panes => panes).Single(pane => pane.Control is DataroomStorePane);
+            Assert.True(storePane.Visible);
+            Assert.Same(explorer, storePane.Window);
+        }
+
+        public void AddedAttachmentIsStoredInTheDataroomAndLinked()
+        {
+            settings.StripOnAdd = true;
+            settings.AutoUploadEnabled = true;
+            var contracts = Folder("Contracts");
+            settings.AddRecent(new Recent(ServerWrappedObjectConverter.TreeItemConvert(contracts.ID, server), OneClientComponentType.Outlook, RecentObjectType.Folder), OneClientComponentType.Outlook);
+
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.Display();
+            var file = Path.Combine(Path.GetTempPath(), "evdavex-outlook-" + Guid.NewGuid().ToString("N"), "Quote.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "Quote for Project Atlas");
+
+            Assert.Null(mail.Attachments.Add(file));
+            WaitFor(() => mail.HTMLBody.Contains(LinkPlaceholder));
+            Assert.Equal(0, mail.Attachments.Count);
+            var stored = server.GetItemByName(contracts.ID, "Quote.txt");
+            Assert.Equal(RequestResultCode.Success, stored.Result);
+            Assert.Contains(LinkPlaceholder + stored.Data.ID + ")_", mail.HTMLBody);
+        }
+
+        public void SendingGivesEveryRecipientAnOwnCopyWithItsLink()
+        {
+            var contracts = Folder("Contracts");
+            var offer = (TreeItem)server.GetItemByName(contracts.ID, "Offer.txt").Data;
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.Subject = "Offer";
+            mail.HTMLBody = "<html><body><p>Here is the offer.</p></body></html>";
+            mail.Recipients.Add("bob@example.com");
+            mail.Recipients.Add("carol@example.com").Type = (int)OlMailRecipientType.olCC;
+            mail.Recipients.ResolveAll();
+            mail.Display();
+
+            var wrappedInspector = addIn.GetWrappedInspector(mail.GetInspector);
+            bool? inserted = null;
+            wrappedInspector.LinksInserted += (sender, e) => inserted = e.Data;
+            wrappedInspector.InsertLink(new[] { new ItemTag(server, server.GetDataroom(contracts.DataroomID).Data, offer, null) }, false);
+            WaitFor(() => inserted != null);
+            Assert.True(inserted);
+
+            mail.Send();
+            var sentItems = outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderSentMail).Items;
+            WaitFor(() => sentItems.Count == 2);
+            var copies = sentItems.Cast<MailItem>().ToDictionary(copy => copy.Recipients[1].Address);
+            Assert.Equal(new[] { "bob@example.com", "carol@example.com" }, copies.Keys.OrderBy(address => address));
+            Assert.All(copies.Values, copy => Assert.Equal(1, copy.Recipients.Count));
+            Assert.All(copies.Values, copy => Assert.DoesNotContain(LinkPlaceholder, copy.HTMLBody));
+            Assert.All(copies.Values, copy => Assert.Contains(serverUrl + "link/", copy.HTMLBody));
+            Assert.NotEqual(Link(copies["bob@example.com"]), Link(copies["carol@example.com"]));
+        }
+
+        private static string Link(MailItem mail)
+        {
+            var start = mail.HTMLBody.IndexOf("link/", StringComparison.Ordinal);
+            return mail.HTMLBody.Substring(start, mail.HTMLBody.IndexOf('"', start) - start);
+        }
+
+        private TreeItem Folder(string name)
+        {
+            var atlas = server.GetDatarooms().Data.DataSource.Single(dataroom => dataroom.Name == "Project Atlas");
+            return server.GetChildItems(atlas.RootFolderID, new[] { ItemType.Folder }).Data.DataSource.Single(item => item.Name == name);
+        }
+
+        /// <summary>Pumps the UI thread's messages until the condition holds (the add-in works through them).</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            var until = DateTime.Now.AddSeconds(60);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < until, "timed out");
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private class RibbonControl : IRibbonControl
+        {
+            public string Id { get; set; }
+
+            public object Context { get; set; }
+
+            public string Tag { get; set; }
+        }
+    }
+}
