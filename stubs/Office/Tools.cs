@@ -278,7 +278,9 @@ namespace Microsoft.Office.Tools
                 // Office shows the control in a window: it has its window handle when the pane becomes visible
                 // (the host program docks it in its window).
                 if (visible && !Control.IsHandleCreated)
-                    Control.Handle.ToString();
+                {
+                    IntPtr handle = Control.Handle;
+                }
                 VisibleChanged?.Invoke(this, EventArgs.Empty);
             }
         }

@@ -243,6 +243,8 @@ namespace OfficeHost
                     foreach (var line in window.Ribbon.Describe())
                         Console.WriteLine("  " + line);
                 }
+                foreach (var pane in runtime?.Factory?.CustomTaskPaneCollections.SelectMany(c => c) ?? Enumerable.Empty<CustomTaskPane>())
+                    Console.WriteLine("pane \"" + pane.Title + "\" visible=" + pane.Visible);
                 Close();
             }
         }
