@@ -64,14 +64,12 @@ namespace SydaRel.EvdavexServices {
         ItDocCollection = DocCollection,
         OfficeDocument = DocCollection,
         Note = Article,
+        ENTRY = Folder,
         
         // Names the client code uses that have no member above.
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Brainmark = 0x0101u,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
-        ENTRY = 0x0102u,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Site = 0x0103u,

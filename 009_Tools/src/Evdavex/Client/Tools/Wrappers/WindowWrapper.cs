@@ -50,8 +50,20 @@ namespace Evdavex.Client.Tools.Wrappers
 		}
 
 		public WindowWrapper(Process process)
-			: this(process.MainWindowHandle, process)
+			: this(MainWindowHandleOf(process), process)
 		{
+		}
+
+		// Mono does not track Process.MainWindowHandle (it stays 0): the main window of this process
+		// is then its first visible top-level form.
+		private static IntPtr MainWindowHandleOf(Process process)
+		{
+			if (process.MainWindowHandle != IntPtr.Zero || process.Id != Process.GetCurrentProcess().Id)
+				return process.MainWindowHandle;
+			foreach (Form form in System.Windows.Forms.Application.OpenForms)
+				if (form.Visible && form.Owner == null && !form.IsDisposed)
+					return form.Handle;
+			return IntPtr.Zero;
 		}
 
 		public IntPtr Handle
