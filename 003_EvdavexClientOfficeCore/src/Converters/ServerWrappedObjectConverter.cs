@@ -33,9 +33,9 @@ namespace Evdavex.Client.Office.Core.Converters
       string name = itemtag.Name;
       var dataRoomId = -1;
       
-      // Only server items are fetched from the server; other items get a local wrapper with empty
-      // credentials and data room id -1.
-      if(itemtag.IsServer)
+      // Items on a server are fetched from the server; a server tag (object id -1) gets a local
+      // wrapper with empty credentials and data room id -1.
+      if(!itemtag.IsServer)
       {
         var sWO = itemtag.Server.GetServerWrappedObject(itemtag.ObjectID);
         return sWO.Data;
