@@ -221,7 +221,8 @@ namespace DataroomServer
         public BLItem GetItem(int iItemID, int? iVersion)
         {
             var item = Item(iItemID);
-            if (iVersion != null && (item.Type != ItemType.Document || iVersion < 1 || iVersion > item.Versions.Count))
+            if (iVersion <= 0) iVersion = null; // the client asks for the latest version with 0 or -1
+            if (iVersion != null && (item.Type != ItemType.Document || iVersion > item.Versions.Count))
                 throw Fault(Code.NotFound, Code.ItemNotFound, "No such version.");
             return ItemContract(item, iVersion);
         }

@@ -62,6 +62,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
         {
             _applicationInfo = applicationInfo;
             InitializeComponent();
+            dataroomBrowser.ApplicationInfo = applicationInfo;
 
             _statusPanelService = new Services.StatusPanelOnAddInPaneService(DependencyContainer.Instance.GetInstance<ICacheEventAggregator>(), code => this.UIThread(code), pnlError, lblErrorTitle, lblErrorDescription);
             _progressServiceService = new Services.ProgressPanelOnAddInPaneService(code => this.UIThread(code), IsDisposed, statusstripProgress, tspbProgress, lblStatus);

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -9,6 +10,9 @@ namespace Evdavex.Client.Tools.IO
     /// </summary>
     public class FilePermissionsService
     {
+        [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
+        private static extern int chmod(string path, uint mode);
+
         private readonly FileSecurity _fileSecurity;
         private readonly string _file;
         private readonly SecurityIdentifier _user;
@@ -77,6 +81,14 @@ namespace Evdavex.Client.Tools.IO
         /// </summary>
         public static void AddSecurity(string file)
         {
+            // Without Windows ACLs (Mono on Unix) the file is restricted to its owner by its mode (rw-------).
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                if (File.Exists(file) && chmod(file, 0x180) != 0)
+                    throw new UnauthorizedAccessException("Cannot restrict " + file);
+                return;
+            }
+
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
             RestrictFileToIdentity(file, identity);
         }
