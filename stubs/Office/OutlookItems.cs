@@ -100,7 +100,7 @@ namespace Microsoft.Office.Interop.Outlook
         private readonly ItemState state;
         private OlBodyFormat bodyFormat = OlBodyFormat.olFormatHTML;
         private string body = "";
-        private string htmlBody = "";
+        private string htmlBody = TextToHtml("");
         private string subject = "";
         private Inspector inspector;
 

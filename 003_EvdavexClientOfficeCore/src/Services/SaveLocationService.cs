@@ -40,14 +40,13 @@ namespace Evdavex.Client.Office.Core.Services
                     result = _saveFileDialogService.ShowDialog() ? _saveFileDialogService.FileName : null;
                     break;
                 case DownloadSaveToLocation.SaveToSpecializedLocation:
-                    // Plain concatenation with a backslash, e.g. "C:\Docs" and "a.xlsx" give
+                    // The custom folder and the name, e.g. "C:\Docs" and "a.xlsx" give
                     // "C:\Docs\a.xlsx".
-                    result = _settingsService.DownloadSaveToLocationCustomValue + @"\" + nameWithoutDirectory;
+                    result = Path.Combine(_settingsService.DownloadSaveToLocationCustomValue, nameWithoutDirectory);
                     break;
                 default:
-                    // Any mode other than the two above saves into the folder named by the "temp"
-                    // environment variable.
-                    result = (Environment.GetEnvironmentVariable("temp") + @"\" + nameWithoutDirectory);
+                    // Any mode other than the two above saves into the temp folder.
+                    result = Path.Combine(Path.GetTempPath(), nameWithoutDirectory);
                     break;
             }
             return result;

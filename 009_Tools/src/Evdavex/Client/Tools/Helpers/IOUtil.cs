@@ -66,10 +66,10 @@ namespace Evdavex.Client.Tools.Helpers
 	/// <returns>The complete filename with path.</returns>
 	public static string GetTempFilename(string extension, int lengthRandomPart = 4)
     {
-      // The name is built from the temp environment variable with no separator added before the
+      // The name is built in the temp folder with no separator added before the
       // extension, so callers pass it with its dot, e.g. ".xml" gives "Tmp" plus four random
       // characters plus ".xml".
-      var tempName = Environment.GetEnvironmentVariable("temp") + "\\Tmp" + StringUtil.GetRandomString(lengthRandomPart) + extension;
+      var tempName = Path.Combine(Path.GetTempPath(), "Tmp" + StringUtil.GetRandomString(lengthRandomPart) + extension);
       // Tries again with a fresh random part until no file of that name exists; the file itself is
       // not created here.
       if (File.Exists(tempName))
