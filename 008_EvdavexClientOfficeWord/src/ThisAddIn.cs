@@ -238,6 +238,16 @@ namespace Evdavex.Client.Office.Word
 
         #endregion
 
+        #region Word events
+
+        private void DocumentBeforeClose(WordInterop.Document doc, ref bool Cancel)
+        {
+            IOfficeWrappedObject wrappedObject = GetWrappedObject(doc);
+            AddInService.ApplicationDocumentBeforeClose(wrappedObject, true, ref Cancel, DesignTime.ApplicationHelperService.ClosingOnCheckout, alerts => Application.DisplayAlerts = alerts ? WordInterop.WdAlertLevel.wdAlertsAll : WordInterop.WdAlertLevel.wdAlertsNone, () => RemoveDocumentFromCollection(doc.FullName), () => { }, () => { }, AddInRibbon.InvalidateButtons);
+        }
+
+        #endregion
+
         #region BackgroundWorker
         private void DocumentDownloadFinished(object sender, DocumentVersionEventArgs e)
         {
@@ -258,6 +268,9 @@ namespace Evdavex.Client.Office.Word
             ((ApplicationInfo)ApplicationInfo).SetOfficeApplicationInfo(Application.Version, Application.COMAddIns);
             ServiceLocatorX.GetInstance<IApplicationInitializeService>().Initialize();
             AddInService.Init(customTaskPanes, DocumentDownloadFinished, OpenObject, OpenDocument, GetActiveDocument, OpenFile, RemoveDocumentFromCollection);
+            Application.DocumentOpen += doc => AddInService.ApplicationDocumentOpen(GetWrappedObject(doc), doc.ReadOnly, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => GetWrappedObject(doc).Close(), AddInRibbon.InvalidateButtons, OpenFile);
+            Application.DocumentBeforeSave += (WordInterop.Document doc, ref bool saveAsUI, ref bool cancel) => AddInService.ApplicationDocumentBeforeSave(GetWrappedObject(doc), ref saveAsUI, ref cancel);
+            Application.DocumentBeforeClose += DocumentBeforeClose;
 
             // inject Ribbon
             AddInRibbon.Inject();

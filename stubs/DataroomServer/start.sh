@@ -26,7 +26,10 @@ if [ ! -f "$dir/server.pfx" ]; then
   openssl pkcs12 -export -in "$dir/cert.pem" -inkey "$dir/key.pem" -out "$dir/server.pfx" -passout pass: \
     -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
 fi
-cert-sync --user "$dir/cert.pem" >/dev/null
+# cert-sync --user replaces the user's store with the bundle it is given: keep the certificates already there
+store="$HOME/.config/.mono/new-certs/Trust"
+cat "$dir/cert.pem" $(ls "$store"/*.0 2>/dev/null) >"$dir/trust.pem"
+cert-sync --user "$dir/trust.pem" >/dev/null
 
 exe="$here/bin/Debug/DataroomServer.exe"
 [ -f "$exe" ] || { echo "build it first: dotnet build $here/DataroomServer.csproj" >&2; exit 1; }

@@ -18,6 +18,7 @@ namespace Evdavex.Tests.AddIns
     /// Initialize, InitializeDataBindings, the ribbon, then Startup), in an AppDomain of its own because an add-in
     /// and the core's container exist once per AppDomain.
     /// </summary>
+    [Collection("Document add-ins")]
     public class AddInStartupTests
     {
         [Fact]

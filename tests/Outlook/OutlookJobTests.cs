@@ -48,6 +48,12 @@ namespace Evdavex.Tests.Outlook
         }
 
         [Fact]
+        public void SendingStoresTheAttachmentsAndSendsLinksInstead()
+        {
+            Run(nameof(OutlookHost.SendingStoresTheAttachmentsAndSendsLinksInstead));
+        }
+
+        [Fact]
         public void SendingGivesEveryRecipientAnOwnCopyWithItsLink()
         {
             Run(nameof(OutlookHost.SendingGivesEveryRecipientAnOwnCopyWithItsLink));
@@ -59,7 +65,11 @@ namespace Evdavex.Tests.Outlook
                 ?? Path.Combine(Path.GetTempPath(), "dataroomserver"), "server.url")).Trim();
             var domain = AppDomain.CreateDomain("outlook-" + job, null, AppDomain.CurrentDomain.SetupInformation);
             var host = (OutlookHost)domain.CreateInstanceAndUnwrap(typeof(OutlookHost).Assembly.FullName, typeof(OutlookHost).FullName);
-            var failure = host.Run(job, serverUrl);
+            // The job gets a thread of its own as Outlook's UI thread, so a job that hangs fails the test instead of holding the run.
+            string failure = null;
+            var thread = new Thread(() => failure = host.Run(job, serverUrl)) { IsBackground = true };
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromMinutes(3)), job + " did not finish within 3 minutes");
             Assert.True(failure == null, failure);
         }
     }
@@ -76,6 +86,7 @@ namespace Evdavex.Tests.Outlook
         private ISettingsService settings;
         private IServer server;
         private string serverUrl;
+        private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
 
         public object GetService(Type serviceType)
         {
@@ -94,7 +105,7 @@ namespace Evdavex.Tests.Outlook
             }
             catch (TargetInvocationException e)
             {
-                return e.InnerException.ToString();
+                return e.InnerException + Environment.NewLine + "Messages shown: " + string.Join(" | ", messages);
             }
             catch (Exception e)
             {
@@ -115,6 +126,26 @@ namespace Evdavex.Tests.Outlook
             Environment.SetEnvironmentVariable("temp", Path.GetTempPath());
             // Office runs the add-in on its UI thread, which has a Windows Forms synchronization context.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+            // The user answers the add-in's dialogs and closes its message boxes.
+            var user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += (sender, e) =>
+            {
+                // Asked where to store the mail's attachments: the first folder offered, with links put in the mail.
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "AttachmentAddForm" && form.Visible).ToList())
+                {
+                    ((RadioButton)Find(dialog, "radioStoreInDR")).Checked = true;
+                    ((ComboBox)Find(dialog, "storeLocationComboBox")).SelectedIndex = 0;
+                    ((CheckBox)Find(dialog, "autoInsertLinkAfterStore")).Checked = true;
+                    ((Button)Find(dialog, "btnOk")).PerformClick();
+                }
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(control => control.Text)));
+                    box.Close();
+                }
+            };
+            user.Start();
 
             outlook = new Application();
             explorer = outlook.Explorers.Add(outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox));
@@ -154,20 +185,44 @@ namespace Evdavex.Tests.Outlook
             settings.StripOnAdd = true;
             settings.AutoUploadEnabled = true;
             var contracts = Folder("Contracts");
-            settings.AddRecent(new Recent(ServerWrappedObjectConverter.TreeItemConvert(contracts.ID, server), OneClientComponentType.Outlook, RecentObjectType.Folder), OneClientComponentType.Outlook);
+            UseLastLocation(contracts);
 
             MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.HTMLBody = "<html><body><p>The quote is attached.</p></body></html>";
             mail.Display();
-            var file = Path.Combine(Path.GetTempPath(), "evdavex-outlook-" + Guid.NewGuid().ToString("N"), "Quote.txt");
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "Quote for Project Atlas");
+            var name = "Quote-" + Guid.NewGuid().ToString("N") + ".txt";
 
-            Assert.Null(mail.Attachments.Add(file));
+            Assert.Null(mail.Attachments.Add(TempFile(name)));
             WaitFor(() => mail.HTMLBody.Contains(LinkPlaceholder));
             Assert.Equal(0, mail.Attachments.Count);
-            var stored = server.GetItemByName(contracts.ID, "Quote.txt");
+            var stored = server.GetItemByName(contracts.ID, name);
             Assert.Equal(RequestResultCode.Success, stored.Result);
             Assert.Contains(LinkPlaceholder + stored.Data.ID + ")_", mail.HTMLBody);
+        }
+
+        public void SendingStoresTheAttachmentsAndSendsLinksInstead()
+        {
+            settings.StripOnAdd = false;
+            settings.StripOnSend = true;
+            var contracts = Folder("Contracts");
+            UseLastLocation(contracts);
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.Subject = "Minutes";
+            mail.HTMLBody = "<html><body><p>The minutes are attached.</p></body></html>";
+            mail.Recipients.Add("bob@example.com");
+            mail.Recipients.ResolveAll();
+            mail.Display();
+            var name = "Minutes-" + Guid.NewGuid().ToString("N") + ".txt";
+            mail.Attachments.Add(TempFile(name));
+
+            mail.Send();
+            var sentItems = outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderSentMail).Items;
+            WaitFor(() => sentItems.Count == 1);
+            var sent = sentItems.Cast<MailItem>().Single();
+            Assert.Equal("bob@example.com", sent.Recipients[1].Address);
+            Assert.Equal(0, sent.Attachments.Count);
+            Assert.Contains(serverUrl + "link/", sent.HTMLBody);
+            Assert.Equal(RequestResultCode.Success, server.GetItemByName(contracts.ID, name).Result);
         }
 
         public void SendingGivesEveryRecipientAnOwnCopyWithItsLink()
@@ -204,6 +259,25 @@ namespace Evdavex.Tests.Outlook
         {
             var start = mail.HTMLBody.IndexOf("link/", StringComparison.Ordinal);
             return mail.HTMLBody.Substring(start, mail.HTMLBody.IndexOf('"', start) - start);
+        }
+
+        /// <summary>The folder the add-in offers to store in (the last one used).</summary>
+        private void UseLastLocation(TreeItem folder)
+        {
+            settings.AddRecent(new Recent(ServerWrappedObjectConverter.TreeItemConvert(folder.ID, server), OneClientComponentType.Outlook, RecentObjectType.Folder), OneClientComponentType.Outlook);
+        }
+
+        private static string TempFile(string name)
+        {
+            var file = Path.Combine(Path.GetTempPath(), "evdavex-outlook-" + Guid.NewGuid().ToString("N"), name);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "Content of " + name);
+            return file;
+        }
+
+        private static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).Single();
         }
 
         private TreeItem Folder(string name)

@@ -133,6 +133,7 @@ namespace Evdavex.Client.Office.Excel
         public void ShowProgressStatus(IOfficeWrappedObject wrappedObject, string status, int maxSteps, bool showMarquee)
         {
             ExcelInterop.Window w = GetWorkbookWindow(wrappedObject);
+            _iRoundRobinCounter = new Evdavex.Client.Tools.Wrappers.WindowWrapper(Process.GetCurrentProcess()).Handle.ToInt32();
             AddInService.ShowProgressStatus(_iRoundRobinCounter, w, status, maxSteps, showMarquee);
         }
 
@@ -275,10 +276,12 @@ namespace Evdavex.Client.Office.Excel
 
         #region Excel events
 
-        private void AddInBaseWorkbookBeforeClose(ExcelInterop.Workbook wb)
+        private void AddInBaseWorkbookBeforeClose(ExcelInterop.Workbook wb, ref bool Cancel)
         {
+            IOfficeWrappedObject wrappedObject = GetWrappedWorkbook(wb);
+            AddInService.ApplicationDocumentBeforeClose(wrappedObject, true, ref Cancel, DesignTime.ApplicationHelperService.ClosingOnCheckout, alerts => hostApplication.DisplayAlerts = alerts, () => RemoveWorkbookFromCollection(wb.FullName), () => { }, () => { }, AddInRibbon.InvalidateButtons);
             hostApplication.DisplayAlerts = true;
-            AddInService.SetContentForTaskPane(GetWrappedWorkbook(wb), null, AddInPaneType.NoTaskPane);
+            AddInService.SetContentForTaskPane(wrappedObject, null, AddInPaneType.NoTaskPane);
             AddInRibbon.InvalidateButtons();
         }
 
@@ -310,6 +313,9 @@ namespace Evdavex.Client.Office.Excel
             ((ApplicationInfo)ApplicationInfo).SetOfficeApplicationInfo(hostApplication.Version, hostApplication.COMAddIns);
             ServiceLocatorX.GetInstance<IApplicationInitializeService>().Initialize();
             AddInService.Init(customTaskPanes, DocumentDownloadFinished, OpenObject, OpenDocument, GetActiveDocument, OpenFile, RemoveWorkbookFromCollection);
+            hostApplication.WorkbookOpen += wb => AddInService.ApplicationDocumentOpen(GetWrappedWorkbook(wb), wb.ReadOnly, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => wb.Close(), AddInRibbon.InvalidateButtons, OpenFile);
+            hostApplication.WorkbookBeforeSave += WorkbookBeforeSave;
+            hostApplication.WorkbookBeforeClose += AddInBaseWorkbookBeforeClose;
 
             // inject Ribbon
             AddInRibbon.Inject();

@@ -240,6 +240,23 @@ namespace Evdavex.Client.Office.Powerpoint
 
         #endregion
 
+        #region PowerPoint events
+
+        private void PresentationBeforeSave(PowerPointInterop.Presentation pres, ref bool Cancel)
+        {
+            bool saveAsUI = false;
+            AddInService.ApplicationDocumentBeforeSave(GetWrappedObject(pres), ref saveAsUI, ref Cancel);
+        }
+
+        private void PresentationBeforeClose(PowerPointInterop.Presentation pres, ref bool Cancel)
+        {
+            IOfficeWrappedObject wrappedObject = GetWrappedObject(pres);
+            IApplicationHelperService helper = DesignTime.ApplicationHelperService;
+            AddInService.ApplicationDocumentBeforeClose(wrappedObject, true, ref Cancel, helper.ClosingOnCheckout, alerts => { if (alerts) helper.DoAfterDocumentSave(); else helper.DoBeforeDocumentSave(); }, () => RemovePresentationFromCollection(pres.FullName), () => { }, () => { }, AddInRibbon.InvalidateButtons);
+        }
+
+        #endregion
+
         #region BackgroundWorker
         private void DocumentDownloadFinished(object sender, DocumentVersionEventArgs e)
         {
@@ -260,6 +277,9 @@ namespace Evdavex.Client.Office.Powerpoint
             ((ApplicationInfo)ApplicationInfo).SetOfficeApplicationInfo(Application.Version, Application.COMAddIns);
             ServiceLocatorX.GetInstance<IApplicationInitializeService>().Initialize();
             AddInService.Init(customTaskPanes, DocumentDownloadFinished, OpenObject, OpenDocument, GetActiveDocument, OpenFile, RemovePresentationFromCollection);
+            Application.PresentationOpen += pres => AddInService.ApplicationDocumentOpen(GetWrappedObject(pres), GetWrappedObject(pres).IsReadOnly, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => GetWrappedObject(pres).Close(), AddInRibbon.InvalidateButtons, OpenFile);
+            Application.PresentationBeforeSave += PresentationBeforeSave;
+            Application.PresentationBeforeClose += PresentationBeforeClose;
 
             // inject Ribbon
             AddInRibbon.Inject();

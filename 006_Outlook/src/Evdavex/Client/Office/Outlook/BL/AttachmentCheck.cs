@@ -52,7 +52,7 @@ namespace Evdavex.Client.Office.Outlook.BL
                 foreach (Microsoft.Office.Interop.Outlook.Attachment attachment in mailItem.Attachments)
                 {
                     var wa = new WrappedAttachment(attachment, true);
-                    if (!wa.StripAttachment)
+                    if (wa.StripAttachment)
                     {
                         attachments.Add(wa);
                     }
@@ -63,7 +63,7 @@ namespace Evdavex.Client.Office.Outlook.BL
                     return false;
                 }
 
-                // Only attachments not already marked for stripping are offered to the link pane.
+                // Only the attachments to strip (files, not hidden inline content) are offered to the link pane.
                 var wrappedInspector = Globals.AddIn.GetWrappedInspector(mailItem.GetInspector);
                 wrappedInspector.ShowInsertLinkPane();
                 bool retval = true;

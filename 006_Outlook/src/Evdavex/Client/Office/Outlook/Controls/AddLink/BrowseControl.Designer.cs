@@ -400,7 +400,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
             // dataroomBrowser
             this.dataroomBrowser.AccessibleRole = AccessibleRole.List;
             this.dataroomBrowser.AllowDrop = true;
-            this.dataroomBrowser.AllowedExtensions = ((System.Collections.Generic.IEnumerable<String>)(resources.GetObject("dataroomBrowser.AllowedExtensions")));
+            this.dataroomBrowser.AllowedExtensions = ((System.Collections.Generic.IEnumerable<String>)(resources.GetObject("dataroomBrowser.AllowedExtensions"))) ?? this.dataroomBrowser.AllowedExtensions;
             this.dataroomBrowser.AllowFolderNavigation = true;
             this.dataroomBrowser.ApplicationInfo = null;
             this.dataroomBrowser.ContextMenuStrip = this.contextMenuStrip1;

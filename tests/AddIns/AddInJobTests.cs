@@ -1,0 +1,369 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Evdavex.Client.Common;
+using Evdavex.Client.Common.DataContainer;
+using Evdavex.Client.Common.Enums;
+using Evdavex.Client.Common.Office;
+using Evdavex.Client.Common.Service;
+using Evdavex.Client.Common.ServerOperations.Enums;
+using Evdavex.Client.Common.Services;
+using Evdavex.Client.Common.Setting;
+using Evdavex.Client.Office.Core.Controls.TaskPane;
+using Evdavex.Client.Office.Core.Converters;
+using Evdavex.Client.Office.Core.DataContainer;
+using Evdavex.Client.Office.Core.DesignTimeWrapper;
+using Evdavex.Client.Office.Core.Forms;
+using Evdavex.Client.Office.Core.Service;
+using Evdavex.Client.Office.Core.Util;
+using Evdavex.Client.Tools.Helpers;
+using Microsoft.Office.Core;
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
+using SydaRel.EvdavexServices;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace Evdavex.Tests.AddIns
+{
+    /// <summary>
+    /// The document add-ins' jobs, each in the host of the Office stand-in that starts the add-in as Office does and
+    /// then opens a document (the host raises its open event), against the dataroom server stand-in (user alice).
+    /// Every job runs in an AppDomain of its own: the add-in and the core's container exist once per AppDomain.
+    /// </summary>
+    [Collection("Document add-ins")]
+    public class AddInJobTests
+    {
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void SaveToDataroomStoresTheDocumentAsANewDocument(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.SaveToDataroomStoresTheDocumentAsANewDocument));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void PropertiesAndCreateTaskShowTheirPanesForAStoredDocument(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.PropertiesAndCreateTaskShowTheirPanesForAStoredDocument));
+        }
+
+        [Theory]
+        [InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void OpenFromDataroomOpensTheStoredDocument(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.OpenFromDataroomOpensTheStoredDocument));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void CheckOutAndCheckInStoreANewVersion(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.CheckOutAndCheckInStoreANewVersion));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void ProgressOfAnOperationShowsInTheStatusPane(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.ProgressOfAnOperationShowsInTheStatusPane));
+        }
+
+        private static void Run(string app, string job)
+        {
+            var serverUrl = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("DATAROOM_SERVER_DIR")
+                ?? Path.Combine(Path.GetTempPath(), "dataroomserver"), "server.url")).Trim();
+            var domain = AppDomain.CreateDomain(app + "-" + job, null, AppDomain.CurrentDomain.SetupInformation);
+            var host = (DocumentAddInHost)domain.CreateInstanceAndUnwrap(typeof(DocumentAddInHost).Assembly.FullName, typeof(DocumentAddInHost).FullName);
+            var failure = host.Run(app, job, serverUrl);
+            Assert.True(failure == null, failure);
+        }
+    }
+
+    /// <summary>
+    /// The add-in tests run Windows Forms on a UI thread of their own in each AppDomain; Mono's Windows Forms must not run
+    /// two of them at once (the process crashes), so they run after, not beside, the other tests.
+    /// </summary>
+    [CollectionDefinition("Document add-ins", DisableParallelization = true)]
+    public class DocumentAddInsCollection
+    {
+    }
+
+    /// <summary>Plays the Office application and the add-in runtime inside the job's AppDomain; returns the job's failure, or null.</summary>
+    public class DocumentAddInHost : MarshalByRefObject, IServiceProvider
+    {
+        private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+        private object application;
+        private Microsoft.Office.Tools.Factory factory;
+        private object ribbon;
+        private string app;
+        private string extension;
+        private IServer server;
+
+        public object GetService(Type serviceType)
+        {
+            return serviceType.IsInstanceOfType(application) ? application : null;
+        }
+
+        public string Run(string app, string job, string url)
+        {
+            var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            var temp = Environment.GetEnvironmentVariable("temp");
+            try
+            {
+                Start(app, url);
+                GetType().GetMethod(job).Invoke(this, null);
+                return null;
+            }
+            catch (TargetInvocationException e)
+            {
+                return e.InnerException + Environment.NewLine + "Messages shown: " + string.Join(" | ", messages);
+            }
+            catch (Exception e)
+            {
+                return e.ToString();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+                Environment.SetEnvironmentVariable("temp", temp);
+            }
+        }
+
+        private void Start(string app, string url)
+        {
+            this.app = app;
+            // Settings of their own (SqliteSettingsProvider keeps them under XDG_DATA_HOME).
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "evdavex-addin-" + Guid.NewGuid().ToString("N")));
+            // Windows' temp folder variable, which the add-ins' temp download location reads.
+            Environment.SetEnvironmentVariable("temp", Path.GetTempPath());
+            // Office runs the add-in on its UI thread, which has a Windows Forms synchronization context.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+            // The user reads the add-in's message boxes and closes them.
+            var user = new System.Windows.Forms.Timer { Interval = 100 };
+            user.Tick += (sender, e) =>
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(control => control.Text)));
+                    box.Close();
+                }
+                // The check-in dialog: the user enters a comment and presses OK.
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<CheckInDialog>().Where(form => form.Visible).ToList())
+                {
+                    dialog.Controls.Find("txtDescription", true).Single().Text = "second version";
+                    ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                }
+            };
+            user.Start();
+            // The application's main window (the task panes are kept per main window).
+            new Form { Text = app }.Show();
+
+            Microsoft.Office.Tools.AddInBase addIn;
+            Func<IApplicationInfo> info;
+            switch (app)
+            {
+                case "excel":
+                    application = new Excel.Application();
+                    factory = new Microsoft.Office.Tools.Excel.ApplicationFactory();
+                    var excelAddIn = new Evdavex.Client.Office.Excel.ThisAddIn((Microsoft.Office.Tools.Excel.ApplicationFactory)factory, this);
+                    addIn = excelAddIn;
+                    info = () => excelAddIn.ApplicationInfo;
+                    extension = ".xlsx";
+                    break;
+                case "powerpoint":
+                    application = new PowerPoint.Application();
+                    factory = new Microsoft.Office.Tools.Factory();
+                    var powerPointAddIn = new Evdavex.Client.Office.Powerpoint.ThisAddIn(factory, this);
+                    addIn = powerPointAddIn;
+                    info = () => powerPointAddIn.ApplicationInfo;
+                    extension = ".pptx";
+                    break;
+                default:
+                    application = new Word.ApplicationClass();
+                    factory = new Microsoft.Office.Tools.Word.ApplicationFactory();
+                    var wordAddIn = new Evdavex.Client.Office.Word.ThisAddIn((Microsoft.Office.Tools.Word.ApplicationFactory)factory, this);
+                    addIn = wordAddIn;
+                    info = () => wordAddIn.ApplicationInfo;
+                    extension = ".docx";
+                    break;
+            }
+            IEntryPoint entryPoint = addIn;
+            entryPoint.Initialize();
+            entryPoint.InitializeDataBindings();
+            ribbon = addIn.RequestService(typeof(IRibbonExtensibility).GUID);
+            entryPoint.FinishInitialization();
+            WaitFor(() => info().OfficeVersion != null);
+
+            DesignTime.SettingsService.SaveServerConfig(new ServerConfig(url, false, "alice@example.com", SecurityUtil.GetSecureString("alice-secret"), true));
+            server = ServerHelper.GetServer(url, DesignTime.ServiceLocator);
+
+            // The user opens a document of this host (after the add-in has started).
+            var file = Path.Combine(Path.GetTempPath(), "evdavex-addin-" + Guid.NewGuid().ToString("N"), "Report" + extension);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "Report of " + app);
+            if (application is Excel.Application excel)
+                excel.Workbooks.Open(file);
+            else if (application is PowerPoint.Application powerPoint)
+                powerPoint.Presentations.Open(file);
+            else
+                ((Word.ApplicationClass)application).Documents.Open(file);
+        }
+
+        public void SaveToDataroomStoresTheDocumentAsANewDocument()
+        {
+            SaveToDataroom();
+        }
+
+        public void OpenFromDataroomOpensTheStoredDocument()
+        {
+            var stored = SaveToDataroom();
+            var saved = DesignTime.ApplicationHelperService.Documents.Single();
+
+            // Options, general: downloads go to the temp folder (instead of asking for a location).
+            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.Temp;
+            Click("btnOpenFromDataroom__btn");
+            var pane = (OpenActionPaneControl)VisiblePane(AddInPaneType.Open);
+            // The user double-clicks the document in the pane's browser.
+            var item = new ListViewItem(stored.Name);
+            item.AddTag(server, server.GetDataroom(stored.DataroomID).Data, stored, null);
+            typeof(OpenActionPaneControl).GetMethod("OnDataroomBrowserSelectionDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(pane, new object[] { pane, new DataLoadEventArgs<ListViewItem> { Data = item } });
+
+            WaitFor(() => DesignTime.ApplicationHelperService.Documents.Any(document => document != saved && document.ItemID == stored.ID));
+            var opened = DesignTime.ApplicationHelperService.Documents.Single(document => document != saved);
+            Assert.Equal("Report of " + app, File.ReadAllText(opened.FullName));
+        }
+
+        public void PropertiesAndCreateTaskShowTheirPanesForAStoredDocument()
+        {
+            SaveToDataroom();
+            Click("btnProperties");
+            Assert.NotNull(VisiblePane(AddInPaneType.Properties));
+            Click("btnCreateTask");
+            Assert.NotNull(VisiblePane(AddInPaneType.CreateTask));
+        }
+
+        public void CheckOutAndCheckInStoreANewVersion()
+        {
+            var stored = SaveToDataroom();
+            Click("btnCheckOut");
+            WaitFor(() => Stored(stored).CheckOutUser != null);
+
+            var file = (string)Active().GetType().GetProperty("FullName").GetValue(Active());
+            File.WriteAllText(file, "Report of " + app + ", second version");
+            Click("btnCheckIn");
+            WaitFor(() => Stored(stored).CheckOutUser == null);
+            Assert.Equal(2, Stored(stored).Version);
+        }
+
+        /// <summary>"Save to dataroom" of the open document into Project Atlas/Contracts under a new name; the stored item.</summary>
+        private TreeItem SaveToDataroom()
+        {
+            Click("btnSaveTodataroom");
+            var pane = (SaveActionPaneControl)VisiblePane(AddInPaneType.Save);
+            var contracts = Folder("Contracts");
+            // The user has browsed to the folder (what the pane's browser sets when it shows a folder).
+            pane.CurrentLocationTag = new ItemTag(server, server.GetDataroom(contracts.DataroomID).Data, contracts, null);
+            var name = "Report " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            pane.SetName(name, extension);
+            Press((Button)pane.Controls.Find("btnMainAction", true).Single());
+
+            WaitFor(() => server.GetItemByName(contracts.ID, name + extension).Data != null);
+            var item = server.GetItemByName(contracts.ID, name + extension).Data;
+            // The entry of the folder's listing (what the pane's browser shows for the document).
+            var stored = new TreeItem { ID = item.ID, Name = item.Name, Type = ItemType.Document, DataroomID = contracts.DataroomID, ParentID = contracts.ID };
+            var wrapped = DesignTime.ApplicationHelperService.Documents.Single();
+            WaitFor(() => wrapped.ItemID == stored.ID);
+            return stored;
+        }
+
+        /// <summary>The document as the server has it now.</summary>
+        private Document Stored(TreeItem stored)
+        {
+            return (Document)server.GetItemByName(stored.ParentID, stored.Name).Data;
+        }
+
+        /// <summary>The active document of the host (workbook, presentation or document).</summary>
+        private object Active()
+        {
+            return application.GetType().GetProperty(app == "excel" ? "ActiveWorkbook" : app == "word" ? "ActiveDocument" : "ActivePresentation").GetValue(application);
+        }
+
+
+        public void ProgressOfAnOperationShowsInTheStatusPane()
+        {
+            var wrapped = DesignTime.ApplicationHelperService.Documents.Single();
+            DesignTime.ApplicationHelperService.ShowProgressStatus(wrapped, "Saving");
+            Assert.NotNull(VisiblePane(AddInPaneType.ProgressStatus));
+            DesignTime.ApplicationHelperService.HideProgressStatus(wrapped);
+            Assert.Null(VisiblePane(AddInPaneType.ProgressStatus, false));
+        }
+
+        /// <summary>Clicks a ribbon button of the active window: calls the onAction callback its ribbon XML names.</summary>
+        private void Click(string id)
+        {
+            var ribbonId = app == "excel" ? "Microsoft.Excel.Workbook" : app == "word" ? "Microsoft.Word.Document" : "Microsoft.PowerPoint.Presentation";
+            var xml = XDocument.Parse(((IRibbonExtensibility)ribbon).GetCustomUI(ribbonId));
+            var callback = (string)xml.Descendants().Single(e => (string)e.Attribute("id") == id).Attribute("onAction");
+            var window = application.GetType().GetProperty("ActiveWindow").GetValue(application);
+            ribbon.GetType().GetMethod(callback).Invoke(ribbon, new object[] { new RibbonControl { Id = id, Context = window } });
+            WaitFor(() => true);
+        }
+
+        /// <summary>A user's click on a button of a task pane (the stand-in's panes are not on screen, so PerformClick would not click).</summary>
+        private void Press(Button button)
+        {
+            try
+            {
+                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+            }
+            catch (TargetInvocationException e)
+            {
+                // What Windows Forms does with an exception of a click handler: Application.ThreadException (the add-in logs it).
+                messages.Add("click failed: " + e.InnerException);
+            }
+        }
+
+        /// <summary>The control of the visible task pane of that type (the core's panes carry it in their control).</summary>
+        private object VisiblePane(AddInPaneType type, bool required = true)
+        {
+            var panes = factory.CustomTaskPaneCollections.SelectMany(c => c).Where(p => p.Visible).Select(p => p.Control).ToList();
+            var wanted = type == AddInPaneType.Save ? typeof(SaveActionPaneControl) : type == AddInPaneType.Open ? typeof(OpenActionPaneControl)
+                : type == AddInPaneType.Properties ? typeof(PropertiesPaneControl) : type == AddInPaneType.CreateTask ? typeof(CreateTaskPaneControl) : typeof(ProgressPaneControl);
+            var pane = panes.FirstOrDefault(wanted.IsInstanceOfType);
+            Assert.True(pane != null || !required, "no visible " + type + " pane; visible: " + string.Join(", ", panes.Select(p => p.GetType().Name)));
+            return pane;
+        }
+
+        private TreeItem Folder(string name)
+        {
+            var atlas = server.GetDatarooms().Data.DataSource.Single(dataroom => dataroom.Name == "Project Atlas");
+            return server.GetChildItems(atlas.RootFolderID, new[] { ItemType.Folder }).Data.DataSource.Single(item => item.Name == name);
+        }
+
+        /// <summary>Pumps the UI thread's messages until the condition holds (the add-in works through them).</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            do
+            {
+                Assert.True(DateTime.Now < until, "timed out");
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            while (!condition());
+        }
+
+        private class RibbonControl : IRibbonControl
+        {
+            public string Id { get; set; }
+
+            public object Context { get; set; }
+
+            public string Tag { get; set; }
+        }
+    }
+}
