@@ -107,8 +107,8 @@ namespace DataroomServer
             headers.TryGetValue("Content-Type", out var contentType);
             headers.TryGetValue("SOAPAction", out var action);
             var reply = dispatcher.Dispatch((action ?? "").Trim('"'), contentType ?? "text/xml", body);
-            // a fault closes the connection: Mono's client does not hand a faulted call's connection back
-            keepAlive &= reply.Status == 200;
+            // every reply closes the connection: Mono's client can hang on a reused or faulted one
+            keepAlive = false;
             WriteResponse(output, reply.Status, reply.Status == 200 ? "OK" : "Internal Server Error", reply.ContentType, reply.Body, keepAlive);
             return keepAlive;
         }

@@ -62,6 +62,8 @@ namespace OfficeHost
         [STAThread]
         private static int Main(string[] args)
         {
+            // Mono's WCF client can keep a finished call's connection busy; two per server (the default) then hang the next call
+            System.Net.ServicePointManager.DefaultConnectionLimit = 50;
             Options options;
             HostApplication host;
             try

@@ -108,6 +108,7 @@ namespace Evdavex.Tests.AddIns
 
         public string Run(string app, string job, string url)
         {
+            System.Net.ServicePointManager.DefaultConnectionLimit = 50; // as the host stand-in: Mono's WCF client can keep connections busy
             var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             var temp = Environment.GetEnvironmentVariable("temp");
             try

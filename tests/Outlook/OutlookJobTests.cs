@@ -95,6 +95,7 @@ namespace Evdavex.Tests.Outlook
 
         public string Run(string job, string url)
         {
+            System.Net.ServicePointManager.DefaultConnectionLimit = 50; // as the host stand-in: Mono's WCF client can keep connections busy
             var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             var temp = Environment.GetEnvironmentVariable("temp");
             try
