@@ -64,6 +64,8 @@ namespace OfficeHost
         {
             // Mono's WCF client can keep a finished call's connection busy; two per server (the default) then hang the next call
             System.Net.ServicePointManager.DefaultConnectionLimit = 50;
+            // the add-ins make blocking service calls from pool threads; Mono's pool grows slowly from a few
+            System.Threading.ThreadPool.SetMinThreads(32, 32);
             Options options;
             HostApplication host;
             try

@@ -109,6 +109,7 @@ namespace Evdavex.Tests.AddIns
         public string Run(string app, string job, string url)
         {
             System.Net.ServicePointManager.DefaultConnectionLimit = 50; // as the host stand-in: Mono's WCF client can keep connections busy
+            ThreadPool.SetMinThreads(32, 32); // blocking service calls of earlier jobs' AppDomains share Mono's thread pool
             var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             var temp = Environment.GetEnvironmentVariable("temp");
             try

@@ -96,6 +96,7 @@ namespace Evdavex.Tests.Outlook
         public string Run(string job, string url)
         {
             System.Net.ServicePointManager.DefaultConnectionLimit = 50; // as the host stand-in: Mono's WCF client can keep connections busy
+            ThreadPool.SetMinThreads(32, 32); // blocking service calls of earlier jobs' AppDomains share Mono's thread pool
             var dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             var temp = Environment.GetEnvironmentVariable("temp");
             try
@@ -142,7 +143,7 @@ namespace Evdavex.Tests.Outlook
                 }
                 foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
                 {
-                    messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(control => control.Text)));
+                    messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
                     box.Close();
                 }
             };

@@ -39,7 +39,8 @@ namespace Evdavex.Client.Common.Service.FileTransfer.Transfers
         public override long Position
         {
             get { return ReadCount; }
-            set { throw new NotSupportedException(); }
+            // Rewound by the service call's retry (EvdavexServiceInterceptionBehavior) before it sends again.
+            set { stream.Position = value; ReadCount = value; }
         }
 
         public override int Read(byte[] buffer, int offset, int count)

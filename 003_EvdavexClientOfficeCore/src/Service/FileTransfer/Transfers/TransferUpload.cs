@@ -78,9 +78,19 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Transfers
         /// </summary>
         public override void Start()
         {
+            // The manager's timer ticks can overlap on a busy thread pool: a transfer starts once.
+            lock (this)
+            {
+                if (Status != TransferStatus.Queued)
+                {
+                    return;
+                }
+
+                Status = TransferStatus.Started;
+            }
+
             var transferCompleteEventArgs = new TransferCompleteEventArgs { ID = ID };
             Started = DateTime.Now;
-            Status = TransferStatus.Started;
 
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
