@@ -83,7 +83,8 @@ namespace Evdavex.Tests.AddIns
 
     /// <summary>
     /// The add-in tests run Windows Forms on a UI thread of their own in each AppDomain; Mono's Windows Forms must not run
-    /// two of them at once (the process crashes), so they run after, not beside, the other tests.
+    /// two of them at once (the process crashes), so they run after, not beside, the other tests. They, the Outlook jobs and the
+    /// settings test each point XDG_DATA_HOME (process-wide) at settings of their own, so those run one after another too.
     /// </summary>
     [CollectionDefinition("Document add-ins", DisableParallelization = true)]
     public class DocumentAddInsCollection

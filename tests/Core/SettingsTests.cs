@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Evdavex.Tests.Core
 {
+    [Collection("Document add-ins")]
     public class SettingsTests
     {
         private class NoLogging : ILoggingService

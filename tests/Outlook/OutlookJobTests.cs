@@ -33,6 +33,7 @@ namespace Evdavex.Tests.Outlook
     /// add-in as Office does, against the dataroom server stand-in (stubs/DataroomServer, user alice). Every job
     /// runs in an AppDomain of its own: the add-in and the core's container exist once per AppDomain.
     /// </summary>
+    [Collection("Document add-ins")]
     public class OutlookJobTests
     {
         [Fact]
