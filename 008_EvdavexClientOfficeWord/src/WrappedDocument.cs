@@ -69,7 +69,7 @@ namespace Evdavex.Client.Office.Word
 					DownloadDate = downloadProperties.Downloaded;
 					SetProperty("EvdavexDownloaded", (DownloadDate = downloadProperties.Downloaded).ToString());
 					SetProperty("EvdavexVersion", downloadProperties.Version.ToString());
-					SetProperty("EvdavexFolderId", downloadProperties.WrappedObject.ObjectID.ToString());
+					SetProperty("EvdavexFolderId", FolderId.ToString());
 					SetProperty("EvdavexDataroomID", DataroomId.ToString());
 					SetProperty("EvdavexCheckedOut", ((downloadProperties.IsCheckedOut == true)
 						&& (downloadProperties.CheckedOutUserID != -1)

@@ -8,21 +8,15 @@ namespace Evdavex.Client.Common.Services
 {
     /// <summary>
     /// Carries a loaded value, or the server fault that stopped the load, from a background
-    /// worker or an event source to its handler.
+    /// worker or an event source to its handler, together with the browser context it belongs to
+    /// (server, item tag, list or tree entry, dataroom) and any extra value the worker hands back.
     /// </summary>
-    public class DataLoadEventArgsBase<T> : EventArgs
+    public class DataLoadEventArgs<T> : EventArgs
     {
         public T Data { get; set; }
 
         public IServerException Exception { get; set; }
-    }
 
-    /// <summary>
-    /// A load together with the browser context it belongs to (server, item tag, list or tree
-    /// entry, dataroom) and any extra value the worker hands back.
-    /// </summary>
-    public class DataLoadEventArgs<T> : DataLoadEventArgsBase<T>
-    {
         public object ExtraData { get; set; }
 
         public IItemTag ItemTag { get; set; }
@@ -36,5 +30,10 @@ namespace Evdavex.Client.Common.Services
         public SydaRel.EvdavexServices.Dataroom Dataroom { get; set; }
 
         public IServer Server { get; set; }
+    }
+
+    /// <summary>The same event data under the name the server dialog's connection test uses.</summary>
+    public class DataLoadEventArgsBase<T> : DataLoadEventArgs<T>
+    {
     }
 }

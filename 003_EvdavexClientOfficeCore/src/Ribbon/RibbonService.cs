@@ -225,7 +225,7 @@ namespace Evdavex.Client.Office.Core.Ribbon
                         // on this item.
                         return _funcThereAreOpenFilesInApplication() && !wrappedItem.OpenedWithWebDav;
                     case "btnGoOnline":
-                        return wrappedItem.IsServerOnline() && !wrappedItem.OpenedWithWebDav;
+                        return !wrappedItem.IsServerOnline() && !wrappedItem.OpenedWithWebDav;
                 }
             }
             return false;

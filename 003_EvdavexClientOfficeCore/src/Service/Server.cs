@@ -438,7 +438,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>The result of the request.</returns>
         public IServerRequestResult<SearchResultCollection> ExecuteAdHocSearch(SearchCriteria[] searchCriteria)
         {
-            return Perform<SearchResultCollection>(ServerOperationName.ExecuteAdHocSearch, searchCriteria);
+            return Perform<SearchResultCollection>(ServerOperationName.ExecuteAdHocSearch, (object)searchCriteria);
         }
 
         /// <summary>

@@ -90,7 +90,12 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
 
             btnCreate.Enabled = false;
             var worker = new BackgroundWorker();
-            worker.DoWork += (s, args) => args.Result = server.CreateTask(itemId, name, description, dueDate, contributors);
+            worker.DoWork += (s, args) =>
+            {
+                // A task lives in the task folder of the document's dataroom, not under the document.
+                var dataroom = server.GetDataroom(server.GetItem(itemId).Data.DataroomID).Data;
+                args.Result = server.CreateTask(dataroom.RootTaskFolderID, name, description, dueDate, contributors);
+            };
             worker.RunWorkerCompleted += (s, args) => this.UIThread(() =>
             {
                 var result = args.Error == null ? args.Result as IServerRequestResult<SydaRel.EvdavexServices.Task> : null;

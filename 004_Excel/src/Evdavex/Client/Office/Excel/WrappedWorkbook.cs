@@ -54,7 +54,7 @@ namespace Evdavex.Client.Office.Excel
                 base.DataroomId = ((IServerWrappedObject)downloadProperties.WrappedObject).DataroomID;
                 base.Server = downloadProperties.Server;
                 base.DownloadDate = downloadProperties.Downloaded;
-                base.FolderId = ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID;
+                base.FolderId = downloadProperties.FolderId ?? ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID;
                 // Checked out only when the server flags it, a real user id is set (-1 means none)
                 // and that id is the current user's.
                 base.IsCheckedOut = (((downloadProperties.IsCheckedOut && downloadProperties.CheckedOutUserID != -1) && (downloadProperties.CheckedOutUserID == base.Server.CurrentUserID)) != false);
@@ -67,7 +67,7 @@ namespace Evdavex.Client.Office.Excel
                     base.SetProperty("EvdavexID", downloadProperties.ID.ToString());
                     base.SetProperty("EvdavexDownloaded", downloadProperties.Downloaded.ToString());
                     base.SetProperty("EvdavexVersion", downloadProperties.Version.ToString());
-                    base.SetProperty("EvdavexFolderId", ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID.ToString());
+                    base.SetProperty("EvdavexFolderId", base.FolderId.ToString());
                     base.SetProperty("EvdavexDataroomID", base.DataroomId.ToString());
                     base.SetProperty("EvdavexCheckedOut", (((downloadProperties.IsCheckedOut && downloadProperties.CheckedOutUserID != -1) && (downloadProperties.CheckedOutUserID == base.Server.CurrentUserID))).ToString());
                 }

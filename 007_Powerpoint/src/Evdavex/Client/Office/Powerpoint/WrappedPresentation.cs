@@ -71,7 +71,7 @@ namespace Evdavex.Client.Office.Powerpoint
 
             this.DownloadDate = downloadProperties.Downloaded;
                         
-            this.FolderId = ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID;
+            this.FolderId = downloadProperties.FolderId ?? ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID;
 
             // Counts as checked out only when the server reports a check-out held by the current
             // user; -1 stands for no user, so a sent item, which is built with -1, is never
@@ -90,7 +90,7 @@ namespace Evdavex.Client.Office.Powerpoint
                 this.DownloadDate = downloadProperties.Downloaded;
                 this.SetProperty("EvdavexDownloaded", this.DownloadDate.ToString());
                 this.SetProperty("EvdavexVersion", downloadProperties.Version.ToString());
-                this.SetProperty("EvdavexFolderId", ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID.ToString());
+                this.SetProperty("EvdavexFolderId", this.FolderId.ToString());
                 this.SetProperty("EvdavexDataroomID", this.DataroomId.ToString());
                 this.SetProperty("EvdavexCheckedOut", (downloadProperties.IsCheckedOut && downloadProperties.CheckedOutUserID != -1 && (downloadProperties.CheckedOutUserID == Server.CurrentUserID)).ToString());
             }

@@ -555,7 +555,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
             this.lastSelectedItem = e.Data;
             ItemTag tag = e.Data.GetTag();
 
-            if (tag.IsDataroom || tag.ItemType == ItemType.DocCollection)
+            if (tag.IsDataroom || tag.ItemType == ItemType.Folder)
             {
                 this.ActivateActionButtons(true);
                 return;
