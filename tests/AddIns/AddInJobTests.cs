@@ -46,9 +46,21 @@ namespace Evdavex.Tests.AddIns
         }
 
         [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
-        public void PropertiesAndCreateTaskShowTheirPanesForAStoredDocument(string app)
+        public void PropertiesShowsAndCreateTaskMakesATaskForAStoredDocument(string app)
         {
-            Run(app, nameof(DocumentAddInHost.PropertiesAndCreateTaskShowTheirPanesForAStoredDocument));
+            Run(app, nameof(DocumentAddInHost.PropertiesShowsAndCreateTaskMakesATaskForAStoredDocument));
+        }
+
+        [Fact]
+        public void AddingAServerInTheServerDialogLogsInAndStoresIt()
+        {
+            Run("word", nameof(DocumentAddInHost.AddingAServerInTheServerDialogLogsInAndStoresIt));
+        }
+
+        [Fact]
+        public void GoOnlineBringsAnOfflineServerBack()
+        {
+            Run("excel", nameof(DocumentAddInHost.GoOnlineBringsAnOfflineServerBack));
         }
 
         [Theory]
@@ -101,6 +113,7 @@ namespace Evdavex.Tests.AddIns
         private string app;
         private string extension;
         private IServer server;
+        private string url;
 
         public object GetService(Type serviceType)
         {
@@ -115,7 +128,7 @@ namespace Evdavex.Tests.AddIns
             var temp = Environment.GetEnvironmentVariable("temp");
             try
             {
-                Start(app, url);
+                Start(app, url, job != nameof(AddingAServerInTheServerDialogLogsInAndStoresIt));
                 GetType().GetMethod(job).Invoke(this, null);
                 return null;
             }
@@ -134,9 +147,10 @@ namespace Evdavex.Tests.AddIns
             }
         }
 
-        private void Start(string app, string url)
+        private void Start(string app, string url, bool storeServer)
         {
             this.app = app;
+            this.url = url;
             // Settings of their own (SqliteSettingsProvider keeps them under XDG_DATA_HOME).
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "evdavex-addin-" + Guid.NewGuid().ToString("N")));
             // Windows' temp folder variable, which the add-ins' temp download location reads.
@@ -150,7 +164,7 @@ namespace Evdavex.Tests.AddIns
             {
                 foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
                 {
-                    messages.Add(string.Join(" ", box.Controls.Cast<Control>().Select(control => control.Text)));
+                    messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
                     box.Close();
                 }
                 // The check-in dialog: the user enters a comment and presses OK.
@@ -200,8 +214,11 @@ namespace Evdavex.Tests.AddIns
             entryPoint.FinishInitialization();
             WaitFor(() => info().OfficeVersion != null);
 
-            DesignTime.SettingsService.SaveServerConfig(new ServerConfig(url, false, "alice@example.com", SecurityUtil.GetSecureString("alice-secret"), true));
-            server = ServerHelper.GetServer(url, DesignTime.ServiceLocator);
+            if (storeServer)
+            {
+                DesignTime.SettingsService.SaveServerConfig(new ServerConfig(url, false, "alice@example.com", SecurityUtil.GetSecureString("alice-secret"), true));
+                server = ServerHelper.GetServer(url, DesignTime.ServiceLocator);
+            }
 
             // The user opens a document of this host (after the add-in has started).
             var file = Path.Combine(Path.GetTempPath(), "evdavex-addin-" + Guid.NewGuid().ToString("N"), "Report" + extension);
@@ -240,13 +257,75 @@ namespace Evdavex.Tests.AddIns
             Assert.Equal("Report of " + app, File.ReadAllText(opened.FullName));
         }
 
-        public void PropertiesAndCreateTaskShowTheirPanesForAStoredDocument()
+        public void PropertiesShowsAndCreateTaskMakesATaskForAStoredDocument()
         {
-            SaveToDataroom();
+            var stored = SaveToDataroom();
             Click("btnProperties");
             Assert.NotNull(VisiblePane(AddInPaneType.Properties));
             Click("btnCreateTask");
-            Assert.NotNull(VisiblePane(AddInPaneType.CreateTask));
+            var pane = (CreateTaskPaneControl)VisiblePane(AddInPaneType.CreateTask);
+            var name = "Review of " + stored.Name;
+            pane.Controls.Find("txtName", true).Single().Text = name;
+            Press((Button)pane.Controls.Find("btnCreate", true).Single());
+
+            // Tasks live in the task folder of the document's dataroom.
+            var taskFolder = server.GetDataroom(stored.DataroomID).Data.RootTaskFolderID;
+            WaitFor(() => server.GetItemByName(taskFolder, name).Data is global::SydaRel.EvdavexServices.Task);
+        }
+
+        /// <summary>Options, servers, Add: the user types the server and alice's name, first with a wrong password, then with hers.</summary>
+        public void AddingAServerInTheServerDialogLogsInAndStoresIt()
+        {
+            var loginFailed = DesignTime.TranslationService.Translate("MsgText_LoginFailed");
+            var saved = DesignTime.TranslationService.Translate("MsgText_ServerConfigurationSaved");
+            var attempts = 0;
+            var until = DateTime.Now.AddSeconds(60);
+            var user = new System.Windows.Forms.Timer { Interval = 200 };
+            // Each click is posted, so the dialog it opens runs after the tick, not inside it.
+            user.Tick += (sender, e) =>
+            {
+                var forms = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.Visible).ToList();
+                var serverForm = forms.OfType<ServerForm>().SingleOrDefault();
+                var options = forms.SingleOrDefault(form => form.Name == "OptionsFormAllAddins");
+                if (serverForm != null && serverForm.Controls.Find("btnOK", true).Single().Enabled
+                    && (attempts == 0 || attempts == 1 && messages.Any(message => message.Contains(loginFailed))))
+                {
+                    serverForm.Controls.Find("cbServer", true).Single().Text = url;
+                    serverForm.Controls.Find("txtUsername", true).Single().Text = "alice@example.com";
+                    serverForm.Controls.Find("txtPassword", true).Single().Text = attempts++ == 0 ? "wrong" : "alice-secret";
+                    serverForm.BeginInvoke((Action)((Button)serverForm.Controls.Find("btnOK", true).Single()).PerformClick);
+                }
+                else if (options != null && serverForm == null && attempts == 0)
+                {
+                    options.BeginInvoke((Action)((Button)options.Controls.Find("btnAdd", true).Single()).PerformClick);
+                }
+                else if (options != null && serverForm == null && messages.Any(message => message.Contains(saved)) || DateTime.Now > until)
+                {
+                    (serverForm ?? options)?.Close();
+                }
+            };
+            user.Start();
+            Click("btnOptions");
+            user.Stop();
+
+            Assert.Equal(2, attempts);
+            var stored = DesignTime.SettingsService.GetServers().Single();
+            Assert.Equal(url, stored.URL);
+            Assert.Equal("alice@example.com", stored.Username);
+        }
+
+        public void GoOnlineBringsAnOfflineServerBack()
+        {
+            SaveToDataroom();
+            // The connection drops: the server counts as offline until it answers again.
+            typeof(Evdavex.Client.Office.Core.Service.Server).GetField("m_IsOnline", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(server, false);
+            Assert.True(Ribbon("getVisible", "btnGoOnline"));
+            Assert.False(Ribbon("getEnabled", "btnCheckOut"));
+
+            Click("btnGoOnline");
+            WaitFor(() => server.IsOnline && VisiblePane(AddInPaneType.ProgressStatus, false) == null);
+            Assert.False(Ribbon("getVisible", "btnGoOnline"));
+            Assert.True(Ribbon("getEnabled", "btnCheckOut"));
         }
 
         public void CheckOutAndCheckInStoreANewVersion()
@@ -308,12 +387,23 @@ namespace Evdavex.Tests.AddIns
         /// <summary>Clicks a ribbon button of the active window: calls the onAction callback its ribbon XML names.</summary>
         private void Click(string id)
         {
+            Callback("onAction", id);
+            WaitFor(() => true);
+        }
+
+        /// <summary>What the ribbon's callback of that kind (getVisible, getEnabled) answers for a control of the active window.</summary>
+        private bool Ribbon(string kind, string id)
+        {
+            return (bool)Callback(kind, id);
+        }
+
+        private object Callback(string kind, string id)
+        {
             var ribbonId = app == "excel" ? "Microsoft.Excel.Workbook" : app == "word" ? "Microsoft.Word.Document" : "Microsoft.PowerPoint.Presentation";
             var xml = XDocument.Parse(((IRibbonExtensibility)ribbon).GetCustomUI(ribbonId));
-            var callback = (string)xml.Descendants().Single(e => (string)e.Attribute("id") == id).Attribute("onAction");
+            var callback = (string)xml.Descendants().Single(e => (string)e.Attribute("id") == id).Attribute(kind);
             var window = application.GetType().GetProperty("ActiveWindow").GetValue(application);
-            ribbon.GetType().GetMethod(callback).Invoke(ribbon, new object[] { new RibbonControl { Id = id, Context = window } });
-            WaitFor(() => true);
+            return ribbon.GetType().GetMethod(callback).Invoke(ribbon, new object[] { new RibbonControl { Id = id, Context = window } });
         }
 
         /// <summary>A user's click on a button of a task pane (the stand-in's panes are not on screen, so PerformClick would not click).</summary>

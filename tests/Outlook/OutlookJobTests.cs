@@ -9,6 +9,7 @@ using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Service;
 using Evdavex.Client.Common.ServerOperations.Enums;
+using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
 using Evdavex.Client.Office.Core.Converters;
 using Evdavex.Client.Office.Core.DataContainer;
@@ -58,6 +59,12 @@ namespace Evdavex.Tests.Outlook
         public void SendingGivesEveryRecipientAnOwnCopyWithItsLink()
         {
             Run(nameof(OutlookHost.SendingGivesEveryRecipientAnOwnCopyWithItsLink));
+        }
+
+        [Fact]
+        public void InsideAFolderTheStorePaneSearchesTheDataroom()
+        {
+            Run(nameof(OutlookHost.InsideAFolderTheStorePaneSearchesTheDataroom));
         }
 
         private static void Run(string job)
@@ -256,6 +263,25 @@ namespace Evdavex.Tests.Outlook
             Assert.All(copies.Values, copy => Assert.DoesNotContain(LinkPlaceholder, copy.HTMLBody));
             Assert.All(copies.Values, copy => Assert.Contains(serverUrl + "link/", copy.HTMLBody));
             Assert.NotEqual(Link(copies["bob@example.com"]), Link(copies["carol@example.com"]));
+        }
+
+        public void InsideAFolderTheStorePaneSearchesTheDataroom()
+        {
+            ribbon.ShowEvdavexOutlookStore(new RibbonControl { Id = "showEvdavexOulookStore", Context = explorer });
+            var storePane = factory.CustomTaskPaneCollections.SelectMany(panes => panes).Single(pane => pane.Control is DataroomStorePane).Control;
+            var browse = Find(storePane, "browseControl");
+            // The user has browsed into Contracts (what the pane's browser reports when it shows a folder).
+            var contracts = Folder("Contracts");
+            var entry = new ListViewItem(contracts.Name);
+            entry.AddTag(server, server.GetDataroom(contracts.DataroomID).Data, contracts, null);
+            browse.GetType().GetMethod("HandleNavigated", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(browse, new object[] { browse, new DataLoadEventArgs<ListViewItem> { Data = entry } });
+            WaitFor(() => Find(browse, "btnSearch").Enabled && Find(browse, "btnUpload").Enabled && Find(browse, "btnCreateFolder").Enabled);
+
+            Find(browse, "txtSearchTerm").Text = "Offer";
+            browse.GetType().GetMethod("BtnStartSearchClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browse, new object[] { browse, EventArgs.Empty });
+            var results = (ListView)Find(browse, "lvBrowser");
+            WaitFor(() => results.Items.Cast<ListViewItem>().Any(item => item.Text == "Offer.txt"));
         }
 
         private static string Link(MailItem mail)
