@@ -16,6 +16,7 @@ namespace DataroomServer
     sealed class Services
     {
         static readonly TimeSpan SessionTimeout = TimeSpan.FromMinutes(30);
+        const string ServerVersion = "20.8.4"; // the server version of the contracts served (EvdavexContracts_20.8.4)
         readonly Store store;
         [ThreadStatic] static SessionRec session;
 
@@ -45,7 +46,7 @@ namespace DataroomServer
                 throw Fault(Code.LoginFailed, Code.LoginFailed, "Wrong user name or password.");
             var s = new SessionRec { Key = Guid.NewGuid().ToString("N"), User = user, Expires = DateTime.UtcNow + SessionTimeout };
             store.Sessions[s.Key] = s;
-            return new SessionInfo { APIVersion = "3.0", BDRSVersion = "stand-in", Key = s.Key, UserID = user.ID, Tokens = new SessionToken[0], SessionTimeoutMinutes = (int)SessionTimeout.TotalMinutes };
+            return new SessionInfo { APIVersion = "3.0", BDRSVersion = ServerVersion, Key = s.Key, UserID = user.ID, Tokens = new SessionToken[0], SessionTimeoutMinutes = (int)SessionTimeout.TotalMinutes };
         }
 
         public void EndSession(string sSessionID) => store.Sessions.Remove(SessionByKey(sSessionID).Key);
@@ -83,7 +84,7 @@ namespace DataroomServer
             return new Valueboolean { Value = valid };
         }
 
-        public ServiceInfo Ping() => new ServiceInfo { ServerTime = DateTime.UtcNow, Version = "3.0 stand-in" };
+        public ServiceInfo Ping() => new ServiceInfo { ServerTime = DateTime.UtcNow, Version = ServerVersion };
 
         // ---- access ----
 

@@ -13,11 +13,13 @@ using Evdavex.Client.Common.Service;
 using Evdavex.Client.Common.ServerOperations.Enums;
 using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
+using Evdavex.Client.Office.Core;
 using Evdavex.Client.Office.Core.Controls.TaskPane;
 using Evdavex.Client.Office.Core.Converters;
 using Evdavex.Client.Office.Core.DataContainer;
 using Evdavex.Client.Office.Core.DesignTimeWrapper;
 using Evdavex.Client.Office.Core.Forms;
+using Evdavex.Client.Office.Core.OneTimePassword;
 using Evdavex.Client.Office.Core.Service;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Tools.Helpers;
@@ -68,6 +70,12 @@ namespace Evdavex.Tests.AddIns
         public void ProgressOfAnOperationShowsInTheStatusPane(string app)
         {
             Run(app, nameof(DocumentAddInHost.ProgressOfAnOperationShowsInTheStatusPane));
+        }
+
+        [Fact]
+        public void OpenInWebInterfaceOpensTheOneTimePasswordLink()
+        {
+            Run("word", nameof(DocumentAddInHost.OpenInWebInterfaceOpensTheOneTimePasswordLink));
         }
 
         private static void Run(string app, string job)
@@ -260,6 +268,27 @@ namespace Evdavex.Tests.AddIns
             Click("btnCheckIn");
             WaitFor(() => Stored(stored).CheckOutUser == null);
             Assert.Equal(2, Stored(stored).Version);
+        }
+
+        /// <summary>"Open in web interface" of a stored document: the browser is given the item's one-time-password login link.</summary>
+        public void OpenInWebInterfaceOpensTheOneTimePasswordLink()
+        {
+            var offer = server.GetItemByName(Folder("Contracts").ID, "Offer.txt").Data;
+            var browser = new Browser();
+            new ObjectHelper(new TotpHelper(), browser).OpenObjectInWebInterface(server, offer.ID);
+            Assert.Contains("/newlogin/totp.aspx?s=", browser.Opened);
+            Assert.EndsWith("&itemid=" + offer.ID, browser.Opened);
+        }
+
+        /// <summary>The web browser: what the add-in asks it to open.</summary>
+        private class Browser : IProcessHelper
+        {
+            public string Opened;
+
+            public void StartProcess(string fileName)
+            {
+                Opened = fileName;
+            }
         }
 
         /// <summary>"Save to dataroom" of the open document into Project Atlas/Contracts under a new name; the stored item.</summary>
