@@ -167,7 +167,7 @@ namespace DataroomServer
                 item = new Task { EndDate = i.EndDate, ResultObjectID = i.ResultObjectID, Contributors = i.Contributors.Select(c => new ContributorIDAndStatus { Key = c, Value = ContributorStatus.Incomplete }).ToArray() };
             else item = new TreeItem();
             item.ID = i.ID; item.Name = i.Name; item.Type = i.Type; item.DataroomID = i.DataroomID; item.ParentID = i.ParentID;
-            item.Description = item.Description ?? i.Description; item.Created = i.Created; item.Modified = i.Modified; item.OwnerID = i.OwnerID;
+            item.Description = item.Description ?? i.Description; item.Created = i.Created; item.Modified = version == null ? i.Modified : ((Document)item).ContentModified; item.OwnerID = i.OwnerID;
             item.Path = store.PathOf(i); item.PermissionMask = (store.Permissions(i, Me.ID) & (PermissionBits.DataroomViewUsersInAnyGroup | PermissionBits.DataroomViewUsersInOwnGroup)) != 0 ? (uint)PermissionMask.SeeUser : 0; item.IsDeleted = i.Deleted;
             return item;
         }
