@@ -143,7 +143,7 @@ namespace DataroomServer
         {
             ID = r.ID, Name = r.Name, RootFolderID = r.RootFolderID, RootTaskFolderID = r.TaskFolderID, DRCID = 1, DRCName = "Stand-in",
             Status = DataroomStatus.Dataroom, Fields = fields,
-            SMSLoginPolicy = r.RequiresPin ? LoginMethods.SmsEverySessionLogin : LoginMethods.UsernamePasswordLogin,
+            SMSLoginPolicy = r.RequiresPin ? LoginMethods.SmsEverySessionLogin : LoginMethods.UsernamePasswordLogin, MinLinkSecurity = ((int)r.MinLinkSecurity).ToString(),
             Properties = (properties ?? new string[0]).Where(r.Properties.ContainsKey).Select(k => new PropertyAndValue { Key = k, Value = r.Properties[k] }).ToArray()
         };
 
@@ -475,11 +475,12 @@ namespace DataroomServer
 
         public SendOptions GetSendOptions(int iItemID, int iVersion)
         {
-            var bits = store.Permissions(Item(iItemID), Me.ID);
+            var item = Item(iItemID);
+            var bits = store.Permissions(item, Me.ID);
             return new SendOptions
             {
                 AllowEdit = (bits & PermissionBits.Modify) != 0, DownloadOriginal = (bits & PermissionBits.DocumentDownloadOriginal) != 0,
-                DownloadBrainmark = (bits & PermissionBits.DocumentDownloadBrainmarked) != 0, ExpireDays = 30, LinkType = SendLinkType.DRMembers
+                DownloadBrainmark = (bits & PermissionBits.DocumentDownloadBrainmarked) != 0, ExpireDays = 30, LinkType = store.Rooms.First(r => r.ID == item.DataroomID).MinLinkSecurity
             };
         }
 

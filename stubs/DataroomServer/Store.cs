@@ -32,6 +32,7 @@ namespace DataroomServer
         public int ID, RootFolderID, TaskFolderID;
         public string Name, Terms;
         public bool RequiresPin;
+        public SendLinkType MinLinkSecurity;            // the least secure link type its items may be sent with
         public readonly Dictionary<int, PermissionBits> Members = new Dictionary<int, PermissionBits>();
         public readonly HashSet<int> TermsAcceptedBy = new HashSet<int>();
         public readonly List<GroupRec> Groups = new List<GroupRec>();
@@ -138,7 +139,8 @@ namespace DataroomServer
                 Users.Add(new UserRec { ID = NextId(), Email = (string)u.Attribute("Email"), Password = (string)u.Attribute("Password"), Pin = (string)u.Attribute("Pin"), FullName = (string)u.Attribute("FullName"), Mobile = (string)u.Attribute("Mobile") });
             foreach (var d in root.Elements("Dataroom"))
             {
-                var room = new RoomRec { ID = NextId(), Name = (string)d.Attribute("Name"), Terms = (string)d.Attribute("Terms"), RequiresPin = (bool?)d.Attribute("RequiresPin") ?? false };
+                var room = new RoomRec { ID = NextId(), Name = (string)d.Attribute("Name"), Terms = (string)d.Attribute("Terms"), RequiresPin = (bool?)d.Attribute("RequiresPin") ?? false,
+                    MinLinkSecurity = (SendLinkType)Enum.Parse(typeof(SendLinkType), (string)d.Attribute("MinLinkSecurity") ?? "ExternalsAnonymous") };
                 Rooms.Add(room);
                 foreach (var m in d.Elements("Member"))
                     room.Members[UserByEmail((string)m.Attribute("Email")).ID] = m.Attribute("Permissions") == null ? MemberDefault : (PermissionBits)Enum.Parse(typeof(PermissionBits), (string)m.Attribute("Permissions"));

@@ -60,6 +60,12 @@ namespace Evdavex.Tests.Outlook
             Run(nameof(OutlookHost.SendingGivesEveryRecipientAnOwnCopyWithItsLink));
         }
 
+        [Fact]
+        public void LinkTypeChosenForTheMailStaysWhenMoreLinksAreInserted()
+        {
+            Run(nameof(OutlookHost.LinkTypeChosenForTheMailStaysWhenMoreLinksAreInserted));
+        }
+
         private static void Run(string job)
         {
             var serverUrl = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("DATAROOM_SERVER_DIR")
@@ -256,6 +262,32 @@ namespace Evdavex.Tests.Outlook
             Assert.All(copies.Values, copy => Assert.DoesNotContain(LinkPlaceholder, copy.HTMLBody));
             Assert.All(copies.Values, copy => Assert.Contains(serverUrl + "link/", copy.HTMLBody));
             Assert.NotEqual(Link(copies["bob@example.com"]), Link(copies["carol@example.com"]));
+        }
+
+        public void LinkTypeChosenForTheMailStaysWhenMoreLinksAreInserted()
+        {
+            var contracts = Folder("Contracts");
+            var room = server.GetDataroom(contracts.DataroomID).Data;
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.HTMLBody = "<html><body><p>Offer and budget.</p></body></html>";
+            mail.Display();
+            var wrappedInspector = addIn.GetWrappedInspector(mail.GetInspector);
+            InsertLink(wrappedInspector, new ItemTag(server, room, (TreeItem)server.GetItemByName(contracts.ID, "Offer.txt").Data, null));
+
+            // The user chooses "External" in the link options (what the link type box stores).
+            wrappedInspector.MailParameters.UserSetLinkType = SendLinkType.Externals;
+            wrappedInspector.MailParameters.LinkType = SendLinkType.Externals;
+            InsertLink(wrappedInspector, new ItemTag(server, room, (TreeItem)server.GetItemByName(Folder("Financials").ID, "Budget.csv").Data, null));
+            Assert.Equal(SendLinkType.Externals, wrappedInspector.MailParameters.LinkType);
+        }
+
+        private static void InsertLink(WrappedInspector wrappedInspector, ItemTag tag)
+        {
+            bool? inserted = null;
+            wrappedInspector.LinksInserted += (sender, e) => inserted = e.Data;
+            wrappedInspector.InsertLink(new[] { tag }, false);
+            WaitFor(() => inserted != null);
+            Assert.True(inserted);
         }
 
         private static string Link(MailItem mail)
