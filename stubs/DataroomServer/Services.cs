@@ -16,6 +16,7 @@ namespace DataroomServer
     sealed class Services
     {
         static readonly TimeSpan SessionTimeout = TimeSpan.FromMinutes(30);
+        const string ServerVersion = "20.8.4"; // the server version of the contracts served (EvdavexContracts_20.8.4)
         readonly Store store;
         [ThreadStatic] static SessionRec session;
 
@@ -45,7 +46,7 @@ namespace DataroomServer
                 throw Fault(Code.LoginFailed, Code.LoginFailed, "Wrong user name or password.");
             var s = new SessionRec { Key = Guid.NewGuid().ToString("N"), User = user, Expires = DateTime.UtcNow + SessionTimeout };
             store.Sessions[s.Key] = s;
-            return new SessionInfo { APIVersion = "3.0", BDRSVersion = "stand-in", Key = s.Key, UserID = user.ID, Tokens = new SessionToken[0], SessionTimeoutMinutes = (int)SessionTimeout.TotalMinutes };
+            return new SessionInfo { APIVersion = "3.0", BDRSVersion = ServerVersion, Key = s.Key, UserID = user.ID, Tokens = new SessionToken[0], SessionTimeoutMinutes = (int)SessionTimeout.TotalMinutes };
         }
 
         public void EndSession(string sSessionID) => store.Sessions.Remove(SessionByKey(sSessionID).Key);
@@ -83,7 +84,7 @@ namespace DataroomServer
             return new Valueboolean { Value = valid };
         }
 
-        public ServiceInfo Ping() => new ServiceInfo { ServerTime = DateTime.UtcNow, Version = "3.0 stand-in" };
+        public ServiceInfo Ping() => new ServiceInfo { ServerTime = DateTime.UtcNow, Version = ServerVersion };
 
         // ---- access ----
 
@@ -142,7 +143,7 @@ namespace DataroomServer
         {
             ID = r.ID, Name = r.Name, RootFolderID = r.RootFolderID, RootTaskFolderID = r.TaskFolderID, DRCID = 1, DRCName = "Stand-in",
             Status = DataroomStatus.Dataroom, Fields = fields,
-            SMSLoginPolicy = r.RequiresPin ? LoginMethods.SmsEverySessionLogin : LoginMethods.UsernamePasswordLogin,
+            SMSLoginPolicy = r.RequiresPin ? LoginMethods.SmsEverySessionLogin : LoginMethods.UsernamePasswordLogin, MinLinkSecurity = ((int)r.MinLinkSecurity).ToString(),
             Properties = (properties ?? new string[0]).Where(r.Properties.ContainsKey).Select(k => new PropertyAndValue { Key = k, Value = r.Properties[k] }).ToArray()
         };
 
@@ -166,7 +167,7 @@ namespace DataroomServer
                 item = new Task { EndDate = i.EndDate, ResultObjectID = i.ResultObjectID, Contributors = i.Contributors.Select(c => new ContributorIDAndStatus { Key = c, Value = ContributorStatus.Incomplete }).ToArray() };
             else item = new TreeItem();
             item.ID = i.ID; item.Name = i.Name; item.Type = i.Type; item.DataroomID = i.DataroomID; item.ParentID = i.ParentID;
-            item.Description = item.Description ?? i.Description; item.Created = i.Created; item.Modified = i.Modified; item.OwnerID = i.OwnerID;
+            item.Description = item.Description ?? i.Description; item.Created = i.Created; item.Modified = version == null ? i.Modified : ((Document)item).ContentModified; item.OwnerID = i.OwnerID;
             item.Path = store.PathOf(i); item.PermissionMask = (store.Permissions(i, Me.ID) & (PermissionBits.DataroomViewUsersInAnyGroup | PermissionBits.DataroomViewUsersInOwnGroup)) != 0 ? (uint)PermissionMask.SeeUser : 0; item.IsDeleted = i.Deleted;
             return item;
         }
@@ -474,11 +475,12 @@ namespace DataroomServer
 
         public SendOptions GetSendOptions(int iItemID, int iVersion)
         {
-            var bits = store.Permissions(Item(iItemID), Me.ID);
+            var item = Item(iItemID);
+            var bits = store.Permissions(item, Me.ID);
             return new SendOptions
             {
                 AllowEdit = (bits & PermissionBits.Modify) != 0, DownloadOriginal = (bits & PermissionBits.DocumentDownloadOriginal) != 0,
-                DownloadBrainmark = (bits & PermissionBits.DocumentDownloadBrainmarked) != 0, ExpireDays = 30, LinkType = SendLinkType.DRMembers
+                DownloadBrainmark = (bits & PermissionBits.DocumentDownloadBrainmarked) != 0, ExpireDays = 30, LinkType = store.Rooms.First(r => r.ID == item.DataroomID).MinLinkSecurity
             };
         }
 
