@@ -1376,15 +1376,7 @@ namespace Evdavex.Client.Common.Enums
 		AskForLocation = 1,
 		Temp,
 		Setting,
-		EvdavexFolder,
-		AskForPath = AskForLocation,
-		Local = AskForLocation,
-		Temporary = Temp,
-		TempFolder = Temp,
-		DownloadFolder = Temp,
-		UserPath = Setting,
-		Custom = Setting,
-		SaveToSpecializedLocation = Setting
+		EvdavexFolder
 	}
 }
 
@@ -1468,18 +1460,7 @@ namespace Evdavex.Client.Common.Enums
 		None,
 		UsernamePassword,
 		Certificate,
-		Saml,
-		UsernameAndPassword = UsernamePassword,
-		Password = UsernamePassword,
-		NTLM = UsernamePassword,
-		UserPasswordAuthentication = UsernamePassword,
-		X509 = Certificate,
-		CertificateAuthentication = Certificate,
-		Passport = Saml,
-		TokenAndPassword = Saml,
-		BOSS = Saml,
-		WindowsAuthentication = Saml,
-		Linto = Saml
+		Saml
 	}
 }
 
@@ -1516,17 +1497,7 @@ namespace Evdavex.Client.Common.Enums
 		Excel,
 		Word,
 		Powerpoint,
-		ProtocolHandler,
-		None = Any,
-		NONE = Any,
-		Unset = Any,
-		Unknown = Any,
-		Office = Any,
-		OCOutlook = Outlook,
-		OneClientComponentExcelAddin = Excel,
-		WordAddIn = Word,
-		OneClient = Powerpoint,
-		OfficeHelper = ProtocolHandler
+		ProtocolHandler
 	}
 }
 
@@ -1540,14 +1511,7 @@ namespace Evdavex.Client.Common.Enums
 		NotDefined,
 		None,
 		System,
-		Manual,
-		NoProxy = None,
-		DefaultProxy = System,
-		Default = System,
-		IE = System,
-		CustomProxy = Manual,
-		ManualConfig = Manual,
-		Custom = Manual
+		Manual
 	}
 }
 
@@ -1557,18 +1521,7 @@ namespace Evdavex.Client.Common.Enums
 	{
 		Any,
 		Folder,
-		Document,
-		All = Any,
-		None = Any,
-		Unset = Any,
-		Unknown = Any,
-		DataRoom = Folder,
-		Dataroom = Folder,
-		DataroomFolder = Folder,
-		LibraryCollectionOrFolder = Folder,
-		Outlook = Folder,
-		File = Document,
-		RecentEvdavexServerObject = Document
+		Document
 	}
 }
 
@@ -1589,11 +1542,7 @@ namespace Evdavex.Client.Common.Enums
 	{
 		AsIs,
 		PDF,
-		LocalDrive,
-		Plain = AsIs,
-		No = AsIs,
-		Unknown = AsIs,
-		Pdf = PDF
+		LocalDrive
 	}
 }
 

@@ -250,7 +250,7 @@ namespace Evdavex.Client.Office.Word
             // The item is cast to a server document to read its version status; the max date marks
             // no real download time.
             var downloadProperties = new DownloadProperties(fileName, server, sentItem.ItemId, sentItem.VersionId, null, null, false, -1, DateTime.MaxValue, ((VersionableItem)(SydaRel.EvdavexServices.Document)(object)item).VersionStatus)
-							{ WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(item.ID, server), OneClientComponentType.WordAddIn, RecentObjectType.LibraryCollectionOrFolder) };
+							{ WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(item.ID, server), OneClientComponentType.Word, RecentObjectType.Folder) };
             
             ApplicationInfo.DownloadedProperties.Add(fileName, downloadProperties);
         }

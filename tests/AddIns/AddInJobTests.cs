@@ -65,6 +65,12 @@ namespace Evdavex.Tests.AddIns
         }
 
         [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void HelpUrlNamesTheAddInsApplication(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.HelpUrlNamesTheAddInsApplication));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
         public void ProgressOfAnOperationShowsInTheStatusPane(string app)
         {
             Run(app, nameof(DocumentAddInHost.ProgressOfAnOperationShowsInTheStatusPane));
@@ -295,6 +301,13 @@ namespace Evdavex.Tests.AddIns
             return application.GetType().GetProperty(app == "excel" ? "ActiveWorkbook" : app == "word" ? "ActiveDocument" : "ActivePresentation").GetValue(application);
         }
 
+
+        public void HelpUrlNamesTheAddInsApplication()
+        {
+            // The URL the ribbon's Help button opens (RibbonService), from the application the add-in registered.
+            var url = DesignTime.SettingsService.GetHelpUrl(DesignTime.ServiceLocator.GetInstance<IApplicationInfo>().Application, new Version(1, 0), Evdavex.Globalization.TranslationLanguage.Eng);
+            Assert.Contains("-for-MS-" + (app == "excel" ? "Excel" : app == "word" ? "Word" : "Powerpoint") + "&", url);
+        }
 
         public void ProgressOfAnOperationShowsInTheStatusPane()
         {

@@ -71,39 +71,11 @@ namespace Evdavex.Tests.Common
         }
 
         [Fact]
-        public void StoredEnumTextIsReadUnderEveryNameOfItsMeaning()
+        public void StoredEnumValuesAreReadOrFallBackToTheDefault()
         {
-            Assert.Equal(LoginMethods.UsernamePassword, "Password".EnumFromObject<LoginMethods>());
-            Assert.Equal(LoginMethods.UsernamePassword, "ntlm".EnumFromObject<LoginMethods>());
-            Assert.Equal(LoginMethods.Saml, "BOSS".EnumFromObject<LoginMethods>());
             Assert.Equal(DownloadSaveToLocation.Temp, 2.EnumFromObject<DownloadSaveToLocation>());
             Assert.Equal(default(ProxyMode), "nonsense".EnumFromObject<ProxyMode>());
             Assert.Equal(default(ProxyMode), ((object)null).EnumFromObject<ProxyMode>());
-        }
-
-        [Fact]
-        public void OperationsAreResolvedUnderTheKeyTheyAreRegisteredWith()
-        {
-            // The container registers operations under one name and the callers resolve them under
-            // another; both must give the same key text.
-            var pairs = new (Enum registered, Enum resolved)[]
-            {
-                (ServerOperationName.Checkout, ServerOperationName.CheckoutDocument),
-                (ServerOperationName.CancelCheckout, ServerOperationName.UndoCheckoutDocument),
-                (ServerOperationName.GetFile, ServerOperationName.DownloadItem),
-                (ServerOperationName.CreateNewDocument, ServerOperationName.UploadItem),
-                (ServerOperationName.GetDataroomList, ServerOperationName.GetDatarooms),
-                (ServerOperationName.SendForNextStep, ServerOperationName.SMSRequest),
-                (OperationAction.UndoCheckoutOperation, OperationAction.UndoCheckoutOperations),
-                (InitializationPartName.LoggingInitialize, InitializationPartName.WriteStartupInformation),
-            };
-
-            foreach (var (registered, resolved) in pairs)
-            {
-                Assert.Equal(registered.ToString(), resolved.ToString());
-            }
-
-            Assert.NotEqual(ServerOperationName.Checkout.ToString(), ServerOperationName.Checkin.ToString());
         }
 
         [Fact]

@@ -7,47 +7,19 @@ namespace Evdavex.Tests.Helper
     using Evdavex.Client.Common.Enums;
     using Evdavex.Client.Office.Core;
     using Evdavex.Client.Office.Core.DependencyInjection;
-    using Evdavex.Client.Office.Helper;
     using Evdavex.Client.Office.Helper.Util;
 
     using Xunit;
 
     /// <summary>
-    /// The helper's jobs that run without WPF: reading an evdavex: link and filling a mail template.
+    /// The helper's job that runs without WPF: filling a mail template.
     /// The container is set up the way App.Application_Startup does it (Logger and DesignTime read it).
     /// </summary>
     public class HelperTests
     {
         static HelperTests()
         {
-            DependencyContainer.SetupDependencyContainer(new ApplicationInfo(typeof(HelperArguments).Assembly, OneClientComponentType.OfficeHelper, "*.*", new[] { "*.*" }));
-        }
-
-        [Fact]
-        public void LinksAreReadByModeAndPosition()
-        {
-            // as 006 MailHtmlWrapper.AddDirectLink builds it (sender escaped as a shell hands it on)
-            var download = new HelperArguments("evdavex:download&dr.example.test&42&anna%40example.test&o");
-            Assert.Equal(HelperMode.Download, download.Mode);
-            Assert.Equal("dr.example.test", download.ServerUrl);
-            Assert.Equal(42, download.ItemId);
-            Assert.Equal("anna@example.test", download.Sender);
-            Assert.Equal("o", download.PermissionsRequested);
-
-            // as 006 EvdavexDisplayedMail.CheckMailAndAddLink builds it: user id before the sender
-            var request = new HelperArguments("evdavex:permissionrequest&dr.example.test&42&7&bob@example.test&e");
-            Assert.Equal(HelperMode.PermissionRequest, request.Mode);
-            Assert.Equal(7, request.UserID);
-            Assert.Equal("bob@example.test", request.Sender);
-            Assert.Equal("e", request.PermissionsRequested);
-
-            // as 006 MailHtmlWrapper.ReplaceDirectLinksWithOtp builds it
-            var otp = new HelperArguments("evdavex:otp&dr.example.test&42");
-            Assert.Equal(HelperMode.TotpLogin, otp.Mode);
-            Assert.Equal(42, otp.ItemId);
-            Assert.Null(otp.Sender);
-
-            Assert.Equal(0, (int)new HelperArguments("evdavex:upload&dr.example.test&42").Mode);
+            DependencyContainer.SetupDependencyContainer(new ApplicationInfo(typeof(MailBodyReplacement).Assembly, OneClientComponentType.ProtocolHandler, "*.*", new[] { "*.*" }));
         }
 
         [Fact]

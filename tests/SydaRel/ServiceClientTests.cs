@@ -155,7 +155,7 @@ namespace Evdavex.Tests.SydaRel
             {
                 DataSource = new TreeItem[]
                 {
-                    new Document { ID = 5, Name = "a.docx", Type = ItemType.File, OwnerID = 3, PermissionMask = (uint)PermissionMask.SeeUser },
+                    new Document { ID = 5, Name = "a.docx", Type = ItemType.Document, OwnerID = 3, PermissionMask = (uint)PermissionMask.SeeUser },
                     new Folder { ID = 6, Name = "Folder", Type = ItemType.Folder },
                 },
                 TotalRowCount = 2,

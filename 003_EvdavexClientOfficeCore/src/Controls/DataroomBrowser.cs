@@ -185,14 +185,14 @@ namespace Evdavex.Client.Office.Core.Controls
             this.AddItemToList(navBackListItem);
 
             int index = 1;
-            foreach (var item in DesignTime.SettingsService.GetRecents(this.ApplicationInfo.Application, RecentObjectType.DataroomFolder))
+            foreach (var item in DesignTime.SettingsService.GetRecents(this.ApplicationInfo.Application, RecentObjectType.Folder))
             {
                 var toAdd = new ListViewItem(item.Name) { ToolTipText = item.Directory };
                 var server = ServerHelper.GetServer(item, DesignTime.ServiceLocator);
 
                 if (server != null)
                 {
-                    toAdd.AddTag(server, item, ItemType.ItList);
+                    toAdd.AddTag(server, item, ItemType.Folder);
                     toAdd.LoadIcon(lvBrowser.SmallImageList);
 
                     var deleteButton = new EvdavexButton();
@@ -463,11 +463,11 @@ namespace Evdavex.Client.Office.Core.Controls
             switch (Mode)
             {
                 case DataroomBrowserViewMode.DocumentCollections:
-                    return new ItemType[] { ItemType.ItList };
+                    return new ItemType[] { ItemType.Folder };
                 case DataroomBrowserViewMode.Documents:
-                    return new ItemType[] { ItemType.ItList, ItemType.ItDocument };
+                    return new ItemType[] { ItemType.Folder, ItemType.Document };
                 default:
-                    return new ItemType[] { ItemType.ItList, ItemType.ItDocument, ItemType.ItDocCollection };
+                    return new ItemType[] { ItemType.Folder, ItemType.Document, ItemType.DocCollection };
             }
         }
 
@@ -480,7 +480,7 @@ namespace Evdavex.Client.Office.Core.Controls
 
             switch (treeItem.Type)
             {
-                case ItemType.ItDocument:
+                case ItemType.Document:
                     var document = treeItem as Document;
                     if (document != null)
                     {
@@ -499,7 +499,7 @@ namespace Evdavex.Client.Office.Core.Controls
                         }
                     }
                     break;
-                case ItemType.ItList:
+                case ItemType.Folder:
                     result += Environment.NewLine + DesignTime.TranslationService.Translate("Lbl_FileModified") + " " + treeItem.Modified;
                     var folder = treeItem as Folder;
                     if (folder != null)
@@ -514,7 +514,7 @@ namespace Evdavex.Client.Office.Core.Controls
                         }
                     }
                     break;
-                case ItemType.ItDocCollection:
+                case ItemType.DocCollection:
                     result += Environment.NewLine + DesignTime.TranslationService.Translate("Lbl_FileModified") + " " + treeItem.Modified;
                     var docCollection = treeItem as DocCollection;
                     if (docCollection != null)
@@ -600,7 +600,7 @@ namespace Evdavex.Client.Office.Core.Controls
             // recents still navigate.
             if (AllowFolderNavigation)
             {
-                if (itemTag.IsDataroom || itemTag.ItemType == ItemType.ItList)
+                if (itemTag.IsDataroom || itemTag.ItemType == ItemType.Folder)
                 {
                     LoadFolder(listViewItem);
                 }
@@ -733,7 +733,7 @@ namespace Evdavex.Client.Office.Core.Controls
                 {
                     if (DesignTime.SettingsService.GetLastLocation(this.ApplicationInfo.Application) != null)
                     {
-                        this.AddRecent(new Common.DataContainer.Recent(ServerWrappedObjectConverter.ItemTagConvert(itemTag), this.ApplicationInfo.Application, RecentObjectType.DataroomFolder));
+                        this.AddRecent(new Common.DataContainer.Recent(ServerWrappedObjectConverter.ItemTagConvert(itemTag), this.ApplicationInfo.Application, RecentObjectType.Folder));
                     }
                 }
                 ShowError(result.Error);
@@ -967,7 +967,7 @@ namespace Evdavex.Client.Office.Core.Controls
                     {
                         // Ctrl+A selects only documents and document collections, never folders or
                         // the navigation entries.
-                        if (itm.GetTag().ItemType == ItemType.ItDocument || itm.GetTag().ItemType == ItemType.ItDocCollection)
+                        if (itm.GetTag().ItemType == ItemType.Document || itm.GetTag().ItemType == ItemType.DocCollection)
                         {
                             itm.Selected = true;
                         }
@@ -1110,7 +1110,7 @@ namespace Evdavex.Client.Office.Core.Controls
                     ItemTag goUpItem = null;
                     if (currentItemTag.TreeItem != null && currentItemTag.TreeItem.ParentID != -1)
                     {
-                        goUpItem = new ItemTag(server, new Common.DataContainer.Recent(ServerWrappedObjectConverter.TreeItemConvert(currentItemTag.TreeItem.ParentID, currentItemTag.Server), this.ApplicationInfo.Application, RecentObjectType.DataroomFolder));
+                        goUpItem = new ItemTag(server, new Common.DataContainer.Recent(ServerWrappedObjectConverter.TreeItemConvert(currentItemTag.TreeItem.ParentID, currentItemTag.Server), this.ApplicationInfo.Application, RecentObjectType.Folder));
                     }
                     else
                     {
@@ -1132,7 +1132,7 @@ namespace Evdavex.Client.Office.Core.Controls
                     // include the dot, as in ".docx".
                     if (AllowedExtensions.Any())
                     {
-                        if (treeItem.Type == ItemType.ItDocument)
+                        if (treeItem.Type == ItemType.Document)
                         {
                             if (!AllowedExtensions.Contains(Path.GetExtension(treeItem.Name)))
                             {
@@ -1182,7 +1182,7 @@ namespace Evdavex.Client.Office.Core.Controls
                 {
                     // Only folders and datarooms are remembered. A recent entry is saved again as
                     // it is, which updates its last-used time instead of creating a second entry.
-                    if (currentItemTag.ItemType == ItemType.ItList || currentItemTag.IsDataroom)
+                    if (currentItemTag.ItemType == ItemType.Folder || currentItemTag.IsDataroom)
                     {
                         if (currentItemTag.IsRecent)
                         {
@@ -1191,7 +1191,7 @@ namespace Evdavex.Client.Office.Core.Controls
                         }
                         else
                         {
-                            this.AddRecent(new Common.DataContainer.Recent(ServerWrappedObjectConverter.ItemTagConvert(currentItemTag), this.ApplicationInfo.Application, RecentObjectType.DataroomFolder));
+                            this.AddRecent(new Common.DataContainer.Recent(ServerWrappedObjectConverter.ItemTagConvert(currentItemTag), this.ApplicationInfo.Application, RecentObjectType.Folder));
                         }
                     }
                 }

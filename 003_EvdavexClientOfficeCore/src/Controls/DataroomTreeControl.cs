@@ -284,9 +284,9 @@ namespace Evdavex.Client.Office.Core.Controls
                 case DataroomTreeViewMode.Archive:
                     return new[] { ItemType.Folder };
                 case DataroomTreeViewMode.FileBrowser:
-                    return new[] { ItemType.Folder, ItemType.File };
+                    return new[] { ItemType.Folder, ItemType.Document };
                 default:
-                    return new[] { ItemType.Folder, ItemType.File, ItemType.Task };
+                    return new[] { ItemType.Folder, ItemType.Document, ItemType.Task };
             }
         }
 
@@ -569,7 +569,7 @@ namespace Evdavex.Client.Office.Core.Controls
                 {
                     if (c.Type != SydaRel.EvdavexServices.ItemType.Site)
                     {
-                        if (c.Type == ItemType.File)
+                        if (c.Type == ItemType.Document)
                         {
                             // Files are filtered by extension only when a filter is given; files
                             // with no extension are then hidden. Path.GetExtension includes the

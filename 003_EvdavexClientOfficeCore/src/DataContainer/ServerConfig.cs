@@ -87,7 +87,7 @@ namespace Evdavex.Client.Office.Core.DataContainer
         {
             Username = username;
 
-            Mode = LoginMethods.Passport;
+            Mode = LoginMethods.Saml;
             ConnectionFailed = false;
         }
 
@@ -347,7 +347,7 @@ namespace Evdavex.Client.Office.Core.DataContainer
                     xml += "\t<CertificateSerialNumber>" + StringUtil.EncodeXML(CertificateSerialNumber) + "</CertificateSerialNumber>\n";
                     break;
 
-                case LoginMethods.Passport:
+                case LoginMethods.Saml:
                     // Username
                     xml += "\t<Username>" + StringUtil.EncodeXML(Username) + "</Username>\n";
                     break;

@@ -98,13 +98,13 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
 
             // The same class is registered under two interfaces and two names; each resolve still
             // creates a separate instance because the registration is transient.
-            unityContainer.RegisterType<IInitializationPart, LoggingInitializationAndTerminationService>(InitializationPartName.LoggingInitialize.ToString());
-            unityContainer.RegisterType<ITerminationPart, LoggingInitializationAndTerminationService>(TerminationPartName.LoggingTerminate.ToString());
+            unityContainer.RegisterType<IInitializationPart, LoggingInitializationAndTerminationService>(InitializationPartName.WriteStartupInformation.ToString());
+            unityContainer.RegisterType<ITerminationPart, LoggingInitializationAndTerminationService>(TerminationPartName.WriteTerminationInformationAndFlushLogFile.ToString());
             
             // Initialization parts are named registrations keyed by the enum member's ToString(),
             // so renaming an enum member changes the key that callers resolve by.
-            unityContainer.RegisterType<IInitializationPart, LoggingSettingsService>(InitializationPartName.LoggingSettingsInitialize.ToString());  
-            unityContainer.RegisterType<IInitializationPart, LogDisabledMsoCommandsService>(InitializationPartName.ListDisabledMsoCommandsInitialize.ToString());
+            unityContainer.RegisterType<IInitializationPart, LoggingSettingsService>(InitializationPartName.SetLoggingLevel.ToString());  
+            unityContainer.RegisterType<IInitializationPart, LogDisabledMsoCommandsService>(InitializationPartName.DisabledMsoCommands.ToString());
             unityContainer.RegisterType<IDateTimeService, DateTimeService>();
             unityContainer.RegisterType<IExceptionHandlerProvider, LoggingServiceExceptionHandlerProvider>();
             unityContainer.RegisterType<IFileSystemService, Services.FileSystemService>();
@@ -163,25 +163,25 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
             // must use exactly that string, and an unknown name fails at resolve time rather than
             // here.
             unityContainer.RegisterType<IServerOperation, CheckinDocumentOperation>(ServerOperationName.Checkin.ToString());
-	        unityContainer.RegisterType<IServerOperation, UndoCheckoutDocumentOperation>(ServerOperationName.CancelCheckout.ToString());
+	        unityContainer.RegisterType<IServerOperation, UndoCheckoutDocumentOperation>(ServerOperationName.UndoCheckout.ToString());
             unityContainer.RegisterType<IServerOperation, CheckoutDocumentOperation>(ServerOperationName.Checkout.ToString());
             unityContainer.RegisterType<IServerOperation, CreateFolderOperation>(ServerOperationName.CreateFolder.ToString());
-            unityContainer.RegisterType<IServerOperation, CreateMailItemOperation>(ServerOperationName.SendMail.ToString());
+            unityContainer.RegisterType<IServerOperation, CreateMailItemOperation>(ServerOperationName.CreateMailItem.ToString());
             unityContainer.RegisterType<IServerOperation, CreateNewItemVersionOperation>(ServerOperationName.CreateNewItemVersion.ToString());
-            unityContainer.RegisterType<IServerOperation, CreateTaskOperation>(ServerOperationName.CreateItemInWorkflow.ToString());
+            unityContainer.RegisterType<IServerOperation, CreateTaskOperation>(ServerOperationName.CreateTask.ToString());
             unityContainer.RegisterType<IServerOperation, GetTermsAndConditionsOperation>(ServerOperationName.GetTermsAndConditions.ToString());          
             unityContainer.RegisterType<IServerOperation, AcceptTermsAndConditionsOperation>(ServerOperationName.AcceptTermsAndConditions.ToString());
             unityContainer.RegisterType<IServerOperation, DeleteItemOperation>(ServerOperationName.DeleteItem.ToString());
             unityContainer.RegisterType<IServerOperation, MoveItemOperation> (ServerOperationName.MoveItem.ToString());
             unityContainer.RegisterType<IServerOperation, ExecuteReportOperation> (ServerOperationName.ExecuteReport.ToString());
-            unityContainer.RegisterType<IServerOperation, DownloadItemOperation>(ServerOperationName.GetFile.ToString());
-            unityContainer.RegisterType<IServerOperation, ExecuteAdhocSearchOperation>(ServerOperationName.ExecuteAdHocSearch.ToString());
+            unityContainer.RegisterType<IServerOperation, DownloadItemOperation>(ServerOperationName.Download.ToString());
+            unityContainer.RegisterType<IServerOperation, ExecuteAdhocSearchOperation>(ServerOperationName.Search.ToString());
             unityContainer.RegisterType<IServerOperation, GetReportsByDataroomOperation>(ServerOperationName.GetReportsByDataroom.ToString());
             unityContainer.RegisterType<IServerOperation, GetDRPermissionsForUserOperation>(ServerOperationName.GetDRPermissionsForUser.ToString());
-            unityContainer.RegisterType<IServerOperation, GetCalendarItemsOperation>(ServerOperationName.GetItemsByCalendarEvents.ToString());
+            unityContainer.RegisterType<IServerOperation, GetCalendarItemsOperation>(ServerOperationName.GetCalendarItems.ToString());
             unityContainer.RegisterType<IServerOperation, GetChildItemsOperation>(ServerOperationName.GetChildItems.ToString());
             unityContainer.RegisterType<IServerOperation, GetDataroomOperation>(ServerOperationName.GetDataroom.ToString());
-            unityContainer.RegisterType<IServerOperation, GetDataroomsOperation>(ServerOperationName.GetDataroomList.ToString());
+            unityContainer.RegisterType<IServerOperation, GetDataroomsOperation>(ServerOperationName.GetDatarooms.ToString());
             // The enum is written with its full namespace here; it resolves to the same
             // ServerOperationName type as the other lines.
             unityContainer.RegisterType<IServerOperation, Service.ServerOperations.InviteUsersWithEmailOperation>(Common.ServerOperations.Enums.ServerOperationName.InviteUsersWithEmail.ToString());
@@ -198,11 +198,11 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
             unityContainer.RegisterType<IServerOperation, GetUserOperation>(ServerOperationName.GetUser.ToString());
             unityContainer.RegisterType<IServerOperation, GetUsersOperation>(ServerOperationName.GetUsers.ToString());
             unityContainer.RegisterType<IServerOperation, HasPermissionsForUserOperation>(ServerOperationName.HasPermissionsForUser.ToString());
-            unityContainer.RegisterType<IServerOperation, RenameItemOperation>(ServerOperationName.RenameItem.ToString());
-            unityContainer.RegisterType<IServerOperation, SetItemDescriptionOperation>(ServerOperationName.SetDescriptionForItem.ToString());
+            unityContainer.RegisterType<IServerOperation, RenameItemOperation>(ServerOperationName.Rename.ToString());
+            unityContainer.RegisterType<IServerOperation, SetItemDescriptionOperation>(ServerOperationName.SetItemDescription.ToString());
             unityContainer.RegisterType<IServerOperation, SetPermissionsForUserOperation>(ServerOperationName.SetPermissionsForUser.ToString());
-            unityContainer.RegisterType<IServerOperation, SMSRequestOperation>(ServerOperationName.SendForNextStep.ToString());
-            unityContainer.RegisterType<IServerOperation, UploadItemOperation>(ServerOperationName.CreateNewDocument.ToString());
+            unityContainer.RegisterType<IServerOperation, SMSRequestOperation>(ServerOperationName.SMSRequest.ToString());
+            unityContainer.RegisterType<IServerOperation, UploadItemOperation>(ServerOperationName.Upload.ToString());
             unityContainer.RegisterType<IServerOperation, PingOperation>(ServerOperationName.Ping.ToString());
             unityContainer.RegisterType<IServerOperation, GetRootFolderNameOfDataroomOperation>(ServerOperationName.GetRootFolderNameOfDataroom.ToString());
 
@@ -210,11 +210,11 @@ namespace Evdavex.Client.Office.Core.DependencyInjection
 
             // Document operations are keyed by OperationAction text in the same way as the server
             // operations above.
-            unityContainer.RegisterType<IOperation, Service.Operations.CheckoutOperation>(OperationAction.CheckoutOperation.ToString());
-            unityContainer.RegisterType<IOperation, Service.Operations.SaveOperation>(OperationAction.SaveOperation.ToString());
-            unityContainer.RegisterType<IOperation, Service.Operations.CheckinOperation>(OperationAction.CheckinOperation.ToString());
-            unityContainer.RegisterType<IOperation, Service.Operations.CloseOperation>(OperationAction.CloseOperation.ToString());
-            unityContainer.RegisterType<IOperation, Service.Operations.UndoCheckoutOperation>(OperationAction.UndoCheckoutOperation.ToString());
+            unityContainer.RegisterType<IOperation, Service.Operations.CheckoutOperation>(OperationAction.Checkout.ToString());
+            unityContainer.RegisterType<IOperation, Service.Operations.SaveOperation>(OperationAction.Save.ToString());
+            unityContainer.RegisterType<IOperation, Service.Operations.CheckinOperation>(OperationAction.Checkin.ToString());
+            unityContainer.RegisterType<IOperation, Service.Operations.CloseOperation>(OperationAction.Close.ToString());
+            unityContainer.RegisterType<IOperation, Service.Operations.UndoCheckoutOperation>(OperationAction.UndoCheckout.ToString());
 						
 			#endregion
 

@@ -138,7 +138,7 @@ namespace Evdavex.Client.Office.Core.Logging
         void IInitializationPart.Initialize()
         {
             // LogEssential is used so the startup details are recorded even at the Trace level.
-            this.loggingService.LogEssential(LoggingLevel.Trace, CreateStartupLogMessage(applicationInfo));
+            this.loggingService.LogEssential(LoggingLevel.Verbose, CreateStartupLogMessage(applicationInfo));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Evdavex.Client.Office.Core.Logging
         /// </summary>
         void ITerminationPart.Terminate()
         {
-            this.loggingService.LogEssential(LoggingLevel.Trace, CreateTerminationLogMessage());
+            this.loggingService.LogEssential(LoggingLevel.Verbose, CreateTerminationLogMessage());
             ((IFlushableLogger)this.loggingService).FlushLog();
         }
     }

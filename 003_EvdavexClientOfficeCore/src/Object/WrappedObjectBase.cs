@@ -83,7 +83,7 @@ namespace Evdavex.Client.Office.Core.Object
         protected WrappedObjectBase(IServiceLocator serviceLocator)
         {
             this.serviceLocator = serviceLocator;
-            ObjectSaveAs = Common.Enums.SaveAs.Unknown;
+            ObjectSaveAs = Common.Enums.SaveAs.AsIs;
         }
 
         protected ISettingsService SettingsService

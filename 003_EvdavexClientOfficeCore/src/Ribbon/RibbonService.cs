@@ -84,7 +84,7 @@ namespace Evdavex.Client.Office.Core.Ribbon
                 case OneClientComponentType.Powerpoint:
                     return RecentObjectType.Document;
                 default:
-                    return RecentObjectType.Unknown;
+                    return RecentObjectType.Any;
             }
         }
 

@@ -418,7 +418,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns> The result of the request.</returns>
         public IServerRequestResult<SydaRel.EvdavexServices.DownloadItemResponse> DownloadItem(DownloadItemRequest downloadItemRequest)
         {
-            return Perform<SydaRel.EvdavexServices.DownloadItemResponse>(ServerOperationName.DownloadItem, downloadItemRequest);
+            return Perform<SydaRel.EvdavexServices.DownloadItemResponse>(ServerOperationName.Download, downloadItemRequest);
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>The result of the request.</returns>
         public IServerRequestResult<SearchResultCollection> ExecuteAdHocSearch(SearchCriteria[] searchCriteria)
         {
-            return Perform<SearchResultCollection>(ServerOperationName.ExecuteAdHocSearch, searchCriteria);
+            return Perform<SearchResultCollection>(ServerOperationName.Search, searchCriteria);
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>The result of the request.</returns>
         public IServerRequestResult<SydaRel.EvdavexServices.BLItemCollection> GetSecurityCategories(int dataroomId)
         {
-            return Perform<SydaRel.EvdavexServices.BLItemCollection, SydaRel.EvdavexServices.BLItemCollection>(ServerOperationName.GetDRSecurityCategories, true, false, dataroomId);
+            return Perform<SydaRel.EvdavexServices.BLItemCollection, SydaRel.EvdavexServices.BLItemCollection>(ServerOperationName.GetSecurityCategories, true, false, dataroomId);
         }
 
         /// <summary>
@@ -669,7 +669,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns></returns>
         public IServerRequestResult<string> GetRootFolderNameOfDataroom(int folderID)
         {
-            var result = Perform<string, string>(ServerOperationName.GetRootFolderName, true, false, folderID);
+            var result = Perform<string, string>(ServerOperationName.GetRootFolderNameOfDataroom, true, false, folderID);
             // Both an error and an empty name fall back to the fixed name "Documents", so this
             // always reports success.
             if (result.Error == null && !string.IsNullOrEmpty(result.Data))
@@ -739,7 +739,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>The result of the request.</returns>
         public IServerRequestResult<bool> CheckoutDocument(int itemId)
         {
-            return Perform<bool>(ServerOperationName.CheckoutDocument, itemId);
+            return Perform<bool>(ServerOperationName.Checkout, itemId);
         }
 
 
@@ -764,7 +764,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>The result of the request.</returns>
         public IServerRequestResult<bool> CheckinDocument(int itemId, string description, bool createNewVersion)
         {
-            return Perform<bool>(ServerOperationName.CheckinDocument, itemId, description, createNewVersion, null);
+            return Perform<bool>(ServerOperationName.Checkin, itemId, description, createNewVersion, null);
         }
 
         /// <summary>
@@ -775,7 +775,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns></returns>
         public IServerRequestResult<bool> UndoCheckoutDocument(int itemId, DateTime? timestamp)
         {
-            return Perform<bool>(ServerOperationName.UndoCheckoutDocument, itemId, timestamp);
+            return Perform<bool>(ServerOperationName.UndoCheckout, itemId, timestamp);
         }
 
         /// <summary>
@@ -929,7 +929,7 @@ namespace Evdavex.Client.Office.Core.Service
                         return dataroomCertificateAuthentication;
                     }
 
-                case EvdavexFaultCode.DataroomCertificateRequired:
+                case EvdavexFaultCode.AccessDenied_CertificateRequired:
                     if (GetAuthPrompt() == AuthenticationPrompt.Hide) 
                     {
                         IsPendingDataroomAuthentication = false;
@@ -956,7 +956,7 @@ namespace Evdavex.Client.Office.Core.Service
                         }
                     }
 
-                case EvdavexFaultCode.DataroomPINRequired:
+                case EvdavexFaultCode.AccessDenied_SMSRequired:
                     if (GetAuthPrompt() == AuthenticationPrompt.Hide) 
                     {
                         IsPendingDataroomAuthentication = false;
@@ -1006,7 +1006,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>The result of the request.</returns>
         public IServerRequestResult<bool> RenameItem(int itemID, string newName)
         {
-            return Perform<bool>(ServerOperationName.RenameItem, itemID, newName);
+            return Perform<bool>(ServerOperationName.Rename, itemID, newName);
         }
 
         /// <summary>
@@ -1026,7 +1026,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns></returns>
         public IServerRequestResult<bool> GetRootItems(int dataroomId)
         {
-            return this.Perform<bool>(ServerOperationName.GetRootFolder, dataroomId);
+            return this.Perform<bool>(ServerOperationName.GetRootItems, dataroomId);
         }
 
         /// <summary>
@@ -1086,7 +1086,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>A <see cref="IServerRequestResult{SydaRel.EvdavexServices.UploadItemResponse}"/> which contains the server response.</returns>
         public IServerRequestResult<UploadItemResponse> UploadItem(UploadItemRequest uploadItemRequest)
         {
-            return Perform<SydaRel.EvdavexServices.UploadItemResponse>(ServerOperationName.UploadItem, uploadItemRequest);
+            return Perform<SydaRel.EvdavexServices.UploadItemResponse>(ServerOperationName.Upload, uploadItemRequest);
         }
 
         /// <summary>
@@ -1204,7 +1204,7 @@ namespace Evdavex.Client.Office.Core.Service
                         var wReq = webEx.Response as HttpWebResponse;
                         if (wReq != null)
                         {
-                            this.Logger.Log(LoggingLevel.Warn, string.Format("Action=\"" + serverOperationName + "\"" + " to server [ {0} ]  fails with StatusCode [ {1} ]", this.URLWithoutProtocol, wReq.StatusCode));
+                            this.Logger.Log(LoggingLevel.Warning, string.Format("Action=\"" + serverOperationName + "\"" + " to server [ {0} ]  fails with StatusCode [ {1} ]", this.URLWithoutProtocol, wReq.StatusCode));
 
                             if (wReq.StatusCode == HttpStatusCode.ProxyAuthenticationRequired)
                             {
@@ -1244,7 +1244,7 @@ namespace Evdavex.Client.Office.Core.Service
                                             }
                                             catch (Exception ex2)
                                             {
-                                                this.Logger.Log(LoggingLevel.Warn, string.Format("Error: Ping-Request to server failed (maybe wrong proxy settings?), retries [ {0} ]: {1}", retries, ex2));
+                                                this.Logger.Log(LoggingLevel.Warning, string.Format("Error: Ping-Request to server failed (maybe wrong proxy settings?), retries [ {0} ]: {1}", retries, ex2));
                                             }
                                             break;
                                         case DialogResult.Cancel:
@@ -1305,7 +1305,7 @@ namespace Evdavex.Client.Office.Core.Service
             {
                  // A ProtocolException is wrapped as a depreciated URL error and does not change
                  // the online state.
-                 this.Logger.Log(LoggingLevel.Warn, string.Format("ProtocolException - maybe a depreciated server-url [{0}]: {1}", URLWithoutProtocol, ex));
+                 this.Logger.Log(LoggingLevel.Warning, string.Format("ProtocolException - maybe a depreciated server-url [{0}]: {1}", URLWithoutProtocol, ex));
                 return new ServerRequestResult<T>(new ServerException(this.URLWithoutProtocol, serverOperationName, new DepreciatedServerUrlException(ex), (DateTime.Now - start))); 
             }
             catch (Exception ex)
@@ -1333,7 +1333,7 @@ namespace Evdavex.Client.Office.Core.Service
                     SydaRel.Properties.Settings.Default.Proxy = null;
                     SydaRel.Properties.Settings.Default.UseDefaultWebProxy = false;
                     break;
-                case ProxyMode.Custom:
+                case ProxyMode.Manual:
 
                     // Credentials are used only after a 407 response has turned on
                     // m_UseProxyCredentials; the flag is never reset in this class.
@@ -1356,7 +1356,7 @@ namespace Evdavex.Client.Office.Core.Service
                     }
 
                     break;
-                case ProxyMode.Default:
+                case ProxyMode.System:
                 default:
                     // set default proxy settings (will be set by .net framwork = IE proxy)                        
                     SydaRel.Properties.Settings.Default.Proxy = DesignTime.SettingsService.GetWebProxy() as System.Net.WebProxy;
@@ -1389,7 +1389,7 @@ namespace Evdavex.Client.Office.Core.Service
         {
             switch (faultCode)
             {
-                case EvdavexFaultCode.SessionStateExpired:
+                case EvdavexFaultCode.AccessDenied_InvalidSession:
                     // Only an expired session is resolved, and only when prompting is allowed; the
                     // form result becomes the new connection, or null on cancel.
                     if (this.GetAuthPrompt() == AuthenticationPrompt.Default)

@@ -22,13 +22,13 @@ namespace Evdavex.Client.Office.Core.Service
     /// Takes no URL, so messages that format the server address get an empty one, and Action stays
     /// NotSet, so no action prefix is shown.
     /// </summary>
-    public ServerException (Exception exception) : this(String.Empty,ServerOperationName.NotSet, exception, default(TimeSpan))
+    public ServerException (Exception exception) : this(String.Empty,ServerOperationName.NoAction, exception, default(TimeSpan))
     {
       _TranslationService = DependencyContainer.Instance.GetInstance<ITranslationService>();
 
     }
 
-    public ServerException(string url,Exception exception) : this(url,ServerOperationName.NotSet, exception, default(TimeSpan))
+    public ServerException(string url,Exception exception) : this(url,ServerOperationName.NoAction, exception, default(TimeSpan))
     {
       _TranslationService = DependencyContainer.Instance.GetInstance<ITranslationService>();
 
@@ -43,8 +43,8 @@ namespace Evdavex.Client.Office.Core.Service
       Action = action;
       // Both codes stay Unknown unless the exception carries a fault from the service, so the
       // Is...Error checks are false for network and timeout failures.
-      Code = EvdavexFaultCode.Unknown;
-      SubCode = EvdavexFaultCode.Unknown;
+      Code = EvdavexFaultCode.UnknownError;
+      SubCode = EvdavexFaultCode.UnknownError;
       var faultException = Exception as FaultException<EvdavexFault>;
       if (faultException == null)
       {
@@ -137,7 +137,7 @@ namespace Evdavex.Client.Office.Core.Service
       get
       {
         string errorAction = String.Empty;
-        if (Action != ServerOperationName.NotSet)
+        if (Action != ServerOperationName.NoAction)
           errorAction = _TranslationService.Translate("MsgText_Action_" + Action)+" ";
 
         if (_evdavexFault != null)

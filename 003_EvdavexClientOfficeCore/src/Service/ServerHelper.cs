@@ -153,7 +153,7 @@ namespace Evdavex.Client.Office.Core.Service
       // A mode not listed here returns null.
       switch (serverConfig.Mode)
       {
-        case LoginMethods.UsernameAndPassword:
+        case LoginMethods.UsernamePassword:
           serviceConnection = new ServiceUserNamePasswordConnection
           {
             Url = uri,
@@ -163,7 +163,7 @@ namespace Evdavex.Client.Office.Core.Service
           };
           break;
 
-        case LoginMethods.TokenAndPassword:
+        case LoginMethods.Saml:
           serviceConnection = new ServiceTokenConnection
           {
             Url = uri,

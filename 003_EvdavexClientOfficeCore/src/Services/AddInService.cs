@@ -83,7 +83,7 @@ namespace Evdavex.Client.Office.Core.Services
 
         public void ApplicationDocumentOpen(IOfficeWrappedObject wrapped, bool officeWrappedObjectIsReadOnly, Action<bool> actionClosingOnCheckout, Action actionClose, Action actionInvalidateRibbonButtons, Action<string> actionOpen)
         {
-            this.LoggingService.Log(LoggingLevel.Full, "ApplicationDocumentOpen(): Starting");
+            this.LoggingService.Log(LoggingLevel.Verbose, "ApplicationDocumentOpen(): Starting");
             try
             {
                 if (wrapped != null)
@@ -131,12 +131,12 @@ namespace Evdavex.Client.Office.Core.Services
             {
                 this.ExceptionService.HandleException(e, "ApplicationDocumentOpen");
             }
-            this.LoggingService.Log(LoggingLevel.Full, "ApplicationDocumentOpen(): Exiting");
+            this.LoggingService.Log(LoggingLevel.Verbose, "ApplicationDocumentOpen(): Exiting");
         }
 
         public void ApplicationDocumentBeforeSave(IOfficeWrappedObject wrapped, ref bool saveAsUI, ref bool cancel)
         {
-            this.LoggingService.Log(LoggingLevel.Full, "ApplicationDocumentBeforeSave(): Starting");
+            this.LoggingService.Log(LoggingLevel.Verbose, "ApplicationDocumentBeforeSave(): Starting");
             try
             {
                 // Only plain saves are routed. When the Save As dialog is requested, the editor
@@ -145,7 +145,7 @@ namespace Evdavex.Client.Office.Core.Services
                 {
                     if (wrapped != null)
                     {
-                        this.LoggingService.Log(LoggingLevel.Full, "Caught save: name [ {0} ], AddInSave? [ {1} ]", StringUtil.SanitizeFilename(wrapped.Name), wrapped.AddInSave);
+                        this.LoggingService.Log(LoggingLevel.Verbose, "Caught save: name [ {0} ], AddInSave? [ {1} ]", StringUtil.SanitizeFilename(wrapped.Name), wrapped.AddInSave);
 
                         if (!wrapped.AddInSave && wrapped.UseWithAddin && wrapped.Server.IsOnline)
                         {
@@ -177,7 +177,7 @@ namespace Evdavex.Client.Office.Core.Services
             }
             finally
             {
-                this.LoggingService.Log(LoggingLevel.Full, "ApplicationDocumentBeforeSave(): Exiting");
+                this.LoggingService.Log(LoggingLevel.Verbose, "ApplicationDocumentBeforeSave(): Exiting");
             }
         }
 

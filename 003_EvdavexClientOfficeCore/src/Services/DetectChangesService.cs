@@ -161,8 +161,8 @@ namespace Evdavex.Client.Office.Core.Services
                                 document.IsCheckedOut == true ||
                                 //is not already somewhere scheduled for checkout
                                 OperationManager.Find(document, OperationAction.Checkout) != null ||
-                                OperationManager.Find(document, OperationAction.CheckoutRevision) != null ||
-                                OperationManager.Find(document, OperationAction.Cancel) != null || document.IsSaved ||
+                                OperationManager.Find(document, OperationAction.Checkout) != null ||
+                                OperationManager.Find(document, OperationAction.UndoCheckout) != null || document.IsSaved ||
                                 document.LastSaveTime == null)
                             {
                                 continue;

@@ -107,7 +107,7 @@ namespace Evdavex.Client.Office.Core.Services
         {
             try
             {
-                _loggingService.Log(LoggingLevel.Track, "Start sending [ " + whatIsSent + " ] with Outlook.");
+                _loggingService.Log(LoggingLevel.Verbose, "Start sending [ " + whatIsSent + " ] with Outlook.");
                 if (sentAction != null)
                 {
                     sentAction(subject, body, attachments);
@@ -118,7 +118,7 @@ namespace Evdavex.Client.Office.Core.Services
                 _exceptionHandleService.HandleException(ex, "Sent [ " + whatIsSent + " ] with Outlook was not possible!");
                 try
                 {
-                    _loggingService.Log(LoggingLevel.Track, "Start sending [ " + whatIsSent + " ] with MAPI.");
+                    _loggingService.Log(LoggingLevel.Verbose, "Start sending [ " + whatIsSent + " ] with MAPI.");
                     SendEmailViaMapiEmail(subject, body, attachments);
                 }
                 catch (Exception mapiException)
@@ -170,7 +170,7 @@ namespace Evdavex.Client.Office.Core.Services
                 {
                     _exceptionHandleService.HandleException(e, "SendEmailViaOutlook (Display or Send) failed, try to save as draft.");
                     mailItem.Save();
-                    _loggingService.LogEssential(LoggingLevel.Warn, "Save draft from function SendEmailViaOutlook.");
+                    _loggingService.LogEssential(LoggingLevel.Warning, "Save draft from function SendEmailViaOutlook.");
                 }
             });
         }

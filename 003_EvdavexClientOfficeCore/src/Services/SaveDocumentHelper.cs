@@ -123,11 +123,11 @@ namespace Evdavex.Client.Office.Core.Services
                         /* Save to the local Temp folder. Usually: %UserProfile%\AppData\Local\Temp */
                         resultFilePath = Environment.GetEnvironmentVariable("temp") + "\\" + filename;
                         break;
-                    case DownloadSaveToLocation.Custom:
+                    case DownloadSaveToLocation.Setting:
                         /* Custom location - which is chosen in the options */
                         resultFilePath = this.SettingsService.DownloadSaveToLocationCustomValue + "\\" + filename;
                         break;
-                    case DownloadSaveToLocation.Local:
+                    case DownloadSaveToLocation.AskForLocation:
                         /* Local location - via a save dialog */
                         this.SaveFileDialogService.AddExtension = true;
                         this.SaveFileDialogService.CheckPathExists = true;
@@ -196,10 +196,10 @@ namespace Evdavex.Client.Office.Core.Services
             string tempFilePath = IOUtil.GetTempFilename(".tmp", 4);
             // The PDF path gets an extra suffix, so ".tmp.pdf"; other formats keep the ".tmp"
             // name.
-            if (saveAs == SaveAs.Pdf)
+            if (saveAs == SaveAs.PDF)
             {
                 tempFilePath += ".pdf";
-                this.LoggingService.Log(LoggingLevel.Normal, "SaveToDataroom() Saving document as PDF...");
+                this.LoggingService.Log(LoggingLevel.Info, "SaveToDataroom() Saving document as PDF...");
                 document.SaveAsPdf(tempFilePath);
             }
             else

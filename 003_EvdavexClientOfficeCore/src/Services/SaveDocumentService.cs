@@ -88,7 +88,7 @@ namespace Evdavex.Client.Office.Core.Services
         }
         private bool RequiresCheckOut(IOfficeWrappedObject document)
         {
-            IOperation pendingCheckOut = DependencyContainer.Instance.GetInstance<IOperationManager>().Find(document, OperationAction.CheckoutOperation);
+            IOperation pendingCheckOut = DependencyContainer.Instance.GetInstance<IOperationManager>().Find(document, OperationAction.Checkout);
             // A check-out already queued for this document counts as done, so calling Save twice
             // before the first check-out runs queues only one check-out.
             return document.IsCheckoutEnabledOnDataroom() && document.IsCheckedOut != true && pendingCheckOut == null;
@@ -96,7 +96,7 @@ namespace Evdavex.Client.Office.Core.Services
         private IOperation AddCheckOutOperation(IOfficeWrappedObject document, IOperation linkedOperation = null)
         {
             // The operation type is resolved from the container by the enum name as its key.
-            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.CheckoutOperation.ToString());
+            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.Checkout.ToString());
             operation.Key = document;
             operation.Parameters = new object[] { document };
             // Each operation links to the one queued before it in the same call; null makes it the
@@ -137,7 +137,7 @@ namespace Evdavex.Client.Office.Core.Services
                 saveToLocation = settingsService.DownloadSaveToLocationType;
             }
 
-            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.SaveOperation.ToString());
+            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.Save.ToString());
             operation.Key = document;
             operation.Parameters = new object[] { document, saveOptions, saveToLocation };
             operation.LinkedOperation = linkedOperation;
@@ -146,7 +146,7 @@ namespace Evdavex.Client.Office.Core.Services
         }
         private IOperation AddUndoCheckOutOperation(IOfficeWrappedObject document, IOperation linkedOperation = null)
         {
-            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.UndoCheckoutOperations.ToString());
+            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.UndoCheckout.ToString());
             operation.Key = document;
             operation.Parameters = new object[] { document };
             operation.LinkedOperation = linkedOperation;
@@ -158,7 +158,7 @@ namespace Evdavex.Client.Office.Core.Services
             // The counter is reset when the check-in is queued, before any earlier save in the
             // chain has run.
             document.CounterSaveOperationWhileCheckOut = 0;
-            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.CheckinOperation.ToString());
+            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.Checkin.ToString());
             operation.Key = document;
             operation.Parameters = new object[] { document, checkInComment, createNewVersion };
             operation.LinkedOperation = linkedOperation;
@@ -167,7 +167,7 @@ namespace Evdavex.Client.Office.Core.Services
         }
         private IOperation AddCloseOperation(IOfficeWrappedObject document, IOperation linkedOperation = null)
         {
-            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.CloseOperation.ToString());
+            IOperation operation = DependencyContainer.Instance.GetInstance<IOperation>(Common.Service.Operations.Enums.OperationAction.Close.ToString());
             operation.Key = document;
             operation.Parameters = new object[] { document };
             operation.LinkedOperation = linkedOperation;

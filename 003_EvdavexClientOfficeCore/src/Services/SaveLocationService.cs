@@ -39,7 +39,7 @@ namespace Evdavex.Client.Office.Core.Services
                     // A cancelled dialog yields null, so callers must treat null as "do not save".
                     result = _saveFileDialogService.ShowDialog() ? _saveFileDialogService.FileName : null;
                     break;
-                case DownloadSaveToLocation.SaveToSpecializedLocation:
+                case DownloadSaveToLocation.Setting:
                     // The custom folder and the name, e.g. "C:\Docs" and "a.xlsx" give
                     // "C:\Docs\a.xlsx".
                     result = Path.Combine(_settingsService.DownloadSaveToLocationCustomValue, nameWithoutDirectory);

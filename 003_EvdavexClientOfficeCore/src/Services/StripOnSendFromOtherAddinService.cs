@@ -104,7 +104,7 @@ namespace Evdavex.Client.Office.Core.Services
                     var dataroom = server.GetDataroom(itemData.DataroomID).Data;
                     // The tag is built as a plain send link, which routes CheckCanDownload into
                     // the branch that applies the file's own send options.
-                    var tag = new ItemTag(server, new Recent(ServerWrappedObjectConverter.TreeItemConvert(itemData.ID, server), OneClientComponentType.Office, RecentObjectType.File))
+                    var tag = new ItemTag(server, new Recent(ServerWrappedObjectConverter.TreeItemConvert(itemData.ID, server), OneClientComponentType.Any, RecentObjectType.Document))
                         {
                             TreeItem = itemData as TreeItem,
                             Dataroom = dataroom,
@@ -137,7 +137,7 @@ namespace Evdavex.Client.Office.Core.Services
                     // InsertLink returns at once and runs on a worker thread, so the recent entry
                     // below is recorded before the link is actually in the body.
                     InsertLink(new[] { tag }, false, wordEditor, mailParameters);
-                    settingsService.AddRecent(new Recent(ServerWrappedObjectConverter.ItemTagConvert(tag), OneClientComponentType.Office, RecentObjectType.File), OneClientComponentType.Office);
+                    settingsService.AddRecent(new Recent(ServerWrappedObjectConverter.ItemTagConvert(tag), OneClientComponentType.Any, RecentObjectType.Document), OneClientComponentType.Any);
                 }
             }
         }
@@ -310,7 +310,7 @@ namespace Evdavex.Client.Office.Core.Services
                             }
                             else
                             {
-                                if (UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(win32Window), "MsgText_DifferentDataroomRemoveLinks", null, UserInteractionResult.YES, true) == UserInteractionResult.NO)
+                                if (UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(win32Window), "MsgText_DifferentDataroomRemoveLinks", null, UserInteractionResult.Yes, true) == UserInteractionResult.No)
                                 {
                                     // Answering No leaves the body and association unchanged and
                                     // raises no LinksInserted event, so the attachment is kept.

@@ -34,7 +34,7 @@ namespace Evdavex.Client.Office.Core.Setting
 
       // A single line is always written, including when nothing is disabled.
       _loggingService.LogEssential(
-        LoggingLevel.ProductCodeRelevant,
+        LoggingLevel.Info,
         officeCommandsWhichAreDisabled.Any() ? @"List of disabled MSO commands [ " + string.Join(", ", officeCommandsWhichAreDisabled) + @" ]."
                                              : "No MSO commands are disabled.");
     }

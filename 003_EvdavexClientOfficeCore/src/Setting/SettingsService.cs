@@ -481,15 +481,15 @@ namespace Evdavex.Client.Office.Core.Setting
                     bool useDefaultProxyValue = this.GetSetting("UseDefaultProxy", false);
                     if (useDefaultProxyValue && useProxyValue)
                     {
-                        result = ProxyMode.DefaultProxy;
+                        result = ProxyMode.System;
                     }
                     else if (!useDefaultProxyValue && useProxyValue)
                     {
-                        result = ProxyMode.CustomProxy;
+                        result = ProxyMode.Manual;
                     }
                     else
                     {
-                        result = ProxyMode.NoProxy;
+                        result = ProxyMode.None;
                     }
 
                     // The migrated mode is written back so later reads skip the legacy flags. If
@@ -609,7 +609,7 @@ namespace Evdavex.Client.Office.Core.Setting
                     // A value that cannot be decrypted is treated as plain text from a rollout. It
                     // is re-stored encrypted through the setter, so this path runs once per plain
                     // value.
-                    LogService.LogEssential(LoggingLevel.Essential, "ProxyServer password was plain text (based on rollout), it is will be now encrypted.");
+                    LogService.LogEssential(LoggingLevel.Info, "ProxyServer password was plain text (based on rollout), it is will be now encrypted.");
                     pwd = SecurityUtil.GetSecureString(encryptedProxyPwd);
                     
                     this.ProxyUserpassword = pwd;
@@ -631,12 +631,12 @@ namespace Evdavex.Client.Office.Core.Setting
         /// <returns>IWebProxy</returns>
         public IWebProxy GetWebProxy()
         {
-            if (this.ProxyMode == ProxyMode.NoProxy)
+            if (this.ProxyMode == ProxyMode.None)
             {
                 return null;
             }
 
-            if (this.ProxyMode == ProxyMode.DefaultProxy)
+            if (this.ProxyMode == ProxyMode.System)
             {
                 // This returns the proxy captured at first construction, not the current
                 // WebRequest.DefaultWebProxy.
@@ -712,7 +712,7 @@ namespace Evdavex.Client.Office.Core.Setting
         {
             get
             {
-                return this.GetSetting("LoggingLevel", LoggingLevel.Essential);
+                return this.GetSetting("LoggingLevel", LoggingLevel.Info);
             }
 
             set
@@ -949,7 +949,7 @@ namespace Evdavex.Client.Office.Core.Setting
         {
             get
             {
-                return this.GetSetting("SaveToLocation", DownloadSaveToLocation.DownloadFolder);
+                return this.GetSetting("SaveToLocation", DownloadSaveToLocation.Temp);
             }
 
             set
@@ -1043,10 +1043,10 @@ namespace Evdavex.Client.Office.Core.Setting
 
             // Existing equal entries are removed so the recent is re-added with a fresh timestamp
             // instead of being duplicated. Only the top five from GetRecents are checked here.
-            foreach (var r in this.GetRecents(addIns, RecentObjectType.All).Where(x => x.Equals(recent)))
+            foreach (var r in this.GetRecents(addIns, RecentObjectType.Any).Where(x => x.Equals(recent)))
             {
                 this.settingsProvider.RemoveRecent(r);
-                this.GetRecents(addIns, RecentObjectType.All).Where(y => y.Equals(r));
+                this.GetRecents(addIns, RecentObjectType.Any).Where(y => y.Equals(r));
             }
 
             // The timestamp is set on the caller's object before storing it.
@@ -1076,7 +1076,7 @@ namespace Evdavex.Client.Office.Core.Setting
         {
             // OneClientComponentType.None selects the recents this removal looks at, and those
             // come from the top five of GetRecents.
-            foreach (var r in this.GetRecents(OneClientComponentType.None, RecentObjectType.All).Where(x => x.DataroomID == dataroomId))
+            foreach (var r in this.GetRecents(OneClientComponentType.Any, RecentObjectType.Any).Where(x => x.DataroomID == dataroomId))
             {
                 this.RemoveRecent(r);
             }
@@ -1090,7 +1090,7 @@ namespace Evdavex.Client.Office.Core.Setting
         {
             // Only the stored URL has its trailing slashes trimmed, so serverUrl must be passed
             // without one. A recent with a null ServerUrl would throw here.
-            foreach (var r in this.GetRecents(OneClientComponentType.None, RecentObjectType.All).Where(x => string.Equals(x.ServerUrl.TrimEnd('/'), serverUrl, System.StringComparison.InvariantCultureIgnoreCase)))
+            foreach (var r in this.GetRecents(OneClientComponentType.Any, RecentObjectType.Any).Where(x => string.Equals(x.ServerUrl.TrimEnd('/'), serverUrl, System.StringComparison.InvariantCultureIgnoreCase)))
             {
                 this.RemoveRecent(r);
             }
@@ -1105,7 +1105,7 @@ namespace Evdavex.Client.Office.Core.Setting
         {
             // Unlike GetRecents, this uses the unfiltered list, so entries without a name are
             // included.
-            return this.settingsProvider.GetRecents(addIn, RecentObjectType.All).OrderByDescending(s => s.LastRecentTime).FirstOrDefault();
+            return this.settingsProvider.GetRecents(addIn, RecentObjectType.Any).OrderByDescending(s => s.LastRecentTime).FirstOrDefault();
         }
 
         /// <summary>
@@ -1218,7 +1218,7 @@ namespace Evdavex.Client.Office.Core.Setting
 
             // The login method starts as Linto and only a DefaultServerMode node that parses to
             // Password changes it. No node switches it back.
-            var passwordType = LoginMethods.Linto;
+            var passwordType = LoginMethods.Saml;
             
             var root = xmlDoc.DocumentElement;
 
@@ -1238,7 +1238,7 @@ namespace Evdavex.Client.Office.Core.Setting
                             // file. When the mode comes first, passwordType is already set here.
                             // When it comes later, the config is rebuilt in the DefaultServerMode
                             // branch.
-                            if (passwordType == LoginMethods.Password)
+                            if (passwordType == LoginMethods.UsernamePassword)
                             {
                                 serverConfig = new ServerConfig(node.InnerText, false, principal, SecurityUtil.GetSecureString("BL#INPUT_PASSWORD#BL"), true);
                             }
@@ -1249,9 +1249,9 @@ namespace Evdavex.Client.Office.Core.Setting
                         }
                         else if (string.Equals(node.Name, "DefaultServerMode", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            if (node.InnerText.EnumFromObject<LoginMethods>() == LoginMethods.Password)
+                            if (node.InnerText.EnumFromObject<LoginMethods>() == LoginMethods.UsernamePassword)
                             {
-                                passwordType = LoginMethods.Password;
+                                passwordType = LoginMethods.UsernamePassword;
                                 if (serverConfig != null)
                                 {
                                     // This rebuilds an already-parsed server with password login
@@ -1401,7 +1401,7 @@ namespace Evdavex.Client.Office.Core.Setting
                 {
                     foreach (var cfg in serverConfigs)
                     {
-                        this.RemoveServerConfig(cfg, OneClientComponentType.None);
+                        this.RemoveServerConfig(cfg, OneClientComponentType.Any);
                     }
 
                     this.AddServerConfig(serverConfig);
@@ -1432,7 +1432,7 @@ namespace Evdavex.Client.Office.Core.Setting
             }
 
             bool whetherToImportDefaultSettings = false;
-            this.LogThis(LoggingLevel.Essential, "Looking for default settings here [ " + defaultSettingsFilePath + " ]. Use path from registry (set by installer) [ " + isCustomDefaultServerConfigFile.ToString() + " ].");
+            this.LogThis(LoggingLevel.Info, "Looking for default settings here [ " + defaultSettingsFilePath + " ]. Use path from registry (set by installer) [ " + isCustomDefaultServerConfigFile.ToString() + " ].");
             if (File.Exists(defaultSettingsFilePath))
             {
                 string savedDefaultSettingHash = this.GetSetting("Md5HashFromDefaultSettingsFile", null);
@@ -1454,13 +1454,13 @@ namespace Evdavex.Client.Office.Core.Setting
                     // leaves the old hash and the import is tried again on the next call.
                     this.ParseDefaultSettingsFromXML(defaultSettingsFilePath);
                     this.SetSetting("Md5HashFromDefaultSettingsFile", realUseHashValueOfDefaultSettings);
-                    this.LogThis(LoggingLevel.Essential, "New default settings imported.");
+                    this.LogThis(LoggingLevel.Info, "New default settings imported.");
                     whetherToImportDefaultSettings = true;
                 }
             }
             else
             {
-                this.LogThis(LoggingLevel.Essential, "No default settings.");
+                this.LogThis(LoggingLevel.Info, "No default settings.");
 
                 // Otherwise no default will be taken if there are not any default settings.
                 this.SetSetting("Md5HashFromDefaultSettingsFile", null);

@@ -102,7 +102,7 @@ namespace Evdavex.Client.Office.Core.Setting
             // Values are stored without encryption. Converter warnings go to the supplied logging
             // service.
             this.storageService = new StorageService(new StorageServiceRaw(this.SettingsFilePath),
-                new XElementConverter((str) => loggingService.Log(LoggingLevel.WARNING, str)),
+                new XElementConverter((str) => loggingService.Log(LoggingLevel.Warning, str)),
                 new EncryptionServiceNoEncryption());
         }
         #endregion
@@ -332,7 +332,7 @@ namespace Evdavex.Client.Office.Core.Setting
         {
             // Unset works as a wildcard for either filter. For example, (Unset, Unset) returns
             // every non-null recent. Null entries are skipped.
-            return this.storageService.Open<Recent>().Where(ea => ea != null && (addIns == OneClientComponentType.Unset || ea.AddIn == addIns) && (recentObjectType == RecentObjectType.Unset || ea.Type == recentObjectType));
+            return this.storageService.Open<Recent>().Where(ea => ea != null && (addIns == OneClientComponentType.Any || ea.AddIn == addIns) && (recentObjectType == RecentObjectType.Any || ea.Type == recentObjectType));
         }
 
         /// <summary>

@@ -683,12 +683,12 @@ namespace Evdavex.Client.Office.Core.Setting
             {
                 IEnumerable<IRecent> recents = _recents;
 
-                if (addIns != OneClientComponentType.None)
+                if (addIns != OneClientComponentType.Any)
                 {
                     recents = recents.Where(recent => recent.AddIn == addIns);
                 }
 
-                if (recentObjectType != RecentObjectType.None)
+                if (recentObjectType != RecentObjectType.Any)
                 {
                     recents = recents.Where(recent => recent.Type == recentObjectType);
                 }

@@ -12,7 +12,7 @@ namespace Evdavex.Client.Office.Core.Translations
        /// <summary>
        /// Supported translation languages
        /// </summary>
-        private new static readonly TranslationLanguage[] SUPPORTED_LANGAUGES = new [] { TranslationLanguage.English };
+        private new static readonly TranslationLanguage[] SUPPORTED_LANGAUGES = new [] { TranslationLanguage.Eng };
 
         /// <summary>
         /// Reads the texts of this assembly's translation files; English is the fallback. The

@@ -93,7 +93,7 @@ namespace Evdavex.Client.Office.Core.Util
             // usable on these tags.
             this.itemTagType = itemTagType;
 
-            this.ItemType = ItemType.Undefined;
+            this.ItemType = ItemType.Unknown;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Evdavex.Client.Office.Core.Util
             this.itemTagType = ItemTagType.Server;
 
             this.Server = server;
-            this.ItemType = ItemType.Undefined;
+            this.ItemType = ItemType.Unknown;
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace Evdavex.Client.Office.Core.Util
                     this.ItemType = ItemType.Folder;
                     break;
                 case RecentObjectType.Document:
-                    this.ItemType = ItemType.File;
+                    this.ItemType = ItemType.Document;
                     break;
             }
 

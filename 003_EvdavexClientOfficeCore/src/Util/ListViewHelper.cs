@@ -23,7 +23,7 @@ namespace Evdavex.Client.Office.Core.Util
         /// <summary>
         /// ItemTypeMap
         /// </summary>
-        private static readonly ItemType[] ItemTypeMap = { ItemType.Folder, ItemType.File, ItemType.DocumentCollection };
+        private static readonly ItemType[] ItemTypeMap = { ItemType.Folder, ItemType.Document, ItemType.DocCollection };
 
         /// <summary>
         /// Gets the itemTypeMap
@@ -199,7 +199,7 @@ namespace Evdavex.Client.Office.Core.Util
                     case ItemType.Folder:
                         imageName = "folder.png";
                         break;
-                    case ItemType.File:
+                    case ItemType.Document:
                         {
                             // The extension keeps its dot and comes from the display text.
                             // "report.docx" gives "ext_.docx.png", and every file without an
@@ -232,7 +232,7 @@ namespace Evdavex.Client.Office.Core.Util
                             break;
                         }
 
-                    case ItemType.DocumentCollection:
+                    case ItemType.DocCollection:
                         imageName = "doccollection.png";
                         break;
                     case ItemType.Article:

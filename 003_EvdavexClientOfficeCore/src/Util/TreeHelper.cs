@@ -191,10 +191,10 @@ namespace Evdavex.Client.Office.Core.Util
                     }
 
                     break;
-                case ItemType.OfficeDocument:
+                case ItemType.DocCollection:
                     key = "doccollection.png";
                     break;
-                case ItemType.Note:
+                case ItemType.Article:
                     key = "article.png";
                     break;
                 case ItemType.Discussion:

@@ -123,7 +123,7 @@ namespace Evdavex.Client.Office.Core.Util
                     // Both Accepted and Done count toward progress, so a task whose contributors
                     // have all only accepted already reports 100.
                     if (contributor.Value == ContributorStatus.Accepted
-                        || contributor.Value == ContributorStatus.Done)
+                        || contributor.Value == ContributorStatus.Complete)
                     {
                         count++;
                     }

@@ -47,7 +47,7 @@ namespace Evdavex.Common
             } else {
                 // With a null or empty provider list the exception is not handled at all, only
                 // this warning is logged.
-                logger.LogEssential(LoggingLevel.Warn, "No exception providers were found!");
+                logger.LogEssential(LoggingLevel.Warning, "No exception providers were found!");
             }            
         }
     }

@@ -20,12 +20,12 @@ namespace Evdavex.Globalization
       // NoLanguage uses placeholder codes, so GetLanguage("##") returns NoLanguage instead of
       // Invalid.
       list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.NoLanguage, "##", "###"));
-      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.German, "de", "deu"));
-      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.English, "en", "eng"));
-      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.French, "fr", "fra"));
-      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Spanish, "es", "spa"));
-      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Italian, "it", "ita"));
-      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.PortugueseBrasil, "pt", "por"));
+      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Deu, "de", "deu"));
+      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Eng, "en", "eng"));
+      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Fra, "fr", "fra"));
+      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Spa, "es", "spa"));
+      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Ita, "it", "ita"));
+      list.Add(new TranslationLanguageLookUpItem(TranslationLanguage.Por, "pt", "por"));
 
       LookUp = list;
     }

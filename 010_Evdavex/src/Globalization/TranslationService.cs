@@ -72,7 +72,7 @@ namespace Evdavex.Globalization
             }
 
             // initial language
-            SetCurrentTranslationLanguage(TranslationLanguage.UserDefault);
+            SetCurrentTranslationLanguage(TranslationLanguage.InputLanguage);
         }
 
         /// <summary>
@@ -152,13 +152,13 @@ namespace Evdavex.Globalization
 
             switch (wishedLanguage)
             {
-                case TranslationLanguage.SystemDefault:
+                case TranslationLanguage.OperationSystem:
                     // The function is invoked without a null check, so choosing this option
                     // requires the operating-system language function to have been passed in.
                     cultureName = _funcGetOperationSystemLanguage().TwoLetterISOLanguageName;
                     break;
 
-                case TranslationLanguage.UserDefault:
+                case TranslationLanguage.InputLanguage:
                     // The constructor always ends up here, so the current-input-language function
                     // must be non-null, or construction fails.
                     cultureName = _funcGetCurrentInputLanguage().TwoLetterISOLanguageName;
@@ -233,7 +233,7 @@ namespace Evdavex.Globalization
             // Keys are looked up in upper case, so the provider dictionaries must store upper-case
             // keys. "Save" and "SAVE" find the same text. A null key throws here.
             var upperKey = key.ToUpper();
-            if (CurrentCulture == TranslationLanguage.UNDEFINED)
+            if (CurrentCulture == TranslationLanguage.Key)
             {
                 // With no resolved language the upper-cased key itself is shown instead of the
                 // untranslated marker.

@@ -34,7 +34,7 @@ namespace Evdavex.Web
         [MethodImpl(MethodImplOptions.NoInlining)]
         private HttpContent()
 		{
-			this.ContentType = HttpRequestContentType.NoContent;
+			this.ContentType = HttpRequestContentType.Empty;
 		}
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace Evdavex.Web
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HttpContent(IEnumerable<NameValuePair> formValues)
 		{
-			this.ContentType = HttpRequestContentType.FormValues;
+			this.ContentType = HttpRequestContentType.Form;
 			this.formValues = formValues;
 		}
 
@@ -92,7 +92,7 @@ namespace Evdavex.Web
         [MethodImpl(MethodImplOptions.NoInlining)]
         void IHttpContent.AddParameter(NameValuePair parameterValue)
 		{
-			if (this.ContentType == HttpRequestContentType.FormValues)
+			if (this.ContentType == HttpRequestContentType.Form)
 			{
 				// Builds a new list instead of adding to the given enumerable, so the caller's
 				// sequence is never changed, even if it is read-only.
@@ -105,9 +105,9 @@ namespace Evdavex.Web
 				return;
 			}
 
-			if (this.ContentType == HttpRequestContentType.NoContent)
+			if (this.ContentType == HttpRequestContentType.Empty)
 			{
-				this.ContentType = HttpRequestContentType.FormValues;
+				this.ContentType = HttpRequestContentType.Form;
 				var newFormValues = new List<NameValuePair>();
 				newFormValues.Add(parameterValue);
 				formValues = newFormValues;

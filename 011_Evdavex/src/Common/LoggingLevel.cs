@@ -23,19 +23,6 @@ namespace Evdavex.Common
         /// <summary>
         /// The verbose
         /// </summary>
-        Verbose = 4,
-
-        // The names the callers use; one meaning, one value.
-        Errors = Error,
-        Warn = Warning,
-        WARNING = Warning,
-        Essential = Info,
-        Normal = Info,
-        ProductCodeRelevant = Info,
-        Full = Verbose,
-        Debug = Verbose,
-        DEBUG = Verbose,
-        Trace = Verbose,
-        Track = Verbose
+        Verbose = 4
     }
 }

@@ -43,15 +43,6 @@ namespace Evdavex.Common
         /// <summary>
         /// The user says "no"
         /// </summary>
-        No,
-
-        /// <summary>
-        /// No answer yet
-        /// </summary>
-        NotSet = None,
-
-        // The names the callers use; one meaning, one value.
-        YES = Yes,
-        NO = No
+        No
     }
 }

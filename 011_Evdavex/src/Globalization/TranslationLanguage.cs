@@ -60,17 +60,7 @@ namespace Evdavex.Globalization
         /// </summary>
         Por = 6,
 
-        // The names the callers use; one meaning, one value.
-        UNDEFINED = Key,
-        SystemDefault = OperationSystem,
-        UserDefault = InputLanguage,
-        English = Eng,
-        German = Deu,
-        French = Fra,
-        Spanish = Spa,
-        Italian = Ita,
-        Portuguese = Por,
-        PortugueseBrasil = Por,
+        // The names the callers use that have no member above.
         Unknown = -5,
         Invalid = -6,
         NoLanguage = -7,

@@ -28,10 +28,6 @@ namespace Evdavex.Web
         /// <summary>
         /// A stream will be sent as content.
         /// </summary>
-        Stream = 20,
-
-        // The names the callers use; one meaning, one value.
-        NoContent = Empty,
-        FormValues = Form
+        Stream = 20
     }
 }

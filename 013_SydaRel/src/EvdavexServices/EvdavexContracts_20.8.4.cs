@@ -55,17 +55,6 @@ namespace SydaRel.EvdavexServices {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Review = 0x0026u,
 
-        // Names the client code uses for the members above (same values).
-        Undefined = Unknown,
-        File = Document,
-        DocumentCollection = DocCollection,
-        ItList = Folder,
-        ItDocument = Document,
-        ItDocCollection = DocCollection,
-        OfficeDocument = DocCollection,
-        Note = Article,
-        ENTRY = Folder,
-        
         // Names the client code uses that have no member above.
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
@@ -418,16 +407,6 @@ namespace SydaRel.EvdavexServices {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SystemManageBackups = 0x4000000000000000,
 
-        // Names the client code uses for the members above (same values).
-        Read = View,
-        ReadProperties = View,
-        EditProperties = Modify,
-        Save = Modify,
-        Download = DocumentDownloadOriginal,
-        SaveNewVersion = Versioning,
-        DrAccessSet = DataroomInviteUsersInOwnGroup,
-        DrFullPermissionSet = DataroomInviteUsersInAnyGroup,
-        
         // Names the client code uses that have no member above.
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
@@ -688,11 +667,6 @@ namespace SydaRel.EvdavexServices {
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ContentFrozen = 0X00000012U,
 
-        // Names the client code uses for the members above (same values).
-        Inherited = None,
-        EditVersion = InProgress,
-        FinalVersion = Frozen,
-        
         // Names the client code uses that have no member above.
         
         [System.Runtime.Serialization.EnumMemberAttribute()]

@@ -433,12 +433,6 @@ namespace SydaRel.EvdavexServices
         [System.Runtime.Serialization.EnumMemberAttribute()]
         BrainmarkConversionError = 8014,
 
-        // Names the client code uses for the members above (same values).
-        Unknown = UnknownError,
-        SessionStateExpired = AccessDenied_InvalidSession,
-        DataroomPINRequired = AccessDenied_SMSRequired,
-        DataroomCertificateRequired = AccessDenied_CertificateRequired,
-        
         // Names the client code uses that have no member above.
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
@@ -528,9 +522,6 @@ namespace SydaRel.EvdavexServices
         [System.Runtime.Serialization.EnumMemberAttribute()]
         CompleteNegative = 16,
 
-        // Names the client code uses for the members above (same values).
-        Done = Complete,
-        
         // Names the client code uses that have no member above.
         
         [System.Runtime.Serialization.EnumMemberAttribute()]

@@ -8,10 +8,6 @@ namespace Evdavex.Client.Common.ServerOperations.Enums
         WriteStartupInformation,
         MigrateSettings,
         SetLoggingLevel,
-        DisabledMsoCommands,
-        LoggingInitialize = WriteStartupInformation,
-        SettingsMigrationInitialize = MigrateSettings,
-        LoggingSettingsInitialize = SetLoggingLevel,
-        ListDisabledMsoCommandsInitialize = DisabledMsoCommands
+        DisabledMsoCommands
     }
 }

@@ -51,26 +51,6 @@ namespace Evdavex.Client.Common.ServerOperations.Enums
         GetTree,
         MoveItem,
         UndoCheckout,
-        GetRootFolderNameOfDataroom,
-        NotSet = NoAction,
-        UploadItem = Upload,
-        CreateNewDocument = Upload,
-        DownloadItem = Download,
-        GetFile = Download,
-        CheckoutDocument = Checkout,
-        CheckinDocument = Checkin,
-        UndoCheckoutDocument = UndoCheckout,
-        CancelCheckout = UndoCheckout,
-        RenameItem = Rename,
-        SendMail = CreateMailItem,
-        CreateItemInWorkflow = CreateTask,
-        ExecuteAdHocSearch = Search,
-        GetItemsByCalendarEvents = GetCalendarItems,
-        GetDataroomList = GetDatarooms,
-        GetDRSecurityCategories = GetSecurityCategories,
-        GetRootFolder = GetRootItems,
-        GetRootFolderName = GetRootFolderNameOfDataroom,
-        SetDescriptionForItem = SetItemDescription,
-        SendForNextStep = SMSRequest
+        GetRootFolderNameOfDataroom
     }
 }

@@ -5,7 +5,6 @@ namespace Evdavex.Client.Common.ServerOperations.Enums
 	/// </summary>
 	public enum TerminationPartName
 	{
-		WriteTerminationInformationAndFlushLogFile,
-		LoggingTerminate = WriteTerminationInformationAndFlushLogFile
+		WriteTerminationInformationAndFlushLogFile
 	}
 }

@@ -35,8 +35,8 @@ namespace Evdavex.Client.Office.Core.ContextMenu.Handlers
         public ContextMenuClickHandlerResult HandleClick(ItemTag clickedItem, IWin32Window parentWindow, Action<bool> beforeServerOperationCallback)
         {
             // Check what UserInteractionHelper returned and handle it
-            if (UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(parentWindow), string.Format(_translationService.Translate("MsgText_DeleteConfirm"), clickedItem.Name), this._translationService.Translate("MsgTitle_AreYouSure"), UserInteractionResult.YES, false) ==
-                UserInteractionResult.YES)
+            if (UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(parentWindow), string.Format(_translationService.Translate("MsgText_DeleteConfirm"), clickedItem.Name), this._translationService.Translate("MsgTitle_AreYouSure"), UserInteractionResult.Yes, false) ==
+                UserInteractionResult.Yes)
             {
                 // Fires only after the user confirmed, so listeners never see a cancelled delete.
                 if (beforeServerOperationCallback != null)

@@ -159,19 +159,19 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             var value = DesignTime.SettingsService.DownloadSaveToLocationType;
             switch (value)
             {
-                case DownloadSaveToLocation.AskForPath:
+                case DownloadSaveToLocation.AskForLocation:
                     {
                         radioAskForSaveLocation.Checked = true;
                         break;
                     }
 
-                case DownloadSaveToLocation.Temporary:
+                case DownloadSaveToLocation.Temp:
                     {
                         radioSaveToTemp.Checked = true;
                         break;
                     }
 
-                case DownloadSaveToLocation.UserPath:
+                case DownloadSaveToLocation.Setting:
                     {
                         radioSaveToLocation.Checked = true;
                         break;
@@ -185,7 +185,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             debugPanel.Visible = DesignTime.SettingsService.AllowSendingLogFiles;
             // Only Debug counts as verbose. Any other stored level shows the box unchecked, and
             // unchecking it later stores Info.
-            cbEnableVerboseLogging.Checked = DesignTime.SettingsService.LoggingLevel == LoggingLevel.Debug;
+            cbEnableVerboseLogging.Checked = DesignTime.SettingsService.LoggingLevel == LoggingLevel.Verbose;
 
             // This setting lives on a separate interface. The cast throws if the settings service
             // does not implement ISettingsServiceOfficeCommands.
@@ -225,13 +225,13 @@ namespace Evdavex.Client.Office.Core.Controls.Options
         private void radioSaveToTemp_CheckedChanged(object sender, EventArgs e)
         {
             btnBrowse.Enabled = false;
-            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.Temporary;
+            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.Temp;
         }
 
         private void radioAskForSaveLocation_CheckedChanged(object sender, EventArgs e)
         {
             btnBrowse.Enabled = false;
-            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.AskForPath;
+            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.AskForLocation;
         }
 
         private void btnSendLogfile_Click(object sender, EventArgs e)
@@ -270,7 +270,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
         {
             saveTextBox.Enabled = radioSaveToLocation.Checked;
             btnBrowse.Enabled = radioSaveToLocation.Checked;
-            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.UserPath;
+            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.Setting;
         }
 
         private void automaticLinkType_CheckedChanged(object sender, EventArgs e)
@@ -327,7 +327,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             // the logging settings service are updated, so the new level applies now and is kept
             // for later.
             var level = DesignTime.SettingsService.LoggingLevel;
-            var newLevel = cbEnableVerboseLogging.Checked ? LoggingLevel.Debug : LoggingLevel.Info;
+            var newLevel = cbEnableVerboseLogging.Checked ? LoggingLevel.Verbose : LoggingLevel.Info;
 
             if (level != newLevel)
             {
@@ -335,7 +335,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
                 DesignTime.ServiceLocator.GetInstance<ILoggingSettingsService>().LoggingLevel = newLevel;
                 // The change is logged at Debug level through LogEssential, recording both the old
                 // and the new level.
-                DesignTime.LoggingService.LogEssential(LoggingLevel.Debug, "The logging level was changed from [ " + level + " ] to [ " + newLevel + " ]");
+                DesignTime.LoggingService.LogEssential(LoggingLevel.Verbose, "The logging level was changed from [ " + level + " ] to [ " + newLevel + " ]");
             }
         }
 

@@ -723,13 +723,13 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             // ProxyMode
             switch (DesignTime.SettingsService.ProxyMode)
             {
-                case ProxyMode.NoProxy:
+                case ProxyMode.None:
                     this.radNoProxy.Checked = true;
                     break;
-                case ProxyMode.DefaultProxy:
+                case ProxyMode.System:
                     this.radDefaultSystemProxy.Checked = true;
                     break;
-                case ProxyMode.ManualConfig:
+                case ProxyMode.Manual:
                     this.radManualProxy.Checked = true;
                     break;
                 default:
@@ -765,7 +765,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             if (this.radNoProxy.Checked)
             {
                 this.pProxySettingsPanel.Enabled = false;
-                DesignTime.SettingsService.ProxyMode = ProxyMode.NoProxy;
+                DesignTime.SettingsService.ProxyMode = ProxyMode.None;
             }
         }
 
@@ -783,7 +783,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             if (this.radDefaultSystemProxy.Checked)
             {
                 this.pProxySettingsPanel.Enabled = false;
-                DesignTime.SettingsService.ProxyMode = ProxyMode.DefaultProxy;
+                DesignTime.SettingsService.ProxyMode = ProxyMode.System;
             }
         }
 
@@ -801,7 +801,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
             if (this.radManualProxy.Checked)
             {
                 this.pProxySettingsPanel.Enabled = true;
-                DesignTime.SettingsService.ProxyMode = ProxyMode.ManualConfig;
+                DesignTime.SettingsService.ProxyMode = ProxyMode.Manual;
             }
         }
 

@@ -330,7 +330,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
             // file.
             _contextMenuHelper.Enabled = selectedItem != null && (selectedItem.IsDataroom
                                        || selectedItem.ItemType == ItemType.Folder
-                                       || selectedItem.ItemType == ItemType.File);
+                                       || selectedItem.ItemType == ItemType.Document);
         }
 
         protected virtual void OnShowRecentClick()
@@ -550,7 +550,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                 var search1 = new SearchFulltextCriteria { SearchString = searchTerm };
                 var search2 = new SearchLocationCriteria { ObjectID = currentDataroomLocation.Dataroom.ID, ObjectType = SearchLocationType.Dataroom };
                 var search3 = new SearchVersionCriteria { CurrentVersionOnly = true };
-                var search4 = new SearchObjectTypeCriteria { ItemTypes = new[] { ItemType.File, ItemType.Folder } };
+                var search4 = new SearchObjectTypeCriteria { ItemTypes = new[] { ItemType.Document, ItemType.Folder } };
                 criterias.Add(search1);
                 criterias.Add(search2);
                 criterias.Add(search3);
@@ -571,7 +571,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                 UserInteractionHelper.Instance.NotifyInformation(new WindowWrapper(this), DesignTime.TranslationService.Translate("Msg_ActionPaneControl_Text_Search"), DesignTime.TranslationService.Translate("Msg_ActionPaneControl_Title_Search"), false);
                 var result = search.Result.Data;
                 result.DataSource = result.DataSource.Where(r => r.Type == ItemType.Folder ||
-                                                                 (r.Type == ItemType.File && AllowedExtensions.Contains(Path.GetExtension(r.Name)))
+                                                                 (r.Type == ItemType.Document && AllowedExtensions.Contains(Path.GetExtension(r.Name)))
                                                             ).ToArray();
                 dataroomBrowser.DisplaySearchResults(result);
                 SetLocationButtonsEnabled(false);

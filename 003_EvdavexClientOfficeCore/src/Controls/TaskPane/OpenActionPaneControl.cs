@@ -171,7 +171,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                     var currentTag = ListViewHelper.GetTag(SelectedListViewItem);
                     // Failures while storing the recent entry are ignored so that the open request
                     // below still runs.
-                    DesignTime.SettingsService.AddRecent(new Recent(ServerWrappedObjectConverter.ItemTagConvert(currentTag), _applicationInfo.Application, RecentObjectType.DataRoom), _applicationInfo.Application);
+                    DesignTime.SettingsService.AddRecent(new Recent(ServerWrappedObjectConverter.ItemTagConvert(currentTag), _applicationInfo.Application, RecentObjectType.Folder), _applicationInfo.Application);
                 }
 
             }
@@ -223,7 +223,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                     var currentTag = ListViewHelper.GetTag(SelectedListViewItem);
                     // Same rule as the double click path: the recent entry points to the dataroom
                     // of the last navigation and a failure is ignored.
-                    DesignTime.SettingsService.AddRecent(new Recent(ServerWrappedObjectConverter.ItemTagConvert(currentTag), _applicationInfo.Application, RecentObjectType.DataRoom), _applicationInfo.Application);
+                    DesignTime.SettingsService.AddRecent(new Recent(ServerWrappedObjectConverter.ItemTagConvert(currentTag), _applicationInfo.Application, RecentObjectType.Folder), _applicationInfo.Application);
                 }
                
             }

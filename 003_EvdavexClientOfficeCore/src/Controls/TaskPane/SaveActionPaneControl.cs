@@ -47,7 +47,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                 {
                     // Saving is only possible into an entry; with no location or a non-entry
                     // selection the action does nothing and shows no message.
-                    if (CurrentLocationTag == null || CurrentLocationTag.ItemType != ItemType.ENTRY)
+                    if (CurrentLocationTag == null || CurrentLocationTag.ItemType != ItemType.Folder)
                         return;
 
                     //Filename validation
@@ -115,7 +115,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                         SaveRequested(this, new DataLoadEventArgs<ISaveOptions>()
                         {
                             Data = new SaveOptions(CurrentLocationTag,
-                                                   chkSaveAsPDF.Checked ? SaveAs.PDF : SaveAs.Plain,
+                                                   chkSaveAsPDF.Checked ? SaveAs.PDF : SaveAs.AsIs,
                                                    txtName.Text,
                                                    false,
                                                    false,

@@ -332,13 +332,13 @@ using System.Xml.Linq;
                 addin = Enum.TryParse(
                         GetAttributeAsString(xml, XMLAttrAddIn, ns),
                         out tempAddin)
-                    ? tempAddin : OneClientComponentType.Unknown;
+                    ? tempAddin : OneClientComponentType.Any;
 
                 RecentObjectType tempType;
                 type = Enum.TryParse(
                         GetAttributeAsString(xml, XMLAttrType, ns),
                         out tempType)
-                    ? tempType : RecentObjectType.Unknown;
+                    ? tempType : RecentObjectType.Any;
 
                 // A Path attribute marks the older recent-item format. When it is present, the
                 // centre, room, root folder and folder values taken from it replace the separate
@@ -346,7 +346,7 @@ using System.Xml.Linq;
                 string path = GetAttributeAsString(xml, XMLAttrPath, ns);
                 if (!string.IsNullOrEmpty(path))
                 {
-                    if (type == RecentObjectType.File)
+                    if (type == RecentObjectType.Document)
                     {
                         // For a file, the path has to end with the item name, or the entry is
                         // rejected. The comparison is the default culture-sensitive EndsWith.
@@ -372,7 +372,7 @@ using System.Xml.Linq;
                     // For a file, the last segment is the file name and is left out of the
                     // folders. For example, "C/R/Root/A/B/doc.docx" of type File gives folders
                     // "A/B", while "C/R/Root/A/B" of another type also gives "A/B".
-                    int offset = type == RecentObjectType.File ? 1 : 0;
+                    int offset = type == RecentObjectType.Document ? 1 : 0;
                     var folderList = new List<string>();
                     // Segments 0 to 2 are the centre, room and root folder, so the folder list
                     // starts at index 3. A file path with exactly four segments gives an empty
@@ -458,7 +458,7 @@ using System.Xml.Linq;
 
             switch (obj.Mode)
             {
-                case Evdavex.Client.Common.Enums.LoginMethods.NTLM:
+                case Evdavex.Client.Common.Enums.LoginMethods.UsernamePassword:
                     element.Add(
                         new XElement(
                             XMLElementLoginModeParameters,
@@ -466,14 +466,14 @@ using System.Xml.Linq;
                             new XElement(XMLElementUsername, obj.Username),
                             new XElement(XMLElementPassword, EncryptionHelper.EncryptString(obj.Password), new XAttribute(XMLAttrEncoding, XMLAttrOpenSSLEncodingValue))));
                     break;
-                case Evdavex.Client.Common.Enums.LoginMethods.X509:
+                case Evdavex.Client.Common.Enums.LoginMethods.Certificate:
                     element.Add(new XElement(
                         XMLElementLoginModeParameters,
                         new XElement(XMLElementCertificateIssuer, obj.CertificateIssuer),
                         new XElement(XMLElementCertificateSubject, obj.CertificateSubject),
                         new XElement(XMLElementCertificateSerialNumber, obj.CertificateSerialNumber)));
                     break;
-                case Evdavex.Client.Common.Enums.LoginMethods.BOSS:
+                case Evdavex.Client.Common.Enums.LoginMethods.Saml:
                     // For BOSS only the username is kept; no password or certificate data is
                     // stored.
                     element.Add(new XElement(XMLElementLoginModeParameters, new XElement(XMLElementUsername, obj.Username)));
@@ -507,7 +507,7 @@ using System.Xml.Linq;
             {
                 switch (mode)
                 {
-                    case Evdavex.Client.Common.Enums.LoginMethods.NTLM:
+                    case Evdavex.Client.Common.Enums.LoginMethods.UsernamePassword:
                         // RememberPassword is parsed without a default, so a missing attribute
                         // throws here and the exception is not caught.
                         bool rememberPassword = bool.Parse(GetAttributeAsString(modeParameters, XMLAttrRememberPassword, ns));
@@ -563,13 +563,13 @@ using System.Xml.Linq;
                         }
 
                         break;
-                    case Evdavex.Client.Common.Enums.LoginMethods.X509:
+                    case Evdavex.Client.Common.Enums.LoginMethods.Certificate:
                         string issuer = GetElementValueAsString(modeParameters, XMLElementCertificateIssuer, ns);
                         string subject = GetElementValueAsString(modeParameters, XMLElementCertificateSubject, ns);
                         string serialNumber = GetElementValueAsString(modeParameters, XMLElementCertificateSerialNumber, ns);
                         obj = new ServerConfig(serverUrl, useCertificatePinning, subject, issuer, serialNumber);
                         return true;
-                    case Evdavex.Client.Common.Enums.LoginMethods.BOSS:
+                    case Evdavex.Client.Common.Enums.LoginMethods.Saml:
                         string usernameBoss = GetElementValueAsString(modeParameters, XMLElementUsername, ns);
                         obj = new ServerConfig(serverUrl, useCertificatePinning, usernameBoss);
                         return true;

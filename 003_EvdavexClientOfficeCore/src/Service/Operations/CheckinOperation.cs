@@ -75,7 +75,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                 _checkinHandler.HandleCheckin(wrappedObject);
 
                 Succeeded = true;
-                Status = OperationStatus.Succeeded;
+                Status = OperationStatus.Complete;
 
             }
             catch (Exception)

@@ -35,7 +35,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
         private readonly IDocumentVersionService _documentVersionService;
 
         public CheckoutOperation(IApplicationInfo applicationInfo, ITranslationService translationService, ILoggingService loggingService, ICheckoutHandler checkoutHandler, IDocumentLockedDialog documentLockedDialog, INotifyOnDocumentUnlockService notifyOnDocumentUnlockService, IBackgroundWorkerService backgroundWorkerService, ISaveDocumentHelper saveDocumentHelper, IDownloader downloader, IDownloadHandler downloadHandler, IDocumentVersionService documentVersionService)
-            : base(OperationAction.CheckOut, loggingService, translationService)
+            : base(OperationAction.Checkout, loggingService, translationService)
         {
             _applicationInfo = applicationInfo;
             _checkoutHandler = checkoutHandler;
@@ -50,7 +50,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
 
         public override void Run()
         {
-            _loggingService.Log(LoggingLevel.Debug, "CheckOutOperation.Run()");
+            _loggingService.Log(LoggingLevel.Verbose, "CheckOutOperation.Run()");
             var wopi = (IOfficeWrappedObject) (Parameters[0]);
 
             // Nothing is done for unsaved items, items without a server, items already checked out
@@ -94,7 +94,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                 // Kept as Inherited unless the checkout failed and the item was
                                 // reloaded; the value is passed on to the download handler if the
                                 // document is reloaded.
-                                VersionStatus versionStatus = VersionStatus.Inherited;
+                                VersionStatus versionStatus = VersionStatus.None;
                                 if (e.Args<IServerRequestResult<bool>>().Data.Error != null)
                                 {
                                     // Reads the item bypassing the cache so the lock holder and
@@ -144,12 +144,12 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                                 }
                                                 finally
                                                 {
-                                                    Status = OperationStatus.Completed;
+                                                    Status = OperationStatus.Complete;
                                                     Succeeded = false;
                                                 }
                                         }
                                         else if ((document.IsAutoVersioned == null || !document.IsAutoVersioned.Value) &&
-                                                 (document.VersionStatus == VersionStatus.StorageReleased || document.VersionStatus == VersionStatus.EditVersion))
+                                                 (document.VersionStatus == VersionStatus.StorageReleased || document.VersionStatus == VersionStatus.InProgress))
                                         {
                                             var createVersion = wopi.Server.CreateNewItemVersion(wopi.ItemID);
                                             if (createVersion.Result == RequestResultCode.Success)
@@ -240,14 +240,14 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                 }
                                 _checkoutHandler.HandleCheckout(wopi);
                                 Succeeded = wopi.IsCheckedOut != null && wopi.IsCheckedOut.Value && !fileIsNewer;
-                                Status = OperationStatus.Completed;
+                                Status = OperationStatus.Complete;
                             }
                         }
                         catch (Exception exception)
                         {
                             _loggingService.Log(LoggingLevel.Error, "Error on check out: " + exception.Message);
                             wopi.IsCheckedOut = false;
-                            Status = OperationStatus.Error;
+                            Status = OperationStatus.Failed;
                         }
                     };
                     // Run returns here; all outcome reporting happens in RunWorkerCompleted.
@@ -257,7 +257,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
             catch (Exception)
             {
                 DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(wopi);
-                Status = OperationStatus.Error;
+                Status = OperationStatus.Failed;
             }
         }
     }

@@ -18,10 +18,10 @@ namespace Evdavex.Client.Office.Core.Service.Operations
         /// </summary>
         public override void Run()
         {
-            _loggingService.Log(LoggingLevel.Debug, "CloseOperation.Run()");
+            _loggingService.Log(LoggingLevel.Verbose, "CloseOperation.Run()");
             ((IOfficeWrappedObject) (Parameters[0])).Close();
             Succeeded = true;
-            Status = OperationStatus.Completed;
+            Status = OperationStatus.Complete;
         }
     }
 }

@@ -85,7 +85,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
         {
             // if the error didn't come from a request that was directly performed after coming back from offline we show
             // an error message if not forbidden by the client
-            _loggingService.Log(LoggingLevel.Errors, logMessage);
+            _loggingService.Log(LoggingLevel.Error, logMessage);
             // More than one pending offline request means the error followed a return from offline
             // mode, so the dialog is skipped.
             if (document.Server.OfflineRequests <= 1)

@@ -129,8 +129,8 @@ namespace Evdavex.Client.Office.Core.Service.Operations
             {
                 switch (operation.Status)
                 {
-                    case OperationStatus.Cancelled:
-                    case OperationStatus.Finished:
+                    case OperationStatus.Failed:
+                    case OperationStatus.Complete:
                         {
                             _loggingService.Log(LoggingLevel.Verbose, "Removing Operation from Queue because it is finished: " + operation);
                             remove = true;
@@ -148,7 +148,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
 
                             switch (operation.Status)
                             {
-                                case OperationStatus.Started:
+                                case OperationStatus.Running:
                                     // A Started operation is left alone; its own Run has to set
                                     // Finished or Cancelled for it to be removed.
                                     break;
@@ -172,7 +172,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                         {
                                             // Set to Started before the task is created so the
                                             // next tick does not launch Run a second time.
-                                            operation.Status = OperationStatus.Started;
+                                            operation.Status = OperationStatus.Running;
                                             // Start operation
                                             Task task = new Task(operation.Run);
                                             task.Start();

@@ -147,7 +147,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                     (s, e) => DesignTime.ApplicationHelperService.UpdateProgressStatus(doc, e.ProgressPercentage), (s, e) =>
                     {
                         _uploadHandler.CompleteUpload(doc, e);
-                        Status = OperationStatus.Finished;
+                        Status = OperationStatus.Complete;
                         Succeeded = true;
                     });
             }
@@ -156,7 +156,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                 _loggingService.Log(LoggingLevel.Error, "Error on save: " + ex.Message);
                 // Cancelled lets the manager remove the operation on its next tick, and Succeeded
                 // stays unset so linked operations are dropped too.
-                Status = OperationStatus.Cancelled;
+                Status = OperationStatus.Failed;
             }
         }
 
@@ -172,7 +172,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                 // IsAutoVersioned is nullable; a missing value counts as not auto-versioned.
                 if (docTemp.IsAutoVersioned != null && docTemp.IsAutoVersioned.Value)
                 {
-                    if (docTemp.VersionStatus == SydaRel.EvdavexServices.VersionStatus.FinalVersion || docTemp.VersionStatus == SydaRel.EvdavexServices.VersionStatus.OriginalVersion)
+                    if (docTemp.VersionStatus == SydaRel.EvdavexServices.VersionStatus.Frozen || docTemp.VersionStatus == SydaRel.EvdavexServices.VersionStatus.OriginalVersion)
                     {
                         var resultCreateVersion = doc.Server.CreateNewItemVersion(doc.ItemID);
                         if (resultCreateVersion.Result != RequestResultCode.Success)

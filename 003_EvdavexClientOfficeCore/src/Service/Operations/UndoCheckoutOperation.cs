@@ -83,14 +83,14 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                 _checkinHandler.HandleCheckin(doc);
 
                 Succeeded = true;
-                Status = OperationStatus.Finished;
+                Status = OperationStatus.Complete;
             }
             catch (Exception)
             {
                 // Cancelled with Succeeded false makes the manager drop this operation and any
                 // operation linked to it.
                 Succeeded = false;
-                Status = OperationStatus.Cancelled;
+                Status = OperationStatus.Failed;
             }
             finally
             {

@@ -6,15 +6,6 @@ namespace Evdavex.Client.Common.Service.Operations.Enums
     Checkin,
     Save,
     Close,
-    UndoCheckout,
-    CheckoutOperation = Checkout,
-    CheckOut = Checkout,
-    CheckoutRevision = Checkout,
-    CheckinOperation = Checkin,
-    SaveOperation = Save,
-    CloseOperation = Close,
-    UndoCheckoutOperation = UndoCheckout,
-    UndoCheckoutOperations = UndoCheckout,
-    Cancel = UndoCheckout
+    UndoCheckout
   }
 }

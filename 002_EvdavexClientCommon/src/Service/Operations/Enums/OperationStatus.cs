@@ -8,12 +8,6 @@ namespace Evdavex.Client.Common.Service.Operations.Enums
     Pending = 5,
     Running = 6,
     Complete = 7,
-    Failed = 8,
-    Started = Running,
-    Completed = Complete,
-    Finished = Complete,
-    Succeeded = Complete,
-    Cancelled = Failed,
-    Error = Failed
+    Failed = 8
   }
 }

@@ -54,9 +54,9 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Handlers
                 {
                     // A pending save-as flag is only cleared here, and the item identity is left
                     // as it was; the next completed upload goes through the update path.
-                    if (document.ObjectSaveAs != SaveAs.No)
+                    if (document.ObjectSaveAs != SaveAs.AsIs)
                     {
-                        document.ObjectSaveAs = SaveAs.No;
+                        document.ObjectSaveAs = SaveAs.AsIs;
                     }
                     else
                     {

@@ -89,7 +89,7 @@ namespace Evdavex.Client.Office.Excel
             get
             {
                 if (_applicationInfo == null)
-                    _applicationInfo = new ApplicationInfo(Assembly.GetAssembly(GetType()), OneClientComponentType.OneClientComponentExcelAddin, ".xlsx", OfficeExtensions.ExcelExtensions);
+                    _applicationInfo = new ApplicationInfo(Assembly.GetAssembly(GetType()), OneClientComponentType.Excel, ".xlsx", OfficeExtensions.ExcelExtensions);
                 return _applicationInfo;
             }
         }
@@ -299,7 +299,7 @@ namespace Evdavex.Client.Office.Excel
             Document doc = e.Document;
             IDocumentDownloader downloader = ServiceLocatorX.GetInstance<IDocumentDownloader>();
 
-            var recent = new Recent(ServerWrappedObjectConverter.TreeItemConvert(doc.ID, e.Server), OneClientComponentType.OneClientComponentExcelAddin, RecentObjectType.RecentEvdavexServerObject);
+            var recent = new Recent(ServerWrappedObjectConverter.TreeItemConvert(doc.ID, e.Server), OneClientComponentType.Excel, RecentObjectType.Document);
             IOfficeWrappedObject wrappedObject = GetWrappedWorkbook(hostApplication.ActiveWorkbook);
             downloader.Get(wrappedObject, doc.Name, doc.ID, doc.Version, null, e.Server, recent, false, this.AddInService.ApplicationInfo.Application);
         }
@@ -397,7 +397,7 @@ namespace Evdavex.Client.Office.Excel
         private void OpenDocument(object sender, DataLoadEventArgs<IItemTag> data)
         {
             var downloader = ServiceLocatorX.GetInstance<IDocumentDownloader>();
-            var recent = new Recent(ServerWrappedObjectConverter.ItemTagConvert(data.Data), OneClientComponentType.OneClientComponentExcelAddin, RecentObjectType.RecentEvdavexServerObject);
+            var recent = new Recent(ServerWrappedObjectConverter.ItemTagConvert(data.Data), OneClientComponentType.Excel, RecentObjectType.Document);
 
             IOfficeWrappedObject wrappedObject = GetWrappedWorkbook(hostApplication.ActiveWorkbook);
             downloader.Get(wrappedObject, data.Data.Name, data.Data.TreeItem.ID, null, data.Data.TreeItem.ParentID, data.Data.Server, recent, true, this.AddInService.ApplicationInfo.Application);

@@ -284,7 +284,7 @@ namespace Evdavex.Client.Office.Excel
             // is copied to LastSaveTime and DownloadDate in the constructor, so the server content
             // is never newer and the newer-version prompt never appears for a sent item.
             var downloadProperties = new Evdavex.Client.Office.Core.Service.FileTransfer.DownloadProperties(filename, server, sendItem.ItemId, sendItem.VersionId, null, null, false, -1, DateTime.MaxValue, ((Document)result.Data).VersionStatus);
-            downloadProperties.WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(result.Data.ID, server), Common.Enums.OneClientComponentType.NONE, Common.Enums.RecentObjectType.File);
+            downloadProperties.WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(result.Data.ID, server), Common.Enums.OneClientComponentType.Any, Common.Enums.RecentObjectType.Document);
             // Add throws if an entry for this file name is already queued.
             base.ApplicationInfo.DownloadedProperties.Add(filename, downloadProperties);
             return;

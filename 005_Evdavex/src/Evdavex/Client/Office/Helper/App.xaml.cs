@@ -28,7 +28,7 @@ namespace Evdavex.Client.Office.Helper
 
         private void Application_Startup(object sender, StartupEventArgs e)
         {
-            var container = DependencyContainer.SetupDependencyContainer(new ApplicationInfo(Assembly.GetAssembly(GetType()), OneClientComponentType.OfficeHelper, "*.*", new[] { "*.*" }));
+            var container = DependencyContainer.SetupDependencyContainer(new ApplicationInfo(Assembly.GetAssembly(GetType()), OneClientComponentType.ProtocolHandler, "*.*", new[] { "*.*" }));
 
             var initService = container.GetInstance<IApplicationInitializeService>();
             initService.Initialize();
@@ -51,13 +51,58 @@ namespace Evdavex.Client.Office.Helper
 
                 if (arg.ToLower().StartsWith("evdavex:"))
                 {
-                    var link = new HelperArguments(arg);
-                    Mode = link.Mode;
-                    ItemId = link.ItemId;
-                    UserID = link.UserID;
-                    Sender = link.Sender;
-                    PermissionsRequested = link.PermissionsRequested;
-                    serverUrl = link.ServerUrl;
+                    var unescapedArgs = Uri.UnescapeDataString(arg);
+                    var cleanargs = unescapedArgs.Replace("evdavex:", string.Empty);
+                    var completeargs = cleanargs.Split(new Char[] { '&' });
+                    var mode = completeargs[0];
+
+                    Logger.Write("mode: " + mode);
+                    switch (mode.ToLower())
+                    {
+                        case "download":
+                            Mode = HelperMode.Download;
+                            break;
+                        case "permissionrequest":
+                            Mode = HelperMode.PermissionsRequest;
+                            break;
+                        case "otp":
+                            Mode = HelperMode.Otp;
+                            break;
+                    }
+
+                    if (Mode == HelperMode.Otp)
+                    {
+                        serverUrl = completeargs[1];
+                        Logger.Write("serverUrl: " + serverUrl);
+
+                        ItemId = Convert.ToInt32(completeargs[2]);
+                        Logger.Write("itemId: " + ItemId);
+                    }
+
+                    if (Mode == HelperMode.Download)
+                    {
+                        serverUrl = completeargs[1];
+                        Logger.Write("serverUrl: " + serverUrl);
+
+                        ItemId = Convert.ToInt32(completeargs[2]);
+                        Logger.Write("itemId: " + ItemId);
+                        Sender = completeargs[3];
+                        PermissionsRequested = completeargs[4];
+                    }
+
+                    if (Mode == HelperMode.PermissionsRequest)
+                    {
+                        serverUrl = completeargs[1];
+                        Logger.Write("serverUrl: " + serverUrl);
+
+                        ItemId = Convert.ToInt32(completeargs[2]);
+                        Logger.Write("itemId: " + ItemId);
+
+                        UserID = Convert.ToInt32(completeargs[3]);
+                        Logger.Write("UserID: " + UserID);
+                        Sender = completeargs[4];
+                        PermissionsRequested = completeargs[5];
+                    }
                 }
             }
 

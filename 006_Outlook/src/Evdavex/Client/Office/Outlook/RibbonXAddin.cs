@@ -86,7 +86,7 @@ namespace Evdavex.Client.Office.Outlook
         {
             try
             {
-                return System.Convert.ToInt32(control.Tag) <= DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Outlook).Count();
+                return System.Convert.ToInt32(control.Tag) <= DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Folder).Count();
             }
             catch { }
             return false;
@@ -99,7 +99,7 @@ namespace Evdavex.Client.Office.Outlook
                 // Tags are 1-based, so tag "3" reads the third recent at array index 2. An index
                 // past the end throws and falls back to the generic label.
                 int recentIndex = System.Convert.ToInt32(control.Tag) - 1;
-                return DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Outlook).ToArray()[recentIndex].Name;
+                return DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Folder).ToArray()[recentIndex].Name;
             }
             catch { }
             return DesignTime.TranslationService.Translate("Lbl_Recent_Folders");
@@ -112,7 +112,7 @@ namespace Evdavex.Client.Office.Outlook
                 int recentIndex = System.Convert.ToInt32(control.Tag) - 1;
                 // Same indexing as the label; the folder path appears as the tooltip, or the
                 // generic label when the entry is missing.
-                return DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Outlook).ToArray()[recentIndex].Directory;
+                return DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Folder).ToArray()[recentIndex].Directory;
             }
             catch { }
             return DesignTime.TranslationService.Translate("Lbl_Recent_Folders");
@@ -129,7 +129,7 @@ namespace Evdavex.Client.Office.Outlook
                 {
                     return true;
                 }
-                return recentIndex <= DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Outlook).Count();
+                return recentIndex <= DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Folder).Count();
             }
             catch { }
             return false;
@@ -140,7 +140,7 @@ namespace Evdavex.Client.Office.Outlook
             try
             {
                 int recentIndex = System.Convert.ToInt32(control.Tag) - 1;
-                IRecent recent = DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Outlook).ToArray()[recentIndex];
+                IRecent recent = DesignTime.SettingsService.GetRecents(_applicationInfo.Application, RecentObjectType.Folder).ToArray()[recentIndex];
                 // Re-adding the chosen entry records it again as recently used, which can change
                 // the order the other buttons read on the next refresh.
                 DesignTime.SettingsService.AddRecent(recent, _applicationInfo.Application);

@@ -48,7 +48,7 @@ namespace Evdavex.Client.Office.Outlook
 
         public IApplicationInfo ApplicationInfo
         {
-            get { return _applicationInfo ?? (_applicationInfo = new ApplicationInfo(Assembly.GetAssembly(GetType()), OneClientComponentType.OCOutlook, ".*", OfficeExtensions.AllOfficeExtensions)); }
+            get { return _applicationInfo ?? (_applicationInfo = new ApplicationInfo(Assembly.GetAssembly(GetType()), OneClientComponentType.Outlook, ".*", OfficeExtensions.AllOfficeExtensions)); }
         }
 
         public IServiceLocator ServiceLocatorX

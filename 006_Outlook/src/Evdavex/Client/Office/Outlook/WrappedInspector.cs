@@ -233,7 +233,7 @@ namespace Evdavex.Client.Office.Outlook
         {
             var result = false;
             // Only files can be checked; any other item type returns false.
-            if(tag.ItemType != ItemType.File) return result;
+            if(tag.ItemType != ItemType.Document) return result;
             var permissions = tag.TreeItem.PermissionMask;
             if((permissions & (uint)PermissionMask.SeeUser) == (uint)PermissionMask.SeeUser)
             {
@@ -320,7 +320,7 @@ namespace Evdavex.Client.Office.Outlook
                             if (tag.DownloadTag == null)
                             {
                                 // no DownloadTag available
-                                if (tag.ItemType == ItemType.File)
+                                if (tag.ItemType == ItemType.Document)
                                 {
                                     // link type file  
                                     // -->  get default link properties (protected, expires in 60 days)

@@ -53,7 +53,7 @@ namespace Evdavex.Client.Office.Powerpoint
             }
 
             // Files downloaded to the temp folder are flagged for deletion when closed.
-            this.DeleteOnClose = (this.SettingsService.DownloadSaveToLocationType == DownloadSaveToLocation.TempFolder);
+            this.DeleteOnClose = (this.SettingsService.DownloadSaveToLocationType == DownloadSaveToLocation.Temp);
 
             this.AddInOpen = true;
 
@@ -327,7 +327,7 @@ namespace Evdavex.Client.Office.Powerpoint
             // which is what the constructor then uses as DownloadDate and LastSaveTime.
             DownloadProperties addition = new DownloadProperties(fullName, server, item.ItemId, item.VersionId, null, null, false, -1, DateTime.MaxValue, ((SydaRel.EvdavexServices.Document)result.Data).VersionStatus);
 
-            addition.WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(result.Data.ID, server), OneClientComponentType.OneClient, RecentObjectType.Document);
+            addition.WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(result.Data.ID, server), OneClientComponentType.Powerpoint, RecentObjectType.Document);
 
             // Add throws if the path already has an entry.
             this.ApplicationInfo.DownloadedProperties.Add(fullName, addition);

@@ -24,12 +24,12 @@ namespace Evdavex.Client.Tools.Localization
             {
                 if(language == TranslationLanguage.Other)
                 {
-                    language = TranslationLanguage.English;
+                    language = TranslationLanguage.Eng;
                 }
 
                 // Other is already mapped to English above, so the repeated check here never
                 // changes the language; "en" is passed as the fallback code.
-                string language2Letter = TranslationLanguageLookUpService.Get2LetterKey(language == TranslationLanguage.Other ? TranslationLanguage.English : language, "en");
+                string language2Letter = TranslationLanguageLookUpService.Get2LetterKey(language == TranslationLanguage.Other ? TranslationLanguage.Eng : language, "en");
                 if (!flags.ContainsKey(language2Letter))
                 {
                     Assembly asm = Assembly.GetAssembly(typeof(LanguageFlagService));
@@ -53,7 +53,7 @@ namespace Evdavex.Client.Tools.Localization
         {
             get
             {
-                return GetImage(TranslationLanguage.English);
+                return GetImage(TranslationLanguage.Eng);
             }
         }
 
@@ -61,7 +61,7 @@ namespace Evdavex.Client.Tools.Localization
         {
             get
             {
-                return GetImage(TranslationLanguage.German);
+                return GetImage(TranslationLanguage.Deu);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Evdavex.Client.Tools.Localization
         {
             get
             {
-                return GetImage(TranslationLanguage.French);
+                return GetImage(TranslationLanguage.Fra);
             }
         }
 
@@ -77,7 +77,7 @@ namespace Evdavex.Client.Tools.Localization
         {
             get
             {
-                return GetImage(TranslationLanguage.Portuguese);
+                return GetImage(TranslationLanguage.Por);
             }
         }
 
@@ -85,7 +85,7 @@ namespace Evdavex.Client.Tools.Localization
         {
             get
             {
-                return GetImage(TranslationLanguage.Spanish);
+                return GetImage(TranslationLanguage.Spa);
             }
         }
 
@@ -93,7 +93,7 @@ namespace Evdavex.Client.Tools.Localization
         {
             get
             {
-                return GetImage(TranslationLanguage.Italian);
+                return GetImage(TranslationLanguage.Ita);
             }
         }
 

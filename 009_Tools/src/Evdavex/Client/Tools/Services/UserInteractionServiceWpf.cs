@@ -52,7 +52,7 @@ namespace Evdavex.Client.Tools.Services
 		public override UserInteractionResult NotifyQuestionOKCancel(string message, string title, UserInteractionResult defaultResult, Wrappers.IWindowWrapper owner = null, bool useStringsAsKey = true)
 		{
             // Written inside the dispatched lambda; stays NotSet only if the delegate never runs.
-            UserInteractionResult result = UserInteractionResult.NotSet;
+            UserInteractionResult result = UserInteractionResult.None;
             dispatcher.Invoke(() =>
             {
                 var texts = Transform(title, message, useStringsAsKey);
@@ -66,7 +66,7 @@ namespace Evdavex.Client.Tools.Services
 
 		public override UserInteractionResult NotifyQuestionYesNo(string message, string title, UserInteractionResult defaultResult, Wrappers.IWindowWrapper owner = null, bool useStringsAsKey = true)
 		{
-            UserInteractionResult result = UserInteractionResult.NotSet;
+            UserInteractionResult result = UserInteractionResult.None;
             dispatcher.Invoke(() =>
             {
                 var texts = Transform(title, message, useStringsAsKey);
@@ -80,7 +80,7 @@ namespace Evdavex.Client.Tools.Services
 
 		public override UserInteractionResult NotifyQuestionYesNoCancel(string message, string title, UserInteractionResult defaultResult, Wrappers.IWindowWrapper owner = null, bool useStringsAsKey = true)
 		{
-            UserInteractionResult result = UserInteractionResult.NotSet;
+            UserInteractionResult result = UserInteractionResult.None;
             dispatcher.Invoke(() =>
             {
                 var texts = Transform(title, message, useStringsAsKey);

@@ -186,10 +186,10 @@ namespace Evdavex.Client.Office.Helper.Util
                 }
                 _user = userResult.Data;
 
-                PermissionBits pb = PermissionBits.Download | PermissionBits.Read | PermissionBits.ReadProperties;
+                PermissionBits pb = PermissionBits.DocumentDownloadOriginal | PermissionBits.View;
                 if (App.PermissionsRequested == "o")
                 {
-                    pb = PermissionBits.EditProperties;
+                    pb = PermissionBits.Modify;
                 }
 
                 var hasPermissionsResult = App.Server.HasPermissionsForUser(_item.ID, App.Server.UserID, pb);

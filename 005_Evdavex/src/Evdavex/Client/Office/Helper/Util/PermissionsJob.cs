@@ -107,10 +107,10 @@ namespace Evdavex.Client.Office.Helper.Util
                     document.Name));
                 updateWindow.SetProgressIsIndeterminate(true);
 
-                PermissionBits bits = PermissionBits.Read | PermissionBits.Print | PermissionBits.Save | PermissionBits.Export | PermissionBits.SaveNewVersion;
+                PermissionBits bits = PermissionBits.View | PermissionBits.Print | PermissionBits.Modify | PermissionBits.Export | PermissionBits.Versioning;
                 if (App.PermissionsRequested == "o")
                 {
-                    bits = PermissionBits.Read;
+                    bits = PermissionBits.View;
                 }
                 var req = App.Server.SetPermissionsForUser(
                                                                 App.ItemId, 
@@ -133,9 +133,9 @@ namespace Evdavex.Client.Office.Helper.Util
                                                                 App.UserID, 
                                                                 bits
                                                                );
-                    if (req.Result != RequestResultCode.Success || !req2.Data)
+                    if (req2.Result != RequestResultCode.Success || !req2.Data)
                     {
-                        UserInteractionHelper.Instance.NotifyError(new WindowWrapper(updateWindow), req2.Error.Message, null, false);
+                        UserInteractionHelper.Instance.NotifyError(new WindowWrapper(updateWindow), req2.Error != null ? req2.Error.Message : "MsgText_UnableToSetPermissions", null, req2.Error == null);
                         Logger.Write("Unable to set permissions");
                         Environment.Exit(1);
                     }               

@@ -107,7 +107,7 @@ namespace Evdavex.Client.Office.Outlook.BL
                                 // each save alters the stored item.
                                 if (hasChanges)
                                 {
-                                    _loggingService.Log(LoggingLevel.DEBUG, "WindowOnSelectionChange: Direct Links Added (Saving mail)");
+                                    _loggingService.Log(LoggingLevel.Verbose, "WindowOnSelectionChange: Direct Links Added (Saving mail)");
                                     ItemHelper.SetBody(displayedMailItem, mailHtmlWrapper.Html);
                                     displayedMailItem.Save();
                                 }
@@ -122,7 +122,7 @@ namespace Evdavex.Client.Office.Outlook.BL
                         // this runs even when adding the direct links failed.
                         if (!displayedFromList) return;
                         if (!mailHtmlWrapper.ReplaceDirectLinksWithOtp()) return;
-                        _loggingService.Log(LoggingLevel.DEBUG, "WindowOnSelectionChange: Replaced dataroom links");
+                        _loggingService.Log(LoggingLevel.Verbose, "WindowOnSelectionChange: Replaced dataroom links");
                         ItemHelper.SetBody(displayedMailItem, mailHtmlWrapper.Html);
                         displayedMailItem.Save();
                     }

@@ -153,7 +153,7 @@ namespace Evdavex.Client.Office.Outlook.BL
             {
                 // Only files are recorded; other associated item types are skipped, and duplicates
                 // are not filtered.
-                if (item.Item.Type == SydaRel.EvdavexServices.ItemType.File)
+                if (item.Item.Type == SydaRel.EvdavexServices.ItemType.Document)
                 {
                     // Requires _server to be set before this runs, since its URL is stored with
                     // each reference.

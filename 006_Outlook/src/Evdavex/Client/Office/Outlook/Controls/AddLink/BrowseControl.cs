@@ -384,7 +384,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
 
                 ItemTag item = selectorForm.SelectedNode.GetTag();
                 Globals.AddIn.AddInRibbon.InvalidateRecentsButtons();
-                this.ReInitBrowser(new Recent(item.ItemTagConvert(), Globals.AddIn.ApplicationInfo.Application, RecentObjectType.Dataroom));
+                this.ReInitBrowser(new Recent(item.ItemTagConvert(), Globals.AddIn.ApplicationInfo.Application, RecentObjectType.Folder));
             }
         }
 
@@ -1127,7 +1127,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
             try
             {
                 DesignTime.SettingsService.AddRecent(
-                    new Recent(tag.ItemTagConvert(), Globals.AddIn.ApplicationInfo.Application, RecentObjectType.Dataroom),
+                    new Recent(tag.ItemTagConvert(), Globals.AddIn.ApplicationInfo.Application, RecentObjectType.Folder),
                     Globals.AddIn.ApplicationInfo.Application);
 
                 Globals.AddIn.AddInRibbon.InvalidateRecentsButtons();

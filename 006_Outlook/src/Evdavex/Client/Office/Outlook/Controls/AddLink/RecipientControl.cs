@@ -334,7 +334,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
 
                 // Either flag alone is enough to invite members. A failed permission request
                 // leaves the button hidden.
-                if (!serverPermission.HasFlag(PermissionBits.DrFullPermissionSet) && !serverPermission.HasFlag(PermissionBits.DrAccessSet))
+                if (!serverPermission.HasFlag(PermissionBits.DataroomInviteUsersInAnyGroup) && !serverPermission.HasFlag(PermissionBits.DataroomInviteUsersInOwnGroup))
                 {
                     return;
                 }
