@@ -70,6 +70,12 @@ namespace Evdavex.Tests.AddIns
             Run(app, nameof(DocumentAddInHost.ProgressOfAnOperationShowsInTheStatusPane));
         }
 
+        [Fact]
+        public void AProxyChangedInOptionsIsUsedByTheNextRequest()
+        {
+            Run("word", nameof(DocumentAddInHost.AProxyChangedInOptionsIsUsedByTheNextRequest));
+        }
+
         private static void Run(string app, string job)
         {
             var serverUrl = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("DATAROOM_SERVER_DIR")
@@ -303,6 +309,19 @@ namespace Evdavex.Tests.AddIns
             Assert.NotNull(VisiblePane(AddInPaneType.ProgressStatus));
             DesignTime.ApplicationHelperService.HideProgressStatus(wrapped);
             Assert.Null(VisiblePane(AddInPaneType.ProgressStatus, false));
+        }
+
+        public void AProxyChangedInOptionsIsUsedByTheNextRequest()
+        {
+            // Options, servers: manual proxy 127.0.0.1:3128, a request, then port 3129 and the next request.
+            DesignTime.SettingsService.ProxyMode = ProxyMode.Manual;
+            DesignTime.SettingsService.ProxyAddress = "127.0.0.1";
+            DesignTime.SettingsService.ProxyPort = 3128;
+            server.Ping();
+            DesignTime.SettingsService.ProxyPort = 3129;
+            server.Ping();
+            // The service clients go through WebRequest.DefaultWebProxy (the stand-in's 127.0.0.1 bypasses it).
+            Assert.Equal(new Uri("http://127.0.0.1:3129/"), System.Net.WebRequest.DefaultWebProxy.GetProxy(new Uri("https://dataroom.example/")));
         }
 
         /// <summary>Clicks a ribbon button of the active window: calls the onAction callback its ribbon XML names.</summary>

@@ -1352,7 +1352,8 @@ namespace Evdavex.Client.Office.Core.Service
                         // but we cannot un-set it and reset the config values because the singleton keeps the last values.
                         // we can set UseDefaultWebProxy to true to allow the .NET-Framework to handle resolving proxies.
                         SydaRel.Properties.Settings.Default.Proxy = DesignTime.SettingsService.GetWebProxy() as System.Net.WebProxy;
-                        SydaRel.Properties.Settings.Default.UseDefaultWebProxy = true;
+                        // SydaRel installs Proxy only while UseDefaultWebProxy is false (ISettings.Apply), as in the default case below.
+                        SydaRel.Properties.Settings.Default.UseDefaultWebProxy = (SydaRel.Properties.Settings.Default.Proxy == null);
                     }
 
                     break;
