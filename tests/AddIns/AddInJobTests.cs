@@ -275,6 +275,7 @@ namespace Evdavex.Tests.AddIns
             WaitFor(() => DesignTime.ApplicationHelperService.Documents.Any(document => document != saved && document.ItemID == stored.ID));
             var opened = DesignTime.ApplicationHelperService.Documents.Single(document => document != saved);
             Assert.Equal("Report of " + app, File.ReadAllText(opened.FullName));
+            Assert.Equal(stored.ParentID, opened.FolderId);
         }
 
         public void PropertiesShowsAndCreateTaskMakesATaskForAStoredDocument()
