@@ -13,6 +13,7 @@ using Evdavex.Client.Common.Services;
 using Evdavex.Client.Common.Setting;
 using Evdavex.Client.Office.Core.Converters;
 using Evdavex.Client.Office.Core.DataContainer;
+using Evdavex.Client.Office.Core.Forms;
 using Evdavex.Client.Office.Core.Service;
 using Evdavex.Client.Office.Core.Util;
 using Evdavex.Client.Office.Outlook;
@@ -62,9 +63,9 @@ namespace Evdavex.Tests.Outlook
         }
 
         [Fact]
-        public void InsideAFolderTheStorePaneSearchesTheDataroom()
+        public void InsideAFolderTheStorePaneCreatesAFolderAndSearches()
         {
-            Run(nameof(OutlookHost.InsideAFolderTheStorePaneSearchesTheDataroom));
+            Run(nameof(OutlookHost.InsideAFolderTheStorePaneCreatesAFolderAndSearches));
         }
 
         [Fact]
@@ -100,6 +101,7 @@ namespace Evdavex.Tests.Outlook
         private ISettingsService settings;
         private IServer server;
         private string serverUrl;
+        private string newFolder;
         private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
 
         public object GetService(Type serviceType)
@@ -153,6 +155,12 @@ namespace Evdavex.Tests.Outlook
                     ((RadioButton)Find(dialog, "radioStoreInDR")).Checked = true;
                     ((ComboBox)Find(dialog, "storeLocationComboBox")).SelectedIndex = 0;
                     ((CheckBox)Find(dialog, "autoInsertLinkAfterStore")).Checked = true;
+                    ((Button)Find(dialog, "btnOk")).PerformClick();
+                }
+                // Asked for a new folder's name: the one the job chose.
+                foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<FolderNameDialog>().Where(form => form.Visible).ToList())
+                {
+                    Find(dialog, "txtName").Text = newFolder;
                     ((Button)Find(dialog, "btnOk")).PerformClick();
                 }
                 foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
@@ -271,7 +279,7 @@ namespace Evdavex.Tests.Outlook
             Assert.NotEqual(Link(copies["bob@example.com"]), Link(copies["carol@example.com"]));
         }
 
-        public void InsideAFolderTheStorePaneSearchesTheDataroom()
+        public void InsideAFolderTheStorePaneCreatesAFolderAndSearches()
         {
             ribbon.ShowEvdavexOutlookStore(new RibbonControl { Id = "showEvdavexOulookStore", Context = explorer });
             var storePane = factory.CustomTaskPaneCollections.SelectMany(panes => panes).Single(pane => pane.Control is DataroomStorePane).Control;
@@ -288,6 +296,10 @@ namespace Evdavex.Tests.Outlook
             browse.GetType().GetMethod("BtnStartSearchClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browse, new object[] { browse, EventArgs.Empty });
             var results = (ListView)Find(browse, "lvBrowser");
             WaitFor(() => results.Items.Cast<ListViewItem>().Any(item => item.Text == "Offer.txt"));
+
+            newFolder = "Letters " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            browse.GetType().GetMethod("TsmiNewFolderClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browse, new object[] { browse, EventArgs.Empty });
+            WaitFor(() => server.GetItemByName(contracts.ID, newFolder).Data is global::SydaRel.EvdavexServices.Folder);
         }
 
         public void LinkTypeChosenForTheMailStaysWhenMoreLinksAreInserted()

@@ -60,9 +60,9 @@ namespace Evdavex.Client.Office.Core.Commands
             // Clears any earlier error so a stale message is not shown beside the new outcome.
             this._statusPanelOnAddInPaneService.HideError();
 
-            // Folders can only be created in a data room itself or in an item typed as dataroom;
+            // Folders can only be created in a data room itself or in a folder;
             // otherwise the command silently does nothing.
-            if (this._itemTag.IsDataroom || this._itemTag.ItemType == SydaRel.EvdavexServices.ItemType.dataroom)
+            if (this._itemTag.IsDataroom || this._itemTag.ItemType == SydaRel.EvdavexServices.ItemType.Folder)
             {
                 using (FolderNameDialog dialog = new Forms.FolderNameDialog())
                 {

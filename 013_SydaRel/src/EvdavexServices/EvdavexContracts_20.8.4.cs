@@ -67,9 +67,6 @@ namespace SydaRel.EvdavexServices {
         TransferPackage = 0x0104u,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        dataroom = 0x0105u,
-        
-        [System.Runtime.Serialization.EnumMemberAttribute()]
         roomFolderLink = 0x0106u,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
