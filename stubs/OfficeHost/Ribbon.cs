@@ -226,7 +226,7 @@ namespace OfficeHost
             var entry = new Entry { X = x, Id = IdOf(x), Item = item, Group = group, Toggle = Toggles.Contains(x.Name.LocalName) };
             entries.Add(entry);
             items.Add(item);
-            if (!(item is ToolStripDropDownItem) && Attr(x, "onAction") != null)
+            if ((!(item is ToolStripDropDownItem) || item is ToolStripMenuItem) && Attr(x, "onAction") != null)
                 item.Click += (s, e) => Guard(() => Action(entry));
             Refresh(entry);
             return entry;
