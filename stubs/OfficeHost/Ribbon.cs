@@ -93,6 +93,7 @@ namespace OfficeHost
         private readonly RibbonUI ui;
         private readonly Func<object> context;
         private readonly List<Entry> entries = new List<Entry>();
+        private bool fitting;
 
         public RibbonView(RibbonUI ui, Func<object> context)
         {
@@ -135,6 +136,9 @@ namespace OfficeHost
                 e.X.Name.LocalName, e.Id, e.Item.Text, e.Item.Enabled, e.Visible, e.Toggle ? " pressed=" + e.Pressed : ""));
         }
 
+        /// <summary>Raised before a control's onAction runs (a click activates the window the ribbon is in).</summary>
+        public event Action Acting;
+
         /// <summary>Raised after a control's onAction ran (the window then docks the panes the action showed).</summary>
         public event Action Acted;
 
@@ -159,13 +163,49 @@ namespace OfficeHost
             }
             foreach (var entry in entries.Where(e => id == null || e.Id == id || e.Group?.Id == id))
                 Refresh(entry);
+            foreach (TabPage page in TabPages)
+                page.Controls[0].PerformLayout();
         }
 
-        private static ToolStrip NewStrip(TabPage page)
+        /// <summary>Office shows the whole group: the controls wrap into rows, and the ribbon is as high as they need.</summary>
+        private ToolStrip NewStrip(TabPage page)
         {
-            var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
+            var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), LayoutStyle = ToolStripLayoutStyle.Flow };
+            strip.Layout += (s, e) =>
+            {
+                // after the layout pass (the tab control's sizes are settled then)
+                if (IsHandleCreated && !fitting)
+                {
+                    fitting = true;
+                    BeginInvoke(new Action(Fit));
+                }
+            };
             page.Controls.Add(strip);
             return strip;
+        }
+
+        private void Fit()
+        {
+            fitting = false;
+            var strip = SelectedTab?.Controls.OfType<ToolStrip>().FirstOrDefault();
+            if (strip == null)
+                return;
+            // the rows the flow makes at the strip's width (not read from the items' bounds, which follow the height)
+            int x = 0, top = 0, row = 0;
+            foreach (var item in strip.Items.Cast<ToolStripItem>().Where(i => i.Available))
+            {
+                var size = item.GetPreferredSize(Size.Empty) + item.Margin.Size;
+                if (x > 0 && x + size.Width > strip.DisplayRectangle.Width)
+                {
+                    top += row;
+                    x = row = 0;
+                }
+                x += size.Width;
+                row = Math.Max(row, size.Height);
+            }
+            int height = Height - DisplayRectangle.Height + SelectedTab.Padding.Vertical + top + row + strip.Padding.Vertical + 4;
+            if (height != Height)
+                Height = height;
         }
 
         private void Create(XElement x, ToolStripItemCollection items, Entry group, bool inMenu)
@@ -238,6 +278,7 @@ namespace OfficeHost
             var onAction = Attr(entry.X, "onAction");
             if (onAction == null)
                 throw new InvalidOperationException(entry.Id + " has no onAction");
+            Acting?.Invoke();
             if (entry.Toggle)
                 ui.Call(onAction, Control(entry), !entry.Pressed);
             else if (entry.X.Name.LocalName == "command")
