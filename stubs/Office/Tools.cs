@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.StandIn;
@@ -179,11 +180,13 @@ namespace Microsoft.Office.Tools
         }
     }
 
-    /// <summary>The add-in's task panes.</summary>
+    /// <summary>The add-in's task panes. The add-in makes the collection on Office's UI thread.</summary>
     public class CustomTaskPaneCollection : IEnumerable<CustomTaskPane>, IDisposable
     {
         private readonly AddInBase owner;
         private readonly List<CustomTaskPane> panes = new List<CustomTaskPane>();
+        private readonly SynchronizationContext ui = SynchronizationContext.Current;
+        private readonly Thread uiThread = Thread.CurrentThread;
 
         internal CustomTaskPaneCollection(AddInBase owner)
         {
@@ -198,7 +201,7 @@ namespace Microsoft.Office.Tools
 
         public CustomTaskPane Add(UserControl control, string title, object window)
         {
-            var pane = new CustomTaskPane(control, title, window);
+            var pane = new CustomTaskPane(control, title, window, ui, uiThread);
             lock (panes) panes.Add(pane);
             return pane;
         }
@@ -240,12 +243,16 @@ namespace Microsoft.Office.Tools
     /// <summary>A task pane: a user control docked in a host window. It starts hidden, docked right.</summary>
     public class CustomTaskPane : IDisposable
     {
+        private readonly SynchronizationContext ui;
+        private readonly Thread uiThread;
         private bool visible;
         private bool disposed;
         private object dockPosition;
 
-        internal CustomTaskPane(UserControl control, string title, object window)
+        internal CustomTaskPane(UserControl control, string title, object window, SynchronizationContext ui, Thread uiThread)
         {
+            this.ui = ui;
+            this.uiThread = uiThread;
             Control = control;
             Title = title;
             Window = window;
@@ -272,6 +279,12 @@ namespace Microsoft.Office.Tools
             get { return visible; }
             set
             {
+                // Called from another thread, Office shows or hides the pane on its UI thread (COM marshalling).
+                if (ui != null && Thread.CurrentThread != uiThread)
+                {
+                    ui.Send(_ => Visible = value, null);
+                    return;
+                }
                 if (visible == value)
                     return;
                 visible = value;
