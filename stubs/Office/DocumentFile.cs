@@ -12,6 +12,9 @@ using System.Text;
 using System.Xml.Linq;
 using Microsoft.Office.Core;
 
+// the host program (stubs/OfficeHost) reaches a document's window and activates it, as Office's own windows do
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("OfficeHost")]
+
 namespace Microsoft.Office.StandIn
 {
     internal sealed class DocumentFile
@@ -60,6 +63,12 @@ namespace Microsoft.Office.StandIn
                 throw new COMException("Sorry, we couldn't find " + fullName + ".", unchecked((int)0x800A03EC));
             readOnly |= (File.GetAttributes(fullName) & FileAttributes.ReadOnly) != 0;
             return new DocumentFile(fullName, File.ReadAllBytes(fullName), readOnly);
+        }
+
+        /// <summary>A new blank document: no file yet, under the name Office gives it ("Book1", "Document1", ...).</summary>
+        public static DocumentFile New(string name)
+        {
+            return new DocumentFile(name, new byte[0], false);
         }
 
         public bool IsSameFile(string path)

@@ -100,6 +100,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Workbooks : IEnumerable
     {
         private readonly Application application;
+        private int blank;
 
         internal Workbooks(Application application)
         {
@@ -134,6 +135,14 @@ namespace Microsoft.Office.Interop.Excel
             var workbook = new Workbook(application, DocumentFile.Open(Filename, ReadOnly is bool && (bool)ReadOnly));
             Items.Add(workbook);
             application.OnWorkbookOpen(workbook);
+            return workbook;
+        }
+
+        /// <summary>A new blank workbook, the active one (what choosing "Blank workbook" opens).</summary>
+        public Workbook Add([Optional] object Template)
+        {
+            var workbook = new Workbook(application, DocumentFile.New("Book" + ++blank));
+            Items.Add(workbook);
             return workbook;
         }
 

@@ -108,6 +108,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     public class Presentations : IEnumerable
     {
         private readonly Application application;
+        private int blank;
 
         internal Presentations(Application application)
         {
@@ -140,6 +141,14 @@ namespace Microsoft.Office.Interop.PowerPoint
             var presentation = new Presentation(application, DocumentFile.Open(FileName, ReadOnly == MsoTriState.msoTrue));
             Items.Add(presentation);
             application.OnPresentationOpen(presentation);
+            return presentation;
+        }
+
+        /// <summary>A new blank presentation, the active one (what choosing "Blank presentation" opens).</summary>
+        public Presentation Add(MsoTriState WithWindow = MsoTriState.msoTrue)
+        {
+            var presentation = new Presentation(application, DocumentFile.New("Presentation" + ++blank));
+            Items.Add(presentation);
             return presentation;
         }
 

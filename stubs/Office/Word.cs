@@ -114,6 +114,8 @@ namespace Microsoft.Office.Interop.Word
             [Optional] ref object Revert, [Optional] ref object WritePasswordDocument, [Optional] ref object WritePasswordTemplate,
             [Optional] ref object Format, [Optional] ref object Encoding, [Optional] ref object Visible, [Optional] ref object OpenAndRepair,
             [Optional] ref object DocumentDirection, [Optional] ref object NoEncodingDialog, [Optional] ref object XMLTransform);
+
+        Document Add([Optional] ref object Template, [Optional] ref object NewTemplate, [Optional] ref object DocumentType, [Optional] ref object Visible);
     }
 
     [ComImport]
@@ -299,6 +301,7 @@ namespace Microsoft.Office.Interop.Word
         private sealed class DocumentsCollection : Documents
         {
             private readonly ApplicationClass application;
+            private int blank;
 
             public DocumentsCollection(ApplicationClass application)
             {
@@ -326,6 +329,14 @@ namespace Microsoft.Office.Interop.Word
                 var document = new DocumentClass(application, DocumentFile.Open((string)FileName, ReadOnly is bool && (bool)ReadOnly));
                 application.documents.Add(document);
                 application.DocumentOpen?.Invoke(document);
+                return document;
+            }
+
+            /// <summary>A new blank document, the active one (what choosing "Blank document" opens).</summary>
+            public Document Add([Optional] ref object Template, [Optional] ref object NewTemplate, [Optional] ref object DocumentType, [Optional] ref object Visible)
+            {
+                var document = new DocumentClass(application, DocumentFile.New("Document" + ++blank));
+                application.documents.Add(document);
                 return document;
             }
 

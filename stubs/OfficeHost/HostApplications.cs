@@ -58,54 +58,151 @@ namespace OfficeHost
         public abstract void Quit();
     }
 
-    /// <summary>Excel, Word, PowerPoint: a list of the open documents; selecting one activates it.</summary>
+    /// <summary>Excel, Word, PowerPoint: every open document has a window of its own (its ribbon and panes), the active one in
+    /// front; the main window lists the open documents (selecting one activates it) and is what shows when none is open.</summary>
     internal abstract class DocumentHost : HostApplication
     {
         private readonly ListBox list = new ListBox { IntegralHeight = false };
+        private readonly Dictionary<object, DocumentWindow> windows = new Dictionary<object, DocumentWindow>();
         private MainWindow window;
+        private AddInRuntime runtime;
+        private object shown;
+        private int opened;
+        private bool refreshing;
 
-        protected abstract IEnumerable<KeyValuePair<string, bool>> Documents { get; }
+        /// <summary>The main window is no document's window.</summary>
+        public override object ActiveWindow => null;
 
-        protected abstract string ActiveDocument { get; }
+        protected abstract IEnumerable<object> Documents { get; }
 
-        protected abstract void SaveActive();
+        protected abstract object ActiveDocument { get; }
 
-        protected abstract void CloseActive();
+        protected abstract string FullNameOf(object document);
 
-        public override Control CreateView(MainWindow mainWindow, AddInRuntime runtime)
+        protected abstract bool SavedOf(object document);
+
+        protected abstract object WindowOf(object document);
+
+        protected abstract void Activate(object document);
+
+        protected abstract void Save(object document);
+
+        protected abstract void Close(object document);
+
+        /// <summary>A new blank document (the start screen's "Blank").</summary>
+        public abstract void New();
+
+        /// <summary>Subscribes to the application's open event.</summary>
+        protected abstract void WhenOpened(Action opened);
+
+        public override Control CreateView(MainWindow mainWindow, AddInRuntime addInRuntime)
         {
             window = mainWindow;
+            runtime = addInRuntime;
             list.SelectedIndexChanged += (s, e) =>
             {
-                var selected = list.SelectedItem as string;
-                if (selected != null && selected != ActiveDocument)
-                    Command("activate " + selected, () => Open(selected));
+                var selected = Documents.ElementAtOrDefault(list.SelectedIndex);
+                if (!refreshing && selected != null)
+                    Command("activate " + FullNameOf(selected), () => Show(selected));
             };
+            // Office shows an opened document's window, active, before it raises the open event (the add-in's handler takes
+            // the active window); the host subscribes before the add-in loads, and works on its UI thread.
+            WhenOpened(() =>
+            {
+                if (window.InvokeRequired)
+                    window.Invoke(new Action(RefreshView));
+                else
+                    RefreshView();
+            });
+            // The add-in opens and closes documents too: the windows follow the open documents.
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) => RefreshView();
+            timer.Start();
+            window.FormClosed += (s, e) => timer.Dispose();
             return list;
         }
 
         public override void BuildMenu(ToolStripMenuItem file, MainWindow mainWindow)
         {
+            BuildMenu(file, (Form)mainWindow, null);
+        }
+
+        private void BuildMenu(ToolStripMenuItem file, Form owner, object document)
+        {
+            file.DropDownItems.Add("&New", null, (s, e) => Command("new", New));
             file.DropDownItems.Add("&Open...", null, (s, e) =>
             {
                 using (var dialog = new OpenFileDialog())
-                    if (dialog.ShowDialog(mainWindow) == DialogResult.OK)
+                    if (dialog.ShowDialog(owner) == DialogResult.OK)
                         Command("open " + dialog.FileName, () => Open(dialog.FileName));
             });
-            file.DropDownItems.Add("&Save", null, (s, e) => Command("save", SaveActive));
-            file.DropDownItems.Add("&Close", null, (s, e) => Command("close", CloseActive));
+            if (document == null)
+                return;
+            file.DropDownItems.Add("&Save", null, (s, e) => Command("save", () => Save(document)));
+            file.DropDownItems.Add("&Close", null, (s, e) => Command("close", () => Close(document)));
+            file.DropDownItems.Add("E&xit", null, (s, e) => window.Close());
         }
 
+        /// <summary>Opens a window for each new document, closes those of closed ones, brings the active one to front.</summary>
         public override void RefreshView()
         {
             var documents = Documents.ToList();
-            list.BeginUpdate();
-            list.Items.Clear();
-            list.Items.AddRange(documents.Select(d => (object)d.Key).ToArray());
-            list.SelectedItem = ActiveDocument;
-            list.EndUpdate();
-            var active = documents.FirstOrDefault(d => d.Key == ActiveDocument);
-            window.Text = Name + " (Office stand-in)" + (active.Key == null ? "" : " - " + Path.GetFileName(active.Key) + (active.Value ? "" : " *"));
+            foreach (var closed in windows.Keys.Except(documents).ToList())
+            {
+                windows[closed].CloseWindow();
+                windows.Remove(closed);
+            }
+            foreach (var document in documents.Where(d => !windows.ContainsKey(d)))
+            {
+                var documentWindow = new DocumentWindow(runtime, WindowOf(document), () =>
+                {
+                    if (Documents.Contains(document))
+                        Command("close", () => Close(document));
+                });
+                BuildMenu(documentWindow.File, documentWindow, document);
+                var menu = new ToolStripMenuItem("&Window");
+                menu.DropDownOpening += (s, e) =>
+                {
+                    menu.DropDownItems.Clear();
+                    foreach (var other in Documents)
+                        menu.DropDownItems.Add(FullNameOf(other), null, (o, a) => Command("activate " + FullNameOf(other), () => Show(other)));
+                };
+                menu.DropDownItems.Add("...");
+                documentWindow.Menu.Items.Add(menu);
+                documentWindow.ShowRibbon(RibbonId);
+                if (documentWindow.Ribbon != null)
+                    documentWindow.Ribbon.Acting += () => Show(document);
+                documentWindow.StartPosition = FormStartPosition.Manual;
+                int offset = 24 * (1 + opened++ % 8);
+                documentWindow.Location = new System.Drawing.Point(window.Left + offset, window.Top + offset);
+                windows[document] = documentWindow;
+                documentWindow.Show();
+            }
+            var active = ActiveDocument;
+            if (active != null && active != shown)
+                Show(active);
+            shown = active;
+            var names = documents.Select(d => FullNameOf(d) + (SavedOf(d) ? "" : " *")).ToList();
+            refreshing = true;
+            if (!names.SequenceEqual(list.Items.Cast<string>()))
+            {
+                list.Items.Clear();
+                list.Items.AddRange(names.ToArray());
+            }
+            list.SelectedIndex = documents.IndexOf(active);
+            refreshing = false;
+            foreach (var document in documents)
+                windows[document].Title(Path.GetFileName(names[documents.IndexOf(document)]) + " - " + Name + " (Office stand-in)");
+        }
+
+        /// <summary>Activates the document and its window (in front, with the keyboard focus), as a click on that window does.</summary>
+        private void Show(object document)
+        {
+            Activate(document);
+            shown = document;
+            DocumentWindow documentWindow;
+            if (windows.TryGetValue(document, out documentWindow))
+                documentWindow.Raise();
         }
 
         private void Command(string what, Action action)
@@ -123,14 +220,17 @@ namespace OfficeHost
         public override object Application => app;
         public override COMAddIns COMAddIns => app.COMAddIns;
         public override string RibbonId => "Microsoft.Excel.Workbook";
-        public override object ActiveWindow => app.ActiveWindow;
-        protected override string ActiveDocument => app.ActiveWorkbook?.FullName;
-        protected override IEnumerable<KeyValuePair<string, bool>> Documents =>
-            app.Workbooks.Cast<Excel.Workbook>().Select(w => new KeyValuePair<string, bool>(w.FullName, w.Saved));
-
+        protected override object ActiveDocument => app.ActiveWorkbook;
+        protected override IEnumerable<object> Documents => app.Workbooks.Cast<object>();
+        protected override string FullNameOf(object document) => ((Excel.Workbook)document).FullName;
+        protected override bool SavedOf(object document) => ((Excel.Workbook)document).Saved;
+        protected override object WindowOf(object document) => ((Excel.Workbook)document).Window;
+        protected override void Activate(object document) => ((Excel.Workbook)document).Activate();
+        protected override void Save(object document) => ((Excel.Workbook)document).Save();
+        protected override void Close(object document) => ((Excel.Workbook)document).Close(false);
+        public override void New() => app.Workbooks.Add();
+        protected override void WhenOpened(Action opened) => app.WorkbookOpen += workbook => opened();
         public override void Open(string path) => app.Workbooks.Open(path);
-        protected override void SaveActive() => app.ActiveWorkbook?.Save();
-        protected override void CloseActive() => app.ActiveWorkbook?.Close(false);
         public override void Quit() => app.Quit();
     }
 
@@ -142,10 +242,15 @@ namespace OfficeHost
         public override object Application => app;
         public override COMAddIns COMAddIns => app.COMAddIns;
         public override string RibbonId => "Microsoft.Word.Document";
-        public override object ActiveWindow => app.ActiveWindow;
-        protected override string ActiveDocument => app.ActiveDocument?.FullName;
-        protected override IEnumerable<KeyValuePair<string, bool>> Documents =>
-            app.Documents.Cast<Word.Document>().Select(d => new KeyValuePair<string, bool>(d.FullName, d.Saved));
+        protected override object ActiveDocument => app.ActiveDocument;
+        protected override IEnumerable<object> Documents => app.Documents.Cast<object>();
+        protected override string FullNameOf(object document) => ((Word.Document)document).FullName;
+        protected override bool SavedOf(object document) => ((Word.Document)document).Saved;
+        protected override object WindowOf(object document) => ((Word.DocumentClass)document).Window;
+        protected override void Activate(object document) => ((Word.DocumentClass)document).Activate();
+        protected override void Save(object document) => ((Word.Document)document).Save();
+        public override void New() => app.Documents.Add();
+        protected override void WhenOpened(Action opened) => app.DocumentOpen += document => opened();
 
         public override void Open(string path)
         {
@@ -153,12 +258,10 @@ namespace OfficeHost
             app.Documents.Open(ref fileName);
         }
 
-        protected override void SaveActive() => app.ActiveDocument?.Save();
-
-        protected override void CloseActive()
+        protected override void Close(object document)
         {
             object saveChanges = false, missing = Type.Missing;
-            app.ActiveDocument?.Close(ref saveChanges, ref missing, ref missing);
+            ((Word.Document)document).Close(ref saveChanges, ref missing, ref missing);
         }
 
         public override void Quit()
@@ -176,14 +279,17 @@ namespace OfficeHost
         public override object Application => app;
         public override COMAddIns COMAddIns => app.COMAddIns;
         public override string RibbonId => "Microsoft.PowerPoint.Presentation";
-        public override object ActiveWindow => app.ActiveWindow;
-        protected override string ActiveDocument => app.ActiveWindow?.Presentation.FullName;
-        protected override IEnumerable<KeyValuePair<string, bool>> Documents => app.Presentations.Cast<PowerPoint.Presentation>()
-            .Select(p => new KeyValuePair<string, bool>(p.FullName, p.Saved == MsoTriState.msoTrue));
-
+        protected override object ActiveDocument => app.ActivePresentation;
+        protected override IEnumerable<object> Documents => app.Presentations.Cast<object>();
+        protected override string FullNameOf(object document) => ((PowerPoint.Presentation)document).FullName;
+        protected override bool SavedOf(object document) => ((PowerPoint.Presentation)document).Saved == MsoTriState.msoTrue;
+        protected override object WindowOf(object document) => ((PowerPoint.Presentation)document).Window;
+        protected override void Activate(object document) => app.Presentations.Items.Activate((PowerPoint.Presentation)document);
+        protected override void Save(object document) => ((PowerPoint.Presentation)document).Save();
+        protected override void Close(object document) => ((PowerPoint.Presentation)document).Close();
+        public override void New() => app.Presentations.Add();
+        protected override void WhenOpened(Action opened) => app.PresentationOpen += presentation => opened();
         public override void Open(string path) => app.Presentations.Open(path);
-        protected override void SaveActive() => app.ActivePresentation?.Save();
-        protected override void CloseActive() => app.ActivePresentation?.Close();
 
         public override void Quit()
         {

@@ -129,6 +129,55 @@ namespace OfficeHost
         }
     }
 
+    /// <summary>The window of one open document: its ribbon (whose context is the document's window object) and its panes.
+    /// Closing it closes the document; it closes when the document has closed.</summary>
+    internal sealed class DocumentWindow : HostWindow
+    {
+        private readonly TextBox content = new TextBox { ReadOnly = true };
+        private readonly Action close;
+        private bool closing;
+
+        public DocumentWindow(AddInRuntime runtime, object window, Action close)
+            : base(runtime, () => window, false)
+        {
+            this.close = close;
+            Menu.Items.Add(File);
+            SetContent(content);
+        }
+
+        public ToolStripMenuItem File { get; } = new ToolStripMenuItem("&File");
+
+        public void Title(string title)
+        {
+            if (Text != title)
+                Text = content.Text = title;
+        }
+
+        /// <summary>In front, active, with the keyboard focus.</summary>
+        public void Raise()
+        {
+            BringToFront();
+            Activate();
+            content.Focus();
+        }
+
+        public void CloseWindow()
+        {
+            closing = true;
+            Close();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (!closing && e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                close();
+            }
+        }
+    }
+
     internal sealed class MainWindow : HostWindow
     {
         private readonly HostApplication host;
@@ -172,9 +221,12 @@ namespace OfficeHost
         /// <summary>After the document state changed: the ribbon asks again, the view and panes follow the active window.</summary>
         public void Changed()
         {
-            Ribbon?.Invalidate((string)null);
             host.RefreshView();
-            SyncPanes();
+            foreach (var window in Application.OpenForms.OfType<HostWindow>().ToList())
+            {
+                window.Ribbon?.Invalidate((string)null);
+                window.SyncPanes();
+            }
         }
 
         protected override void OnLoad(EventArgs e)
@@ -185,7 +237,10 @@ namespace OfficeHost
                 Run("startup", () =>
                 {
                     runtime.Load();
-                    ShowRibbon(host.RibbonId);
+                    runtime.GetRibbon(host.RibbonId);
+                    // a document's ribbon shows in the document's window
+                    if (!(host is DocumentHost))
+                        ShowRibbon(host.RibbonId);
                     runtime.Start();
                 });
             }
@@ -210,6 +265,9 @@ namespace OfficeHost
         {
             foreach (var file in options.Open)
                 Run("open " + file, () => host.Open(file));
+            // started without files, Office opens a blank document
+            if (options.Open.Count == 0 && host is DocumentHost)
+                Run("new", ((DocumentHost)host).New);
             if (options.NewMail)
                 Run("new mail", ((OutlookHost)host).NewMail);
             Changed();

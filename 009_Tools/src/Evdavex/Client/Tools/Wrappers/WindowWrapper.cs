@@ -55,15 +55,27 @@ namespace Evdavex.Client.Tools.Wrappers
 		}
 
 		// Mono does not track Process.MainWindowHandle (it stays 0): the main window of this process
-		// is then its first visible top-level form.
+		// is then its active top-level window (the active form, or where no window manager reports
+		// one, the form holding the keyboard focus; an owned form stands for its owner), else its
+		// first visible top-level form.
 		private static IntPtr MainWindowHandleOf(Process process)
 		{
 			if (process.MainWindowHandle != IntPtr.Zero || process.Id != Process.GetCurrentProcess().Id)
 				return process.MainWindowHandle;
+			Form active = Form.ActiveForm, first = null;
 			foreach (Form form in System.Windows.Forms.Application.OpenForms)
-				if (form.Visible && form.Owner == null && !form.IsDisposed)
-					return form.Handle;
-			return IntPtr.Zero;
+			{
+				if (!form.Visible || form.IsDisposed)
+					continue;
+				if (active == null && form.ContainsFocus)
+					active = form;
+				if (first == null && form.Owner == null)
+					first = form;
+			}
+			while (active != null && active.Owner != null)
+				active = active.Owner;
+			active = active ?? first;
+			return active == null ? IntPtr.Zero : active.Handle;
 		}
 
 		public IntPtr Handle
