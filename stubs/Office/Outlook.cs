@@ -5,8 +5,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text;
 using Microsoft.Office.Core;
 using Microsoft.Office.StandIn;
 
@@ -502,11 +504,63 @@ namespace Microsoft.Office.Interop.Outlook
             SelectionChange?.Invoke();
         }
 
+        /// <summary>Host side: what Outlook hands to a drop target (or the clipboard) for the selected mails dragged (or copied)
+        /// out of its list: "FileGroupDescriptorW" (the count, then a FILEDESCRIPTORW naming each mail's file "subject.msg"),
+        /// "FileContents" (the first mail's file; the stand-in writes a mail as MIME text, not in Outlook's .msg format) and
+        /// "RenPrivateSourceFolder" (the folder they come from).</summary>
+        public System.Windows.Forms.IDataObject GetDragData()
+        {
+            var mails = Enumerable.Range(1, Selection.Count).Select(i => Selection[i]).OfType<MailItem>().ToList();
+            var contents = mails.Select(mail => Encoding.UTF8.GetBytes("From: " + mail.SenderEmailAddress + "\r\nTo: " + mail.To + "\r\nSubject: "
+                + mail.Subject + "\r\nMIME-Version: 1.0\r\nContent-Type: text/html; charset=utf-8\r\n\r\n" + mail.HTMLBody)).ToList();
+            var descriptor = new MemoryStream();
+            var writer = new BinaryWriter(descriptor);
+            writer.Write(mails.Count);
+            for (int i = 0; i < mails.Count; i++)
+            {
+                var name = string.Concat((mails[i].Subject.Length == 0 ? "Untitled" : mails[i].Subject).Take(250)
+                    .Select(c => "\\/:*?\"<>|".IndexOf(c) >= 0 || char.IsControl(c) ? '_' : c)) + ".msg";
+                var chars = Encoding.Unicode.GetBytes(name);
+                writer.Write(0x40); // FD_FILESIZE
+                writer.Write(new byte[60]);
+                writer.Write(0);
+                writer.Write(contents[i].Length);
+                writer.Write(chars);
+                writer.Write(new byte[520 - chars.Length]);
+            }
+            var data = new DragData();
+            data.SetData("FileGroupDescriptorW", descriptor.ToArray());
+            if (contents.Count > 0)
+                data.SetData("FileContents", contents[0]);
+            data.SetData("RenPrivateSourceFolder", Encoding.Unicode.GetBytes(CurrentFolder.Name));
+            return data;
+        }
+
         void _Explorer.Close()
         {
             explorers.Remove(this);
             Close?.Invoke();
         }
+    }
+
+    /// <summary>Data by format name, as a drop target reads it. Outlook hands over a COM data object; Mono's DataObject declares
+    /// the COM interface without implementing it, so the stand-in hands over the formats only.</summary>
+    internal sealed class DragData : System.Windows.Forms.IDataObject
+    {
+        private readonly Dictionary<string, object> formats = new Dictionary<string, object>();
+
+        public object GetData(string format, bool autoConvert) => formats.TryGetValue(format, out var value) ? value : null;
+        public object GetData(string format) => GetData(format, true);
+        public object GetData(Type format) => GetData(format.FullName, true);
+        public bool GetDataPresent(string format, bool autoConvert) => formats.ContainsKey(format);
+        public bool GetDataPresent(string format) => formats.ContainsKey(format);
+        public bool GetDataPresent(Type format) => formats.ContainsKey(format.FullName);
+        public string[] GetFormats(bool autoConvert) => formats.Keys.ToArray();
+        public string[] GetFormats() => formats.Keys.ToArray();
+        public void SetData(string format, bool autoConvert, object data) => formats[format] = data;
+        public void SetData(string format, object data) => formats[format] = data;
+        public void SetData(Type format, object data) => formats[format.FullName] = data;
+        public void SetData(object data) => formats[data.GetType().FullName] = data;
     }
 
     public class Selection

@@ -344,6 +344,20 @@ namespace OfficeHost
                     explorer.AddToSelection(line.Item);
             };
             items.DoubleClick += (s, e) => (items.SelectedItem as ItemLine)?.Display();
+            // Selected mails are dragged (or copied with Ctrl+C) out of the list with the data Outlook hands over.
+            var down = System.Drawing.Point.Empty;
+            items.MouseDown += (s, e) => down = e.Location;
+            items.MouseMove += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Left && explorer.Selection.Count > 0 && (Math.Abs(e.X - down.X) > SystemInformation.DragSize.Width
+                    || Math.Abs(e.Y - down.Y) > SystemInformation.DragSize.Height))
+                    items.DoDragDrop(explorer.GetDragData(), DragDropEffects.Copy);
+            };
+            items.KeyDown += (s, e) =>
+            {
+                if (e.Control && e.KeyCode == Keys.C && explorer.Selection.Count > 0)
+                    Clipboard.SetDataObject(explorer.GetDragData());
+            };
             var view = new Panel();
             items.Dock = DockStyle.Fill;
             view.Controls.Add(items);
@@ -423,7 +437,12 @@ namespace OfficeHost
             Height = 650;
             var message = new ToolStripMenuItem("&Message");
             Menu.Items.Add(message);
-            message.DropDownItems.Add("&Send", null, (s, e) => Command(mail.Send));
+            // Outlook resolves the names typed into the fields before it sends (and raises ItemSend).
+            message.DropDownItems.Add("&Send", null, (s, e) => Command(() =>
+            {
+                mail.Recipients.ResolveAll();
+                mail.Send();
+            }));
             message.DropDownItems.Add("Sa&ve", null, (s, e) => Command(mail.Save));
             message.DropDownItems.Add("&Attach file...", null, (s, e) =>
             {
@@ -440,6 +459,11 @@ namespace OfficeHost
             fields.Controls.Add(new Label { Text = "To", Dock = DockStyle.Top, Height = 18 });
             SetContent(fields);
             ShowRibbon(mail != null && mail.Sent ? "Microsoft.Outlook.Mail.Read" : "Microsoft.Outlook.Mail.Compose");
+            // What the user types is the item's, as in Outlook's editor: written when the field is left and before a ribbon action.
+            foreach (var field in new[] { to, subject, body })
+                field.Leave += (s, e) => Command(() => { });
+            if (Ribbon != null)
+                Ribbon.Acting += () => Command(() => { });
             inspector.Close += () => OnUi(() =>
             {
                 closedByOutlook = true;
