@@ -59,6 +59,18 @@ namespace Evdavex.Tests.AddIns
         }
 
         [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void RecentEntryOpensTheStoredDocument(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.RecentEntryOpensTheStoredDocument));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void ASecondDocumentIsSavedToTheDataroomFromPanesOfItsOwn(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.ASecondDocumentIsSavedToTheDataroomFromPanesOfItsOwn));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
         public void CheckOutAndCheckInStoreANewVersion(string app)
         {
             Run(app, nameof(DocumentAddInHost.CheckOutAndCheckInStoreANewVersion));
@@ -101,6 +113,7 @@ namespace Evdavex.Tests.AddIns
         private string app;
         private string extension;
         private IServer server;
+        private Func<IApplicationInfo> info;
 
         public object GetService(Type serviceType)
         {
@@ -165,7 +178,6 @@ namespace Evdavex.Tests.AddIns
             new Form { Text = app }.Show();
 
             Microsoft.Office.Tools.AddInBase addIn;
-            Func<IApplicationInfo> info;
             switch (app)
             {
                 case "excel":
@@ -204,9 +216,20 @@ namespace Evdavex.Tests.AddIns
             server = ServerHelper.GetServer(url, DesignTime.ServiceLocator);
 
             // The user opens a document of this host (after the add-in has started).
-            var file = Path.Combine(Path.GetTempPath(), "evdavex-addin-" + Guid.NewGuid().ToString("N"), "Report" + extension);
+            Open("Report" + extension);
+        }
+
+        /// <summary>The user opens a document: Office shows it in a window of its own, the active one, before it raises the open event.</summary>
+        private void Open(string name)
+        {
+            var file = Path.Combine(Path.GetTempPath(), "evdavex-addin-" + Guid.NewGuid().ToString("N"), name);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, "Report of " + app);
+            var window = new Form { Text = name };
+            var content = new TextBox();
+            window.Controls.Add(content);
+            window.Show();
+            content.Focus();
             if (application is Excel.Application excel)
                 excel.Workbooks.Open(file);
             else if (application is PowerPoint.Application powerPoint)
@@ -238,6 +261,27 @@ namespace Evdavex.Tests.AddIns
             WaitFor(() => DesignTime.ApplicationHelperService.Documents.Any(document => document != saved && document.ItemID == stored.ID));
             var opened = DesignTime.ApplicationHelperService.Documents.Single(document => document != saved);
             Assert.Equal("Report of " + app, File.ReadAllText(opened.FullName));
+        }
+
+        public void RecentEntryOpensTheStoredDocument()
+        {
+            var stored = SaveToDataroom();
+            var saved = DesignTime.ApplicationHelperService.Documents.Single();
+            // The document was opened from the dataroom before: it is the first recent entry.
+            DesignTime.ApplicationHelperService.AddRecent(new Recent(ServerWrappedObjectConverter.TreeItemConvert(stored.ID, server), info().Application, RecentObjectType.Document));
+            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.Temp;
+
+            Click("btnRecent1");
+            WaitFor(() => DesignTime.ApplicationHelperService.Documents.Any(document => document != saved));
+            var opened = DesignTime.ApplicationHelperService.Documents.Single(document => document != saved);
+            Assert.Equal("Report of " + app, File.ReadAllText(opened.FullName));
+        }
+
+        public void ASecondDocumentIsSavedToTheDataroomFromPanesOfItsOwn()
+        {
+            SaveToDataroom();
+            Open("Budget" + extension);
+            SaveToDataroom();
         }
 
         public void PropertiesAndCreateTaskShowTheirPanesForAStoredDocument()
@@ -278,7 +322,8 @@ namespace Evdavex.Tests.AddIns
             var item = server.GetItemByName(contracts.ID, name + extension).Data;
             // The entry of the folder's listing (what the pane's browser shows for the document).
             var stored = new TreeItem { ID = item.ID, Name = item.Name, Type = ItemType.Document, DataroomID = contracts.DataroomID, ParentID = contracts.ID };
-            var wrapped = DesignTime.ApplicationHelperService.Documents.Single();
+            var active = (string)Active().GetType().GetProperty("FullName").GetValue(Active());
+            var wrapped = DesignTime.ApplicationHelperService.Documents.Single(document => document.FullName == active);
             WaitFor(() => wrapped.ItemID == stored.ID);
             return stored;
         }
@@ -310,9 +355,9 @@ namespace Evdavex.Tests.AddIns
         {
             var ribbonId = app == "excel" ? "Microsoft.Excel.Workbook" : app == "word" ? "Microsoft.Word.Document" : "Microsoft.PowerPoint.Presentation";
             var xml = XDocument.Parse(((IRibbonExtensibility)ribbon).GetCustomUI(ribbonId));
-            var callback = (string)xml.Descendants().Single(e => (string)e.Attribute("id") == id).Attribute("onAction");
+            var control = xml.Descendants().Single(e => (string)e.Attribute("id") == id);
             var window = application.GetType().GetProperty("ActiveWindow").GetValue(application);
-            ribbon.GetType().GetMethod(callback).Invoke(ribbon, new object[] { new RibbonControl { Id = id, Context = window } });
+            ribbon.GetType().GetMethod((string)control.Attribute("onAction")).Invoke(ribbon, new object[] { new RibbonControl { Id = id, Tag = (string)control.Attribute("tag"), Context = window } });
             WaitFor(() => true);
         }
 
@@ -330,10 +375,11 @@ namespace Evdavex.Tests.AddIns
             }
         }
 
-        /// <summary>The control of the visible task pane of that type (the core's panes carry it in their control).</summary>
+        /// <summary>The control of the visible task pane of that type in the active window (the core's panes carry it in their control).</summary>
         private object VisiblePane(AddInPaneType type, bool required = true)
         {
-            var panes = factory.CustomTaskPaneCollections.SelectMany(c => c).Where(p => p.Visible).Select(p => p.Control).ToList();
+            var window = application.GetType().GetProperty("ActiveWindow").GetValue(application);
+            var panes = factory.CustomTaskPaneCollections.SelectMany(c => c).Where(p => p.Visible && Equals(p.Window, window)).Select(p => p.Control).ToList();
             var wanted = type == AddInPaneType.Save ? typeof(SaveActionPaneControl) : type == AddInPaneType.Open ? typeof(OpenActionPaneControl)
                 : type == AddInPaneType.Properties ? typeof(PropertiesPaneControl) : type == AddInPaneType.CreateTask ? typeof(CreateTaskPaneControl) : typeof(ProgressPaneControl);
             var pane = panes.FirstOrDefault(wanted.IsInstanceOfType);

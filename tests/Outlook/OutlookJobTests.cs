@@ -60,6 +60,12 @@ namespace Evdavex.Tests.Outlook
             Run(nameof(OutlookHost.SendingGivesEveryRecipientAnOwnCopyWithItsLink));
         }
 
+        [Fact]
+        public void MailDraggedOntoTheStorePaneIsStoredInTheDataroom()
+        {
+            Run(nameof(OutlookHost.MailDraggedOntoTheStorePaneIsStoredInTheDataroom));
+        }
+
         private static void Run(string job)
         {
             var serverUrl = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("DATAROOM_SERVER_DIR")
@@ -124,9 +130,10 @@ namespace Evdavex.Tests.Outlook
         private void Start(string url)
         {
             serverUrl = url;
-            // Settings of their own (SqliteSettingsProvider keeps them under XDG_DATA_HOME); Outlook's temp folder.
+            // Settings of their own (SqliteSettingsProvider keeps them under XDG_DATA_HOME); Outlook's temp folder (named as
+            // Windows names it, without a trailing separator).
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "evdavex-outlook-" + Guid.NewGuid().ToString("N")));
-            Environment.SetEnvironmentVariable("temp", Path.GetTempPath());
+            Environment.SetEnvironmentVariable("temp", Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar));
             // Office runs the add-in on its UI thread, which has a Windows Forms synchronization context.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
@@ -256,6 +263,31 @@ namespace Evdavex.Tests.Outlook
             Assert.All(copies.Values, copy => Assert.DoesNotContain(LinkPlaceholder, copy.HTMLBody));
             Assert.All(copies.Values, copy => Assert.Contains(serverUrl + "link/", copy.HTMLBody));
             Assert.NotEqual(Link(copies["bob@example.com"]), Link(copies["carol@example.com"]));
+        }
+
+        public void MailDraggedOntoTheStorePaneIsStoredInTheDataroom()
+        {
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.Subject = "Minutes " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            mail.HTMLBody = "<html><body><p>The board met.</p></body></html>";
+            mail.Save();
+            explorer.CurrentFolder = outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderDrafts);
+            explorer.AddToSelection(mail);
+            ribbon.ShowEvdavexOutlookStore(new RibbonControl { Id = "showEvdavexOulookStore", Context = explorer });
+            var storePane = (DataroomStorePane)factory.CustomTaskPaneCollections.SelectMany(panes => panes).Single(pane => pane.Control is DataroomStorePane).Control;
+
+            // The user opens the dataroom in the store pane and drags the selected mail onto it.
+            var atlas = server.GetDatarooms().Data.DataSource.Single(dataroom => dataroom.Name == "Project Atlas");
+            var item = new ListViewItem(atlas.Name);
+            item.AddTag(server, server.GetDataroom(atlas.ID).Data, (ItemTag)null);
+            var browser = storePane.browseControl.dataroomBrowser;
+            browser.LoadFolder(item);
+            var drag = new DragEventArgs(explorer.GetDragData(), 1, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            typeof(Control).GetMethod("OnDragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { drag });
+            Assert.Equal(DragDropEffects.Copy, drag.Effect);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { drag });
+
+            WaitFor(() => server.GetItemByName(atlas.RootFolderID, mail.Subject + ".msg").Data != null);
         }
 
         private static string Link(MailItem mail)
