@@ -1,7 +1,7 @@
 // Stand-in for the application side of the Office host programs: the Application object of the Office stand-in that the
 // add-in gets through GetHostItem (this is the service provider the runtime hands to ThisAddIn), the ribbon id and the
-// window each one shows, and the user's commands (open, save, close documents; in Outlook: folders, items, new mail,
-// an inspector window per displayed item). Each command calls the stand-in's methods, which raise the host events.
+// window each one shows, and the user's commands (new, open, save, close documents, each in a window of its own; in Outlook:
+// folders, items (a drag source), new mail, an inspector window per displayed item). Each command calls the stand-in's methods, which raise the host events.
 using System;
 using System.Collections.Generic;
 using System.IO;
