@@ -74,6 +74,12 @@ namespace Evdavex.Tests.Outlook
             Run(nameof(OutlookHost.LinkTypeChosenForTheMailStaysWhenMoreLinksAreInserted));
         }
 
+        [Fact]
+        public void MailDraggedOntoTheStorePaneIsStoredInTheDataroom()
+        {
+            Run(nameof(OutlookHost.MailDraggedOntoTheStorePaneIsStoredInTheDataroom));
+        }
+
         private static void Run(string job)
         {
             var serverUrl = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("DATAROOM_SERVER_DIR")
@@ -139,9 +145,10 @@ namespace Evdavex.Tests.Outlook
         private void Start(string url)
         {
             serverUrl = url;
-            // Settings of their own (SqliteSettingsProvider keeps them under XDG_DATA_HOME); Outlook's temp folder.
+            // Settings of their own (SqliteSettingsProvider keeps them under XDG_DATA_HOME); Outlook's temp folder (named as
+            // Windows names it, without a trailing separator).
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "evdavex-outlook-" + Guid.NewGuid().ToString("N")));
-            Environment.SetEnvironmentVariable("temp", Path.GetTempPath());
+            Environment.SetEnvironmentVariable("temp", Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar));
             // Office runs the add-in on its UI thread, which has a Windows Forms synchronization context.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
@@ -326,6 +333,32 @@ namespace Evdavex.Tests.Outlook
             wrappedInspector.InsertLink(new[] { tag }, false);
             WaitFor(() => inserted != null);
             Assert.True(inserted);
+        }
+
+        public void MailDraggedOntoTheStorePaneIsStoredInTheDataroom()
+        {
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.Subject = "Minutes " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            mail.HTMLBody = "<html><body><p>The board met.</p></body></html>";
+            mail.Save();
+            explorer.CurrentFolder = outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderDrafts);
+            explorer.AddToSelection(mail);
+            ribbon.ShowEvdavexOutlookStore(new RibbonControl { Id = "showEvdavexOulookStore", Context = explorer });
+            var storePane = (DataroomStorePane)factory.CustomTaskPaneCollections.SelectMany(panes => panes).Single(pane => pane.Control is DataroomStorePane).Control;
+
+            // The user opens Contracts in the store pane and drags the selected mail onto it.
+            var contracts = Folder("Contracts");
+            var item = new ListViewItem(contracts.Name);
+            item.AddTag(server, server.GetDataroom(contracts.DataroomID).Data, contracts, null);
+            var browser = storePane.browseControl.dataroomBrowser;
+            browser.LoadFolder(item);
+            WaitFor(() => Find(storePane, "btnUpload").Enabled);
+            var drag = new DragEventArgs(explorer.GetDragData(), 1, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            typeof(Control).GetMethod("OnDragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { drag });
+            Assert.Equal(DragDropEffects.Copy, drag.Effect);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { drag });
+
+            WaitFor(() => server.GetItemByName(contracts.ID, mail.Subject + ".msg").Data != null);
         }
 
         private static string Link(MailItem mail)
