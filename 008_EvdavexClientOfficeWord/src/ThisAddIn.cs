@@ -268,6 +268,8 @@ namespace Evdavex.Client.Office.Word
             ((ApplicationInfo)ApplicationInfo).SetOfficeApplicationInfo(Application.Version, Application.COMAddIns);
             ServiceLocatorX.GetInstance<IApplicationInitializeService>().Initialize();
             AddInService.Init(customTaskPanes, DocumentDownloadFinished, OpenObject, OpenDocument, GetActiveDocument, OpenFile, RemoveDocumentFromCollection);
+            // A new document is handled as an opened one: it gets its owner window and the ribbon state.
+            Application.NewDocument += doc => AddInService.ApplicationDocumentOpen(GetWrappedObject(doc), false, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => GetWrappedObject(doc).Close(), AddInRibbon.InvalidateButtons, OpenFile);
             Application.DocumentOpen += doc => AddInService.ApplicationDocumentOpen(GetWrappedObject(doc), doc.ReadOnly, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => GetWrappedObject(doc).Close(), AddInRibbon.InvalidateButtons, OpenFile);
             Application.DocumentBeforeSave += (WordInterop.Document doc, ref bool saveAsUI, ref bool cancel) => AddInService.ApplicationDocumentBeforeSave(GetWrappedObject(doc), ref saveAsUI, ref cancel);
             Application.DocumentBeforeClose += DocumentBeforeClose;

@@ -24,6 +24,8 @@ namespace Microsoft.Office.Interop.Excel
 
     public delegate void AppEvents_WorkbookOpenEventHandler(Workbook Wb);
 
+    public delegate void AppEvents_NewWorkbookEventHandler(Workbook Wb);
+
     public delegate void AppEvents_WorkbookBeforeSaveEventHandler(Workbook Wb, bool SaveAsUI, ref bool Cancel);
 
     public delegate void AppEvents_WorkbookBeforeCloseEventHandler(Workbook Wb, ref bool Cancel);
@@ -37,6 +39,8 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public event AppEvents_WorkbookOpenEventHandler WorkbookOpen;
+
+        public event AppEvents_NewWorkbookEventHandler NewWorkbook;
 
         public event AppEvents_WorkbookBeforeSaveEventHandler WorkbookBeforeSave;
 
@@ -80,6 +84,11 @@ namespace Microsoft.Office.Interop.Excel
         internal void OnWorkbookOpen(Workbook workbook)
         {
             WorkbookOpen?.Invoke(workbook);
+        }
+
+        internal void OnNewWorkbook(Workbook workbook)
+        {
+            NewWorkbook?.Invoke(workbook);
         }
 
         internal bool OnWorkbookBeforeSave(Workbook workbook)
@@ -138,11 +147,12 @@ namespace Microsoft.Office.Interop.Excel
             return workbook;
         }
 
-        /// <summary>A new blank workbook, the active one (what choosing "Blank workbook" opens).</summary>
+        /// <summary>A new blank workbook, the active one (what choosing "Blank workbook" opens); raises NewWorkbook.</summary>
         public Workbook Add([Optional] object Template)
         {
             var workbook = new Workbook(application, DocumentFile.New("Book" + ++blank));
             Items.Add(workbook);
+            application.OnNewWorkbook(workbook);
             return workbook;
         }
 

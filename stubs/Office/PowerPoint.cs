@@ -44,6 +44,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 
     public delegate void EApplication_PresentationOpenEventHandler(Presentation Pres);
 
+    public delegate void EApplication_NewPresentationEventHandler(Presentation Pres);
+
     public delegate void EApplication_PresentationBeforeSaveEventHandler(Presentation Pres, ref bool Cancel);
 
     public delegate void EApplication_PresentationBeforeCloseEventHandler(Presentation Pres, ref bool Cancel);
@@ -57,6 +59,8 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         public event EApplication_PresentationOpenEventHandler PresentationOpen;
+
+        public event EApplication_NewPresentationEventHandler NewPresentation;
 
         public event EApplication_PresentationBeforeSaveEventHandler PresentationBeforeSave;
 
@@ -88,6 +92,11 @@ namespace Microsoft.Office.Interop.PowerPoint
         internal void OnPresentationOpen(Presentation presentation)
         {
             PresentationOpen?.Invoke(presentation);
+        }
+
+        internal void OnNewPresentation(Presentation presentation)
+        {
+            NewPresentation?.Invoke(presentation);
         }
 
         internal bool OnPresentationBeforeSave(Presentation presentation)
@@ -144,11 +153,12 @@ namespace Microsoft.Office.Interop.PowerPoint
             return presentation;
         }
 
-        /// <summary>A new blank presentation, the active one (what choosing "Blank presentation" opens).</summary>
+        /// <summary>A new blank presentation, the active one (what choosing "Blank presentation" opens); raises NewPresentation.</summary>
         public Presentation Add(MsoTriState WithWindow = MsoTriState.msoTrue)
         {
             var presentation = new Presentation(application, DocumentFile.New("Presentation" + ++blank));
             Items.Add(presentation);
+            application.OnNewPresentation(presentation);
             return presentation;
         }
 

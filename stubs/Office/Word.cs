@@ -63,6 +63,8 @@ namespace Microsoft.Office.Interop.Word
 
     public delegate void ApplicationEvents4_DocumentOpenEventHandler(Document Doc);
 
+    public delegate void ApplicationEvents4_NewDocumentEventHandler(Document Doc);
+
     public delegate void ApplicationEvents4_DocumentBeforeSaveEventHandler(Document Doc, ref bool SaveAsUI, ref bool Cancel);
 
     public delegate void ApplicationEvents4_DocumentBeforeCloseEventHandler(Document Doc, ref bool Cancel);
@@ -93,6 +95,8 @@ namespace Microsoft.Office.Interop.Word
     public interface ApplicationEvents4_Event
     {
         event ApplicationEvents4_DocumentOpenEventHandler DocumentOpen;
+
+        event ApplicationEvents4_NewDocumentEventHandler NewDocument;
 
         event ApplicationEvents4_DocumentBeforeSaveEventHandler DocumentBeforeSave;
 
@@ -228,6 +232,8 @@ namespace Microsoft.Office.Interop.Word
 
         public event ApplicationEvents4_DocumentOpenEventHandler DocumentOpen;
 
+        public event ApplicationEvents4_NewDocumentEventHandler NewDocument;
+
         public event ApplicationEvents4_DocumentBeforeSaveEventHandler DocumentBeforeSave;
 
         public event ApplicationEvents4_DocumentBeforeCloseEventHandler DocumentBeforeClose;
@@ -332,11 +338,12 @@ namespace Microsoft.Office.Interop.Word
                 return document;
             }
 
-            /// <summary>A new blank document, the active one (what choosing "Blank document" opens).</summary>
+            /// <summary>A new blank document, the active one (what choosing "Blank document" opens); raises NewDocument.</summary>
             public Document Add([Optional] ref object Template, [Optional] ref object NewTemplate, [Optional] ref object DocumentType, [Optional] ref object Visible)
             {
                 var document = new DocumentClass(application, DocumentFile.New("Document" + ++blank));
                 application.documents.Add(document);
+                application.NewDocument?.Invoke(document);
                 return document;
             }
 

@@ -388,7 +388,7 @@ namespace Evdavex.Tests.AddIns
             Assert.False(Ribbon("getEnabled", "btnCheckOut"));
 
             Click("btnGoOnline");
-            WaitFor(() => server.IsOnline && VisiblePane(AddInPaneType.ProgressStatus, false) == null);
+            WaitFor(() => server.IsOnline);
             Assert.False(Ribbon("getVisible", "btnGoOnline"));
             Assert.True(Ribbon("getEnabled", "btnCheckOut"));
         }

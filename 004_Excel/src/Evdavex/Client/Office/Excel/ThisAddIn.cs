@@ -313,6 +313,8 @@ namespace Evdavex.Client.Office.Excel
             ((ApplicationInfo)ApplicationInfo).SetOfficeApplicationInfo(hostApplication.Version, hostApplication.COMAddIns);
             ServiceLocatorX.GetInstance<IApplicationInitializeService>().Initialize();
             AddInService.Init(customTaskPanes, DocumentDownloadFinished, OpenObject, OpenDocument, GetActiveDocument, OpenFile, RemoveWorkbookFromCollection);
+            // A new workbook is handled as an opened one: it gets its owner window and the ribbon state.
+            hostApplication.NewWorkbook += wb => AddInService.ApplicationDocumentOpen(GetWrappedWorkbook(wb), false, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => wb.Close(), AddInRibbon.InvalidateButtons, OpenFile);
             hostApplication.WorkbookOpen += wb => AddInService.ApplicationDocumentOpen(GetWrappedWorkbook(wb), wb.ReadOnly, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => wb.Close(), AddInRibbon.InvalidateButtons, OpenFile);
             hostApplication.WorkbookBeforeSave += WorkbookBeforeSave;
             hostApplication.WorkbookBeforeClose += AddInBaseWorkbookBeforeClose;

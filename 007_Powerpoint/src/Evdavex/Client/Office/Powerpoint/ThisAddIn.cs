@@ -277,6 +277,8 @@ namespace Evdavex.Client.Office.Powerpoint
             ((ApplicationInfo)ApplicationInfo).SetOfficeApplicationInfo(Application.Version, Application.COMAddIns);
             ServiceLocatorX.GetInstance<IApplicationInitializeService>().Initialize();
             AddInService.Init(customTaskPanes, DocumentDownloadFinished, OpenObject, OpenDocument, GetActiveDocument, OpenFile, RemovePresentationFromCollection);
+            // A new presentation is handled as an opened one: it gets its owner window and the ribbon state.
+            Application.NewPresentation += pres => AddInService.ApplicationDocumentOpen(GetWrappedObject(pres), false, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => GetWrappedObject(pres).Close(), AddInRibbon.InvalidateButtons, OpenFile);
             Application.PresentationOpen += pres => AddInService.ApplicationDocumentOpen(GetWrappedObject(pres), GetWrappedObject(pres).IsReadOnly, closing => DesignTime.ApplicationHelperService.ClosingOnCheckout = closing, () => GetWrappedObject(pres).Close(), AddInRibbon.InvalidateButtons, OpenFile);
             Application.PresentationBeforeSave += PresentationBeforeSave;
             Application.PresentationBeforeClose += PresentationBeforeClose;
