@@ -115,22 +115,27 @@ namespace Evdavex.Client.Office.Word
 
         #region service method
 
+        private int progressWindowHandle;
+
         [MethodTraceExcludeLogging]
         public void ShowProgressStatus(IOfficeWrappedObject wrappedObject, string status, int maxSteps, bool showMarquee)
         {
-            AddInService.ShowProgressStatus(GetWindowHandle(wrappedObject), GetDocumentWindow(), status, maxSteps, showMarquee);
+            // The window that shows the progress keeps it until it is hidden, as in Excel's add-in: the
+            // document can get another wrapper meanwhile (a new document saved under its file name).
+            progressWindowHandle = GetWindowHandle(wrappedObject);
+            AddInService.ShowProgressStatus(progressWindowHandle, GetDocumentWindow(), status, maxSteps, showMarquee);
         }
 
         [MethodTraceExcludeLogging]
         public void UpdateProgressStatus(IOfficeWrappedObject wrappedObject, int value)
         {
-            AddInService.UpdateProgressStatus(GetWindowHandle(wrappedObject), GetDocumentWindow(), value);
+            AddInService.UpdateProgressStatus(progressWindowHandle, GetDocumentWindow(), value);
         }
 
         [MethodTraceExcludeLogging]
         internal void HideProgressStatus()
         {
-            AddInService.HideTaskPane(GetWindowHandle(GetActiveDocument()), AddInPaneType.ProgressStatus);
+            AddInService.HideTaskPane(progressWindowHandle, AddInPaneType.ProgressStatus);
         }
 
         #endregion

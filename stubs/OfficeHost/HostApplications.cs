@@ -92,7 +92,7 @@ namespace OfficeHost
         /// <summary>A new blank document (the start screen's "Blank").</summary>
         public abstract void New();
 
-        /// <summary>Subscribes to the application's open event.</summary>
+        /// <summary>Subscribes to the application's open and new-document events.</summary>
         protected abstract void WhenOpened(Action opened);
 
         public override Control CreateView(MainWindow mainWindow, AddInRuntime addInRuntime)
@@ -105,7 +105,7 @@ namespace OfficeHost
                 if (!refreshing && selected != null)
                     Command("activate " + FullNameOf(selected), () => Show(selected));
             };
-            // Office shows an opened document's window, active, before it raises the open event (the add-in's handler takes
+            // Office shows an opened (or new) document's window, active, before it raises the event (the add-in's handler takes
             // the active window); the host subscribes before the add-in loads, and works on its UI thread.
             WhenOpened(() =>
             {
@@ -229,7 +229,7 @@ namespace OfficeHost
         protected override void Save(object document) => ((Excel.Workbook)document).Save();
         protected override void Close(object document) => ((Excel.Workbook)document).Close(false);
         public override void New() => app.Workbooks.Add();
-        protected override void WhenOpened(Action opened) => app.WorkbookOpen += workbook => opened();
+        protected override void WhenOpened(Action opened) { app.WorkbookOpen += workbook => opened(); app.NewWorkbook += workbook => opened(); }
         public override void Open(string path) => app.Workbooks.Open(path);
         public override void Quit() => app.Quit();
     }
@@ -250,7 +250,7 @@ namespace OfficeHost
         protected override void Activate(object document) => ((Word.DocumentClass)document).Activate();
         protected override void Save(object document) => ((Word.Document)document).Save();
         public override void New() => app.Documents.Add();
-        protected override void WhenOpened(Action opened) => app.DocumentOpen += document => opened();
+        protected override void WhenOpened(Action opened) { app.DocumentOpen += document => opened(); app.NewDocument += document => opened(); }
 
         public override void Open(string path)
         {
@@ -288,7 +288,7 @@ namespace OfficeHost
         protected override void Save(object document) => ((PowerPoint.Presentation)document).Save();
         protected override void Close(object document) => ((PowerPoint.Presentation)document).Close();
         public override void New() => app.Presentations.Add();
-        protected override void WhenOpened(Action opened) => app.PresentationOpen += presentation => opened();
+        protected override void WhenOpened(Action opened) { app.PresentationOpen += presentation => opened(); app.NewPresentation += presentation => opened(); }
         public override void Open(string path) => app.Presentations.Open(path);
 
         public override void Quit()

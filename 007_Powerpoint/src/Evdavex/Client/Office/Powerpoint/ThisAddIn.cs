@@ -115,22 +115,27 @@ namespace Evdavex.Client.Office.Powerpoint
 
         #region service method
 
+        private int progressWindowHandle;
+
         [MethodTraceExcludeLogging]
         public void ShowProgressStatus(IOfficeWrappedObject wrappedObject, string status, int maxSteps, bool showMarquee)
         {
-            AddInService.ShowProgressStatus(GetWindowHandle(wrappedObject), GetPresentationWindow(), status, maxSteps, showMarquee);
+            // The window that shows the progress keeps it until it is hidden, as in Excel's add-in: the
+            // document can get another wrapper meanwhile (a new document saved under its file name).
+            progressWindowHandle = GetWindowHandle(wrappedObject);
+            AddInService.ShowProgressStatus(progressWindowHandle, GetPresentationWindow(), status, maxSteps, showMarquee);
         }
 
         [MethodTraceExcludeLogging]
         public void UpdateProgressStatus(IOfficeWrappedObject wrappedObject, int value)
         {
-            AddInService.UpdateProgressStatus(GetWindowHandle(wrappedObject), GetPresentationWindow(), value);
+            AddInService.UpdateProgressStatus(progressWindowHandle, GetPresentationWindow(), value);
         }
 
         [MethodTraceExcludeLogging]
         internal void HideProgressStatus()
         {
-            AddInService.HideTaskPane(GetWindowHandle(GetActiveDocument()), AddInPaneType.ProgressStatus);
+            AddInService.HideTaskPane(progressWindowHandle, AddInPaneType.ProgressStatus);
         }
 
         #endregion
