@@ -149,8 +149,6 @@ namespace SydaRel
             var settings = Find(serviceClient);
             if (settings != null)
             {
-                // The client is torn down before it is removed from the dictionary, while its
-                // container can still be found.
                 // Unity 5 has no Teardown; the client holds nothing the container has to release.
             }
 

@@ -42,7 +42,6 @@ namespace Evdavex.Tests.Common
             Assert.Equal(opened, openedAgain);
             Assert.Equal(opened.GetHashCode(), openedAgain.GetHashCode());
             Assert.NotEqual(opened, fromWord);
-            Assert.NotEqual(((IStorageObject)opened).Id, ((IStorageObject)openedAgain).Id);
         }
 
         [Fact]

@@ -1348,9 +1348,6 @@ namespace Evdavex.Client.Office.Core.Service
                     }
                     else
                     {
-                        // rollback to default. In previous versios of the client we have set the custom proxy 
-                        // but we cannot un-set it and reset the config values because the singleton keeps the last values.
-                        // we can set UseDefaultWebProxy to true to allow the .NET-Framework to handle resolving proxies.
                         SydaRel.Properties.Settings.Default.Proxy = DesignTime.SettingsService.GetWebProxy() as System.Net.WebProxy;
                         // SydaRel installs Proxy only while UseDefaultWebProxy is false (ISettings.Apply), as in the default case below.
                         SydaRel.Properties.Settings.Default.UseDefaultWebProxy = (SydaRel.Properties.Settings.Default.Proxy == null);

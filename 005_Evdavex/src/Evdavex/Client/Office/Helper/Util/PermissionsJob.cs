@@ -135,7 +135,7 @@ namespace Evdavex.Client.Office.Helper.Util
                                                                );
                     if (req2.Result != RequestResultCode.Success || !req2.Data)
                     {
-                        UserInteractionHelper.Instance.NotifyError(new WindowWrapper(updateWindow), req2.Error != null ? req2.Error.Message : "MsgText_UnableToSetPermissions", null, req2.Error == null);
+                        UserInteractionHelper.Instance.NotifyError(new WindowWrapper(updateWindow), req2.Error.Message, null, false);
                         Logger.Write("Unable to set permissions");
                         Environment.Exit(1);
                     }               
