@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Management;
 using System.Reflection;
 using System.Security.Permissions;
@@ -168,6 +169,14 @@ namespace Evdavex.Client.Office.Word
             }
             lock (_syncObject)
             {
+                // A document saved under a new name (a new document's first save) keeps its wrapper.
+                var renamed = AddInService.ApplicationInfo.WrappedOfficeObjects.FirstOrDefault(o => ((WrappedDocument)o.Value).Document == d);
+                if (renamed.Value != null)
+                {
+                    AddInService.ApplicationInfo.WrappedOfficeObjects.Remove(renamed.Key);
+                    AddInService.ApplicationInfo.WrappedOfficeObjects.Add(d.FullName, renamed.Value);
+                    return renamed.Value;
+                }
                 IOfficeWrappedObject newWo = new WrappedDocument(d);
                 AddInService.ApplicationInfo.WrappedOfficeObjects.Add(d.FullName, newWo);
                 return newWo;

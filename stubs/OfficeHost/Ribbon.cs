@@ -153,14 +153,18 @@ namespace OfficeHost
             Action(entries.First(e => e.Id == id));
         }
 
-        /// <summary>Refreshes the controls with that id (all when null), on the UI thread.</summary>
+        /// <summary>Refreshes the controls with that id (all when null), on the UI thread. As in Office, the callbacks are
+        /// asked again when the ribbon is next drawn, not within the call (a closing document is gone by then).</summary>
         public void Invalidate(string id)
         {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new Action<string>(Invalidate), id);
-                return;
-            }
+            if (IsHandleCreated)
+                BeginInvoke(new Action<string>(Requery), id);
+            else
+                Requery(id);
+        }
+
+        private void Requery(string id)
+        {
             foreach (var entry in entries.Where(e => id == null || e.Id == id || e.Group?.Id == id))
                 Refresh(entry);
             foreach (TabPage page in TabPages)

@@ -91,6 +91,12 @@ namespace Evdavex.Tests.AddIns
         }
 
         [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void ABlankDocumentSavedToTheDataroomChecksOutAndInFromItsWindow(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.ABlankDocumentSavedToTheDataroomChecksOutAndInFromItsWindow));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
         public void HelpUrlNamesTheAddInsApplication(string app)
         {
             Run(app, nameof(DocumentAddInHost.HelpUrlNamesTheAddInsApplication));
@@ -404,6 +410,29 @@ namespace Evdavex.Tests.AddIns
             Click("btnCheckIn");
             WaitFor(() => Stored(stored).CheckOutUser == null);
             Assert.Equal(2, Stored(stored).Version);
+        }
+
+        /// <summary>A blank document has no file until its first save to the dataroom names it; its window still offers the stored document's actions.</summary>
+        public void ABlankDocumentSavedToTheDataroomChecksOutAndInFromItsWindow()
+        {
+            var window = new Form { Text = "blank" };
+            window.Controls.Add(new TextBox());
+            window.Show();
+            if (application is Excel.Application excel)
+                excel.Workbooks.Add();
+            else if (application is PowerPoint.Application powerPoint)
+                powerPoint.Presentations.Add();
+            else
+                ((Word.ApplicationClass)application).Documents.Add();
+
+            var stored = SaveToDataroom();
+            Assert.True(Ribbon("getVisible", "btnCheckOut"));
+            Click("btnSaveTodataroom");
+            Assert.NotNull(VisiblePane(AddInPaneType.Save));
+            Click("btnCheckOut");
+            WaitFor(() => Stored(stored).CheckOutUser != null);
+            Click("btnCheckIn");
+            WaitFor(() => Stored(stored).CheckOutUser == null);
         }
 
         /// <summary>"Open in web interface" of a stored document: the browser is given the item's one-time-password login link.</summary>

@@ -251,7 +251,7 @@ namespace Evdavex.Client.Office.Core.Services
                                 else
                                 {
                                     //Ask if checkout should be undone
-                                    askIfCheckOutShouldBeUndone = UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(Process.GetCurrentProcess()), this.TranslationService.Translate("YES_NO_QUESTION_Title_YesUndoCheckout_NoDoNothing"), string.Format(this.TranslationService.Translate("YES_NO_QUESTION_Text_YesUndoCheckout_NoDoNothing"), wrapped.CounterSaveOperationWhileCheckOut), UserInteractionResult.Yes, false) == UserInteractionResult.Yes;
+                                    askIfCheckOutShouldBeUndone = UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(Process.GetCurrentProcess()), string.Format(this.TranslationService.Translate("YES_NO_QUESTION_Text_YesUndoCheckout_NoDoNothing"), wrapped.CounterSaveOperationWhileCheckOut), this.TranslationService.Translate("YES_NO_QUESTION_Title_YesUndoCheckout_NoDoNothing"), UserInteractionResult.Yes, false) == UserInteractionResult.Yes;
                                 }
                             }
                             if (askIfCheckInIsWanted)

@@ -1104,8 +1104,9 @@ namespace Evdavex.Client.Office.Core.Setting
         public IRecent GetLastLocation(OneClientComponentType addIn)
         {
             // Unlike GetRecents, this uses the unfiltered list, so entries without a name are
-            // included.
-            return this.settingsProvider.GetRecents(addIn, RecentObjectType.Any).OrderByDescending(s => s.LastRecentTime).FirstOrDefault();
+            // included. Every caller browses into the location, so it is the last folder, not an
+            // opened document's entry.
+            return this.settingsProvider.GetRecents(addIn, RecentObjectType.Folder).OrderByDescending(s => s.LastRecentTime).FirstOrDefault();
         }
 
         /// <summary>

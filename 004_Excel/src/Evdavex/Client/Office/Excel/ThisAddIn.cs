@@ -187,6 +187,14 @@ namespace Evdavex.Client.Office.Excel
             }
             lock (_syncObject)
             {
+                // A workbook saved under a new name (a new workbook's first save) keeps its wrapper.
+                var renamed = AddInService.ApplicationInfo.WrappedOfficeObjects.FirstOrDefault(o => ((WrappedWorkbook)o.Value).Workbook == w);
+                if (renamed.Value != null)
+                {
+                    AddInService.ApplicationInfo.WrappedOfficeObjects.Remove(renamed.Key);
+                    AddInService.ApplicationInfo.WrappedOfficeObjects.Add(w.FullName, renamed.Value);
+                    return renamed.Value;
+                }
                 IOfficeWrappedObject newWo = new WrappedWorkbook(w);
                 AddInService.ApplicationInfo.WrappedOfficeObjects.Add(w.FullName, newWo);
                 return newWo;
@@ -283,6 +291,10 @@ namespace Evdavex.Client.Office.Excel
             hostApplication.DisplayAlerts = true;
             AddInService.SetContentForTaskPane(wrappedObject, null, AddInPaneType.NoTaskPane);
             AddInRibbon.InvalidateButtons();
+            // The pane refresh above lets the ribbon ask for the active (closing) workbook again, which wraps it anew
+            // under its path; that entry must not outlive the close, or the next open of the path finds it.
+            if (!Cancel)
+                RemoveWorkbookFromCollection(wb.FullName);
         }
 
         private void WorkbookBeforeSave(ExcelInterop.Workbook Wb, bool SaveAsUI, ref bool Cancel)

@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Management;
 using System.Reflection;
 using System.Security.Permissions;
@@ -170,6 +171,14 @@ namespace Evdavex.Client.Office.Powerpoint
             }
             lock (_syncObject)
             {
+                // A presentation saved under a new name (a new presentation's first save) keeps its wrapper.
+                var renamed = AddInService.ApplicationInfo.WrappedOfficeObjects.FirstOrDefault(o => ((WrappedPresentation)o.Value).Document == p);
+                if (renamed.Value != null)
+                {
+                    AddInService.ApplicationInfo.WrappedOfficeObjects.Remove(renamed.Key);
+                    AddInService.ApplicationInfo.WrappedOfficeObjects.Add(p.FullName, renamed.Value);
+                    return renamed.Value;
+                }
                 IOfficeWrappedObject newWo = new WrappedPresentation(p);
                 AddInService.ApplicationInfo.WrappedOfficeObjects.Add(p.FullName, newWo);
                 return newWo;
