@@ -34,7 +34,8 @@ namespace OfficeHost
     internal sealed class RibbonUI : IRibbonUI
     {
         private readonly object callbacks;
-        private readonly List<RibbonView> views = new List<RibbonView>();
+        // the ribbons of all windows, whatever their ribbon id (the host runs one add-in)
+        private static readonly List<RibbonView> views = new List<RibbonView>();
 
         public RibbonUI(object callbacks, string xml)
         {
@@ -51,7 +52,7 @@ namespace OfficeHost
                 Call(onLoad, this);
         }
 
-        /// <summary>Office asks the controls with this id for their state again (in every window showing the ribbon).</summary>
+        /// <summary>Office asks the add-in's controls with this id for their state again, in all its ribbons and windows.</summary>
         public void InvalidateControl(string ControlID)
         {
             lock (views)
