@@ -319,7 +319,8 @@ namespace Microsoft.Office.Tools
             if (disposed)
                 return;
             disposed = true;
-            Visible = false;
+            // Office takes the pane away without raising VisibleChanged (the host undocks a pane no collection holds)
+            visible = false;
         }
     }
 

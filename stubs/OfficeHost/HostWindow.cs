@@ -201,8 +201,8 @@ namespace OfficeHost
 
         public int ExitCode { get; private set; }
 
-        /// <summary>Runs a host action; a failure is printed (and shown when the user caused it).</summary>
-        public void Run(string what, Action action)
+        /// <summary>Runs a host action; a failure is printed (and shown when the user caused it and show is set).</summary>
+        public void Run(string what, Action action, bool show = true)
         {
             try
             {
@@ -213,7 +213,7 @@ namespace OfficeHost
             {
                 Console.WriteLine(what + ": " + e);
                 ExitCode = 1;
-                if (!options.Scripted)
+                if (show && !options.Scripted)
                     MessageBox.Show(this, e.Message, what);
             }
         }
@@ -258,7 +258,7 @@ namespace OfficeHost
             base.OnFormClosing(e);
             Run("close documents", host.Quit);
             if (runtime != null)
-                Run("shutdown", runtime.Shutdown);
+                Run("shutdown", runtime.Shutdown, false); // Office closes without an alert when the add-in's shutdown throws
         }
 
         private void Script()
