@@ -334,6 +334,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
             this.tsmiInsertLink.Name = "insertLinkMenuItem";
             this.tsmiInsertLink.Size = new Size(182, 22);
             this.tsmiInsertLink.Text = "Insert Link";
+            this.tsmiInsertLink.Click += this.TsmiInsertLinkClick;
 
             // toolStripSplitViewWebOpenSeparator1
             this.toolStripSplitViewWebOpenSeparator1.Name = "toolStripSplit1";
