@@ -147,7 +147,8 @@ namespace OfficeHost
         public override void RefreshView()
         {
             var documents = Documents.ToList();
-            foreach (var closed in windows.Keys.Except(documents).ToList())
+            // A window under a modal dialog is disabled and ignores Close: it is closed at a later refresh.
+            foreach (var closed in windows.Keys.Except(documents).Where(d => windows[d].Enabled).ToList())
             {
                 windows[closed].CloseWindow();
                 windows.Remove(closed);

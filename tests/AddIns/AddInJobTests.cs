@@ -91,6 +91,12 @@ namespace Evdavex.Tests.AddIns
         }
 
         [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
+        public void ADocumentClosedWithItsCheckOutUndoneOpensAgainWithItsActions(string app)
+        {
+            Run(app, nameof(DocumentAddInHost.ADocumentClosedWithItsCheckOutUndoneOpensAgainWithItsActions));
+        }
+
+        [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
         public void ABlankDocumentSavedToTheDataroomChecksOutAndInFromItsWindow(string app)
         {
             Run(app, nameof(DocumentAddInHost.ABlankDocumentSavedToTheDataroomChecksOutAndInFromItsWindow));
@@ -153,6 +159,7 @@ namespace Evdavex.Tests.AddIns
         private IServer server;
         private string url;
         private Func<IApplicationInfo> info;
+        private bool answerYes;
 
         public object GetService(Type serviceType)
         {
@@ -204,8 +211,15 @@ namespace Evdavex.Tests.AddIns
                 foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
                 {
                     messages.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box));
-                    box.Close();
+                    var yes = box.Controls.OfType<Button>().FirstOrDefault(button => button.Text.Replace("&", "") == "Yes");
+                    if (answerYes && yes != null)
+                        yes.PerformClick();
+                    else
+                        box.Close();
                 }
+                // While the add-in's wait dialog is up, Office draws the active window's ribbon: it asks the callbacks.
+                if (System.Windows.Forms.Application.OpenForms.OfType<WaitForShutdownDialog>().Any(form => form.Visible))
+                    Ribbon("getVisible", "btnCheckOut");
                 // The check-in dialog: the user enters a comment and presses OK.
                 foreach (var dialog in System.Windows.Forms.Application.OpenForms.OfType<CheckInDialog>().Where(form => form.Visible).ToList())
                 {
@@ -410,6 +424,39 @@ namespace Evdavex.Tests.AddIns
             Click("btnCheckIn");
             WaitFor(() => Stored(stored).CheckOutUser == null);
             Assert.Equal(2, Stored(stored).Version);
+        }
+
+        /// <summary>A stored document opened, checked out and closed with Yes to the undo-check-out question opens again with its actions.</summary>
+        public void ADocumentClosedWithItsCheckOutUndoneOpensAgainWithItsActions()
+        {
+            var stored = SaveToDataroom();
+            var saved = DesignTime.ApplicationHelperService.Documents.Single();
+            DesignTime.ApplicationHelperService.AddRecent(new Recent(ServerWrappedObjectConverter.TreeItemConvert(stored.ID, server), info().Application, RecentObjectType.Document));
+            DesignTime.SettingsService.DownloadSaveToLocationType = DownloadSaveToLocation.Temp;
+            Click("btnRecent1");
+            WaitFor(() => DesignTime.ApplicationHelperService.Documents.Any(document => document != saved && document.ItemID == stored.ID));
+            Click("btnCheckOut");
+            WaitFor(() => Stored(stored).CheckOutUser != null);
+            // The check-out ends (on a worker thread) by taking its progress away.
+            WaitFor(() => VisiblePane(AddInPaneType.ProgressStatus, false) == null);
+
+            var opened = Active();
+            var file = (string)opened.GetType().GetProperty("FullName").GetValue(opened);
+            answerYes = true;
+            if (opened is Excel.Workbook workbook)
+                workbook.Close(false);
+            else if (opened is PowerPoint.Presentation presentation)
+                presentation.Close();
+            else
+            {
+                object saveChanges = false, missing = Type.Missing;
+                ((Word.Document)opened).Close(ref saveChanges, ref missing, ref missing);
+            }
+            Assert.Null(Stored(stored).CheckOutUser);
+
+            Click("btnRecent1");
+            WaitFor(() => Active() != opened && file == (string)Active().GetType().GetProperty("FullName").GetValue(Active()));
+            WaitFor(() => Ribbon("getVisible", "btnCheckOut"));
         }
 
         /// <summary>A blank document has no file until its first save to the dataroom names it; its window still offers the stored document's actions.</summary>

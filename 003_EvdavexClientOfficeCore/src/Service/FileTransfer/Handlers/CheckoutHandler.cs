@@ -6,7 +6,8 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Handlers
 
     /// <summary>
     /// Finishes a check-out on the open document: the check-out state is written into the
-    /// document's properties (when embedded properties are used) and the ribbon is refreshed.
+    /// document's properties (when embedded properties are used), the ribbon is refreshed and the
+    /// check-out progress is taken away.
     /// </summary>
     public class CheckoutHandler : ICheckoutHandler
     {
@@ -20,6 +21,7 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Handlers
         public void HandleCheckout(IOfficeWrappedObject document)
         {
             CheckinHandler.WriteCheckOutState(document, _settingsService);
+            DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(document);
         }
     }
 }
