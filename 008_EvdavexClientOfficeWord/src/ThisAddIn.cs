@@ -258,7 +258,7 @@ namespace Evdavex.Client.Office.Word
         {
             IOfficeWrappedObject wrappedObject = GetWrappedObject(doc);
             AddInService.ApplicationDocumentBeforeClose(wrappedObject, true, ref Cancel, DesignTime.ApplicationHelperService.ClosingOnCheckout, alerts => Application.DisplayAlerts = alerts ? WordInterop.WdAlertLevel.wdAlertsAll : WordInterop.WdAlertLevel.wdAlertsNone, () => RemoveDocumentFromCollection(doc.FullName), () => { }, () => { }, AddInRibbon.InvalidateButtons);
-            // The ribbon refresh while the undo-check-out question is up wraps the closing document anew under its path.
+            // The ribbon refresh while the wait dialog is up (the undo of the check-out runs) wraps the closing document anew under its path.
             if (!Cancel)
                 RemoveDocumentFromCollection(doc.FullName);
         }

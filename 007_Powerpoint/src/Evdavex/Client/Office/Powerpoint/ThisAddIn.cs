@@ -267,7 +267,7 @@ namespace Evdavex.Client.Office.Powerpoint
             IOfficeWrappedObject wrappedObject = GetWrappedObject(pres);
             IApplicationHelperService helper = DesignTime.ApplicationHelperService;
             AddInService.ApplicationDocumentBeforeClose(wrappedObject, true, ref Cancel, helper.ClosingOnCheckout, alerts => { if (alerts) helper.DoAfterDocumentSave(); else helper.DoBeforeDocumentSave(); }, () => RemovePresentationFromCollection(pres.FullName), () => { }, () => { }, AddInRibbon.InvalidateButtons);
-            // The ribbon refresh while the undo-check-out question is up wraps the closing document anew under its path.
+            // The ribbon refresh while the wait dialog is up (the undo of the check-out runs) wraps the closing document anew under its path.
             if (!Cancel)
                 RemovePresentationFromCollection(pres.FullName);
         }
