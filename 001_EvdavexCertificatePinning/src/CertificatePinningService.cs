@@ -157,9 +157,13 @@ namespace Evdavex.CertificatePinning
 		private List<SignedPinMessage> GetVerifiedSignedPinMessages(PinMessageList pinMessageList)
 		{
 			var verifiedSignedPinMessages = new List<SignedPinMessage>();
+			if (pinMessageList == null || pinMessageList.Messages == null)
+			{
+				return verifiedSignedPinMessages;
+			}
 			// Ascending order lets a lower-numbered message replace a signer key that a
 			// higher-numbered message is then checked against.
-			var messages = pinMessageList.Messages.OrderBy(m => m.SignedPinMessage.Ordernumber).ToList();
+			var messages = pinMessageList.Messages.Where(m => m != null && m.SignedPinMessage != null).OrderBy(m => m.SignedPinMessage.Ordernumber).ToList();
 			foreach (var pinMessage in messages)
 			{
 				if (VerifyPinMessageSignatures(pinMessage))
