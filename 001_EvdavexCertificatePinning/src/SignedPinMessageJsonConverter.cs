@@ -33,7 +33,8 @@ namespace Evdavex.CertificatePinning
         /// <param name="serializer">The JSON serialize</param>
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            serializer.Serialize(writer, value);
+            // A fresh serializer without this converter, so it is not applied again to the same object.
+            JsonSerializer.Create().Serialize(writer, value);
         }
 
         /// <summary>
@@ -55,8 +56,8 @@ namespace Evdavex.CertificatePinning
 
             string tmp = "signedPinMessage";
 
-            // Throws NullReferenceException if the JSON has no "signedPinMessage" property.
-            string pinmessageJsonSub = JObject.Load(new JsonTextReader(new StringReader(jsonString)))[tmp].ToString();
+            // An entry without a "signedPinMessage" property gives an empty text and no signed message.
+            string pinmessageJsonSub = JObject.Load(new JsonTextReader(new StringReader(jsonString)))[tmp]?.ToString() ?? string.Empty;
             String temp = Regex.Replace(pinmessageJsonSub, @"\t|\n|\r", string.Empty);
             // Removing all spaces, spaces inside string values included, gives a compact form. For
             // example {"a": "x y"} becomes {"a":"xy"}. The signature is checked against this text,
