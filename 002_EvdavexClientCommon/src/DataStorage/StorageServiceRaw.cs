@@ -119,6 +119,7 @@ namespace Evdavex.Client.Common.DataStorage
             private readonly bool ReadMode = false;
             private readonly SQLiteConnection _connection;
             private readonly System.Threading.ReaderWriterLockSlim _rwLock;
+            private bool _completed;
 
             public SyncTransaction(SQLiteConnection SQLiteConnection, ReaderWriterLockSlim ReaderWriterLockSlim, bool rMode)
             {
@@ -138,6 +139,11 @@ namespace Evdavex.Client.Common.DataStorage
                 }
             }
 
+            public void Complete()
+            {
+                _completed = true;
+            }
+
             public void Dispose()
             {
                 if (this.ReadMode)
@@ -146,9 +152,16 @@ namespace Evdavex.Client.Common.DataStorage
                 }
                 else
                 {
-                    // Commit runs on every Dispose in write mode, including when the using block
-                    // was left through an exception.
-                    _connection.Commit();
+                    // Commit runs only when the using block marked its work complete; otherwise
+                    // the transaction is rolled back.
+                    if (_completed)
+                    {
+                        _connection.Commit();
+                    }
+                    else
+                    {
+                        _connection.Rollback();
+                    }
                     _rwLock.ExitWriteLock();
                 }
             }
@@ -189,7 +202,7 @@ namespace Evdavex.Client.Common.DataStorage
         /// <param name="propertiesType"></param>
         void IStorageDictionaryService.Save(IDictionary<string, string> properties, string propertiesId, string propertiesType)
         {
-            using (EditMode(false))
+            using (var transaction = EditMode(false))
             {
                 // Existing rows are reused instead of deleting and reinserting the whole group.
                 // Rows are matched to keys by position only, so a row's Key can change on save.
@@ -246,6 +259,8 @@ namespace Evdavex.Client.Common.DataStorage
                 {
                     conn.InsertAll(toInsert);
                 }
+
+                transaction.Complete();
             }
         }
 
@@ -313,13 +328,15 @@ namespace Evdavex.Client.Common.DataStorage
         /// <param name="propertiesType"></param>
         void IStorageDictionaryService.Delete(string propertiesId, string propertiesType)
         {
-            using (EditMode(false))
+            using (var transaction = EditMode(false))
             {
                 var items = conn.Table<DatabaseItem>().Where(d => d.PropertiesId == propertiesId && d.PropertiesType == propertiesType).ToList();
                 foreach(var item in items)
                 {
                     conn.Delete<DatabaseItem>(item.Id);
                 }
+
+                transaction.Complete();
             }
         }
         #endregion
