@@ -103,9 +103,13 @@ namespace Evdavex.Client.Office.Core.Caching
 
             if (PersistentCache.GetValue<T>(key, out cachedObject))
             {
-                // A persistent hit is re-added so it is also in memory; this also rewrites the
-                // persistent entry with a new duration.
-                this.Add<T>(key, cachedObject);
+                // A persistent hit is re-added so it is also in memory; the persistent entry
+                // keeps its original duration.
+                var cachingTypeInformations = new BusinessCacheingPolicy(_settingsService, cachedObject);
+                if (cachingTypeInformations.CacheDuration != -1)
+                {
+                    DataCache.CacheValue<T>(key, cachedObject, cachingTypeInformations.CacheDuration);
+                }
 
                 return true;
             }
