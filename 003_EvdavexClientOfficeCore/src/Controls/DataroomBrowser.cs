@@ -781,15 +781,15 @@ namespace Evdavex.Client.Office.Core.Controls
 
         private void LoadRecentDoWork(object sender, DoWorkEventArgs e)
         {
+          var args = ListViewHelper.Args<IServerRequestResult<TreeItemCollection>>(e);
+          bool verboseAuthentication = (bool)args.ExtraData;
           try
           {
-            var args = ListViewHelper.Args<IServerRequestResult<TreeItemCollection>>(e);
             var currentItemTag = args.ItemTag;
-            bool verboseAuthentication = (bool)args.ExtraData;
 
             // The prompt level is changed only for this load and reset further down. An exception
             // raised between these two points is caught below and logged, and the reset is
-            // skipped.
+            // still made there.
             if (verboseAuthentication)
             {
                 // disable all verbose messageboxes
@@ -869,10 +869,6 @@ namespace Evdavex.Client.Office.Core.Controls
                     DesignTime.SettingsService.RemoveRecent(currentItemTag.WrappedObject);
                 }
             }
-            else
-            {
-                ShowError(args.Data.Error);
-            }
 
             if (verboseAuthentication)
             {
@@ -884,6 +880,13 @@ namespace Evdavex.Client.Office.Core.Controls
           catch (Exception ex)
           {
             Logger.Write("Error LoadRecentDoWork: " + ex);
+            if (verboseAuthentication)
+            {
+                // reset prompt level
+                args.ItemTag.Server.SetPromptLevel(AuthenticationPrompt.Prompt);
+            }
+            args.Data = null;
+            ListViewHelper.Args(e, args);
           }
         }
 
@@ -893,11 +896,21 @@ namespace Evdavex.Client.Office.Core.Controls
           {
             var args = ListViewHelper.Args<IServerRequestResult<TreeItemCollection>>(e);
               IServerRequestResult<TreeItemCollection> result = args.Data;
+              if (result != null && result.Result != RequestResultCode.OK)
+              {
+                  ShowError(result.Error);
+                  // ShowError leaves the view as it is on an authentication error; here that is the loading row.
+                  if (result.Error.IsAuthenticationError)
+                  {
+                      SetUp();
+                  }
+                  return;
+              }
 
               var dataroomResult = args.ExtraData as IServerRequestResult<Dataroom>;
-              // Any failed step, or a folder that could not be resolved, sends the user back to
-              // the start view.
-              if (result.Result != RequestResultCode.OK || dataroomResult == null || dataroomResult.Result != RequestResultCode.OK || args.ItemTag.TreeItem == null)
+              // Any other failed step, or a folder that could not be resolved, sends the user back
+              // to the start view.
+              if (result == null || dataroomResult == null || dataroomResult.Result != RequestResultCode.OK || args.ItemTag.TreeItem == null)
               {
                   // something is corrupted (let the user select from datarooms or a server
                   SetUp();
