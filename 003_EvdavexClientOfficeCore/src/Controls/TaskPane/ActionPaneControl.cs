@@ -577,7 +577,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                 SetLocationButtonsEnabled(false);
                 btnStartSearch.SetEnabled(true);
                 dataroomBrowser.TryFocusAndSelectFirstItem();
-            });
+            }, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void btnRecent_Click(object sender, EventArgs e)

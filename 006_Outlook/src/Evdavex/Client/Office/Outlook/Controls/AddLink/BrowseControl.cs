@@ -1093,7 +1093,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
                 },
                 CancellationToken.None,
                 TaskContinuationOptions.None,
-                TaskScheduler.Default);
+                TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private void SetVisible(ToolStripItem item, bool value)
