@@ -302,7 +302,7 @@ namespace Evdavex.Client.Office.Core.Controls
         // One overloaded method name serves both DoWork and RunWorkerCompleted; the compiler picks
         // the overload from the delegate type.
         w.RunWorkerCompleted += this.LoadDatarooms;
-        DataLoadEventArgs<DataroomCollection> worker = new DataLoadEventArgs<DataroomCollection>() { Server = server };
+        DataLoadEventArgs<IServerRequestResult<DataroomCollection>> worker = new DataLoadEventArgs<IServerRequestResult<DataroomCollection>>() { Server = server };
         w.RunWorkerAsync(worker);
       }
       finally
@@ -319,8 +319,8 @@ namespace Evdavex.Client.Office.Core.Controls
     /// <param name="e">The <see cref="DoWorkEventArgs"/> instance containing the event data.</param>
     private void LoadDatarooms(object sender, DoWorkEventArgs e)
     {
-      DataLoadEventArgs<DataroomCollection> args = e.Args<DataroomCollection>();
-      args.Data = args.Server.GetDatarooms().Data;
+      DataLoadEventArgs<IServerRequestResult<DataroomCollection>> args = e.Args<IServerRequestResult<DataroomCollection>>();
+      args.Data = args.Server.GetDatarooms();
       e.Args(args);
     }
 
@@ -574,8 +574,9 @@ namespace Evdavex.Client.Office.Core.Controls
 
     private void lvBrowser_Load(object sender, EventArgs e)
     {
-      // This attaches a second DoubleClick handler in addition to the one added in
-      // InitializeComponent, so OnDoubleClick runs twice per double click.
+      // This re-attaches the DoubleClick handler added in InitializeComponent after removing it,
+      // so OnDoubleClick runs once per double click.
+      this.lvBrowser.DoubleClick -= new EventHandler(this.OnDoubleClick);
       this.lvBrowser.DoubleClick += new EventHandler(this.OnDoubleClick);
     }
 
