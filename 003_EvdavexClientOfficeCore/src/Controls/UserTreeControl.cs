@@ -105,7 +105,7 @@ namespace Evdavex.Client.Office.Core.Controls {
                   }
 
                   if ((int)requestResult.Error.SubCode == 5003) {
-                     ((ISettingsServiceRecents)DesignTime.SettingsService).RemoveRecent(requestResult.Data.ID);
+                     ((ISettingsServiceRecents)DesignTime.SettingsService).RemoveRecent(Convert.ToInt32(eventArgs.ExtraData));
                   }
 
                   LoadDataroomError(nodes, requestResult.Error);
@@ -212,10 +212,10 @@ namespace Evdavex.Client.Office.Core.Controls {
                   nodes = treeObjects.Nodes;
                }
 
-               // The error node replaces the list only when both the group request and the user
-               // request fail; if one succeeds, the code goes on to build the list.
-               if (requestResult.Result != RequestResultCode.OK && users.Result != RequestResultCode.OK) {
-                  LoadDataroomError(nodes, requestResult.Error);
+               // The error node replaces the list when the user request fails; if only the group
+               // request fails, the code goes on to build the list.
+               if (users.Result != RequestResultCode.OK) {
+                  LoadDataroomError(nodes, requestResult.Result != RequestResultCode.OK ? requestResult.Error : users.Error);
                   return;
                }
                SecurityGroupCollection groups = requestResult.Data;
