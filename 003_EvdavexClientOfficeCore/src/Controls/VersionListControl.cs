@@ -21,6 +21,7 @@ namespace Evdavex.Client.Office.Core.Controls
 
         private IServer m_server;
         private int m_currentObjectID = -1;
+        private BackgroundWorker m_currentWorker;
         private EventHandler<DocumentVersionEventArgs> m_DocumentVersionOpenRequested;
         private IContainer components;
         private ListViewEx lvVersions;
@@ -45,8 +46,8 @@ namespace Evdavex.Client.Office.Core.Controls
 
         /// <summary>
         /// Stores the server and object ID before starting the worker, because the background work
-        /// and OpenVersion read them from the fields. A second call while a load is running can let
-        /// two completions fill the list.
+        /// and OpenVersion read them from the fields. Only the completion of the latest call fills
+        /// the list.
         /// </summary>
         public void GetVersions(IServer server, int objectID)
         {
@@ -55,6 +56,7 @@ namespace Evdavex.Client.Office.Core.Controls
             SetLoadingListView();
 
             BackgroundWorker worker = new BackgroundWorker();
+            m_currentWorker = worker;
             try
             {
                 worker.DoWork += new DoWorkEventHandler(VersionListControl_GetVersions);
@@ -121,9 +123,10 @@ namespace Evdavex.Client.Office.Core.Controls
 
         private void VersionListControl_ViewVersionsCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A fault in GetItemVersions makes reading e.Result throw, since RunWorkerCompleted
-            // rethrows the DoWork error; any result other than Success leaves the loading row and
-            // progress bar in place.
+            // A fault in GetItemVersions, like any result other than Success, leaves the loading row
+            // and progress bar in place; completions of superseded loads are ignored.
+            if (sender != m_currentWorker || e.Error != null)
+                return;
             var requestResult = (IServerRequestResult<BLItemCollection>)e.Result;
             if (requestResult.Result != RequestResultCode.Success)
                 return;

@@ -86,7 +86,7 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
             worker.RunWorkerCompleted += (sender, e) =>
             {
                 var result = e.Error == null ? e.Result as IServerRequestResult<BLItem> : null;
-                if (result == null || result.Result != RequestResultCode.Success || result.Data == null)
+                if (itemId != _itemId || result == null || result.Result != RequestResultCode.Success || result.Data == null)
                 {
                     return;
                 }
