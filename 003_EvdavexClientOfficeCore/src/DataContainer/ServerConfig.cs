@@ -261,10 +261,9 @@ namespace Evdavex.Client.Office.Core.DataContainer
 
         public bool EnableCertificatePinning
         {
-            // Always reports false and ignores assignments, so constructor arguments for it have
-            // no effect.
-            get { return false; }
-            set { }
+            // Set from the constructor argument.
+            get;
+            set;
         }
 
         public SecureString Password
