@@ -273,6 +273,7 @@ namespace Evdavex.Client.Office.Core.Forms
             {
                 return;
             }
+            this.btnOK.Enabled = true;
             ProgressComplete();
             var args = e.Args<bool>();
             if (args.Data)
@@ -452,6 +453,7 @@ namespace Evdavex.Client.Office.Core.Forms
                 // The server entry is added before the test runs, and ConnectDoWork reads it
                 // through Server.
                 Server = ServerHelper.AddServer(Config, Evdavex.Client.Office.Core.DesignTimeWrapper.DesignTime.ServiceLocator);
+                this.btnOK.Enabled = false;
 
                 ShowConnectionProgress();
                 // RunWorkerAsync returns at once, so the using block ends while the test is still
@@ -733,7 +735,7 @@ namespace Evdavex.Client.Office.Core.Forms
             {
                 foreach (var server in DesignTime.SettingsService.GetServers())
                 {
-                    if (server.URL.StartsWith(address))
+                    if (server.URL.TrimEnd('/') == address.TrimEnd('/'))
                     {
                         errorProvider.SetError(control, DesignTime.TranslationService.Translate("Validation_ServerAlreadyExists"));
                         e.Cancel = true;
