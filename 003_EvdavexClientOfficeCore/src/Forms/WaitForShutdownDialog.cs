@@ -22,10 +22,12 @@ namespace Evdavex.Client.Office.Core.Forms
             this.InitializeComponent();
             this.LocalizeAndSetAccessible();
 
-            // The wait starts as soon as the dialog is constructed, not when it is shown. If the
-            // manager is already idle, Close may run before the form has a handle.
-            var t = new Task(WaitOperationManagerIsIdle);
-            t.Start();
+            // The wait starts once the dialog is shown, so the form has a handle when Close runs.
+            this.Shown += (sender, e) =>
+            {
+                var t = new Task(WaitOperationManagerIsIdle);
+                t.Start();
+            };
         }
 
         private void WaitOperationManagerIsIdle()
