@@ -11,16 +11,22 @@ namespace Evdavex.Client.Office.Core.Logging
     {
         public void Log(LoggingLevel level, string message, object[] arguments)
         {
-            // The message is used as a composite format string, so braces in it must match the
-            // arguments or the write throws.
-            Console.WriteLine(level + ": " + message, arguments);
+            // When arguments are given, the message is used as a composite format string, so braces
+            // in it must match the arguments or the write throws.
+            if (arguments == null || arguments.Length == 0)
+                Console.WriteLine(level + ": " + message);
+            else
+                Console.WriteLine(level + ": " + message, arguments);
         }
 
         public void LogEssential(LoggingLevel level, string message, object[] arguments)
         {
             // Same as Log but tagged essential; the level is not checked here, so every message is
             // printed.
-            Console.WriteLine(level + " (essential): " + message, arguments);
+            if (arguments == null || arguments.Length == 0)
+                Console.WriteLine(level + " (essential): " + message);
+            else
+                Console.WriteLine(level + " (essential): " + message, arguments);
         }
     }
 }
