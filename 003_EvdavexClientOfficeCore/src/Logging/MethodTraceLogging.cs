@@ -392,9 +392,15 @@ namespace Evdavex.Client.Office.Core.Logging
             stringBuilder.Append(args.Exception.GetType().Name);
             stringBuilder.Append(": ");
             stringBuilder.Append(args.Exception.Message);
-            // The built text goes with the exception to the handling service rather than to the
-            // log directly.
-            ExceptionService.HandleException(args.Exception, stringBuilder.ToString());
+            // The built text goes with the exception to the handling service, or to the log when
+            // that service is missing.
+            var exceptionService = ExceptionService;
+            if (exceptionService == null)
+            {
+                LoggingService.LogEssential(LoggingLevel.Error, stringBuilder.ToString());
+                return;
+            }
+            exceptionService.HandleException(args.Exception, stringBuilder.ToString());
         }
 
         private string ConvertArgumentWithType(object arg)
