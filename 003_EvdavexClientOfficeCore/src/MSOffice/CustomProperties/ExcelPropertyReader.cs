@@ -19,11 +19,18 @@ namespace Evdavex.Client.Office.Core.MSOffice.CustomProperties
             var excelApplication = (Application)Activator.CreateInstance(excelType);
             excelApplication.Visible = false;
             #endregion
-            var workbook = excelApplication.Workbooks.Open(filePath);
-            Dictionary<string, string> properties = OfficeHelpers.GetDocumentProperties(workbook.CustomDocumentProperties);
-            // The workbook is closed without saving, so reading never changes the file.
-            workbook.Close(false);
-            excelApplication.Quit();
+            Dictionary<string, string> properties;
+            try
+            {
+                var workbook = excelApplication.Workbooks.Open(filePath);
+                properties = OfficeHelpers.GetDocumentProperties(workbook.CustomDocumentProperties);
+                // The workbook is closed without saving, so reading never changes the file.
+                workbook.Close(false);
+            }
+            finally
+            {
+                excelApplication.Quit();
+            }
             return properties;
         }
     }
