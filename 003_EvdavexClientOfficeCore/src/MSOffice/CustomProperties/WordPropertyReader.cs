@@ -25,18 +25,24 @@ namespace Evdavex.Client.Office.Core.MSOffice.CustomProperties
             app.AddIns.Unload(false);
             var docs = app.Documents;
             #endregion
-            var documentOpen = docs.Open(filePath);
-            Dictionary<string, string> properties = OfficeHelpers.GetDocumentProperties(documentOpen.CustomDocumentProperties);
-            object doNotSaveChanges = false;
-            // The _Document cast is used because Close and Quit are ambiguous between method and
-            // event on the coclass interfaces.
-            var document = (Microsoft.Office.Interop.Word._Document)documentOpen;
             object missing = System.Type.Missing;
-            // The first argument is false, so the document is closed without saving.
-            document.Close(ref doNotSaveChanges, ref missing, ref missing);
-            var quitApplication = (Microsoft.Office.Interop.Word._Application)app;
-            quitApplication.Quit(missing, missing, missing);
-            return properties;
+            try
+            {
+                var documentOpen = docs.Open(filePath);
+                Dictionary<string, string> properties = OfficeHelpers.GetDocumentProperties(documentOpen.CustomDocumentProperties);
+                object doNotSaveChanges = false;
+                // The _Document cast is used because Close and Quit are ambiguous between method and
+                // event on the coclass interfaces.
+                var document = (Microsoft.Office.Interop.Word._Document)documentOpen;
+                // The first argument is false, so the document is closed without saving.
+                document.Close(ref doNotSaveChanges, ref missing, ref missing);
+                return properties;
+            }
+            finally
+            {
+                var quitApplication = (Microsoft.Office.Interop.Word._Application)app;
+                quitApplication.Quit(missing, missing, missing);
+            }
         }
     }
 }
