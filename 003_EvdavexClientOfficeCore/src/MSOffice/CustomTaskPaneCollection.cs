@@ -121,7 +121,7 @@ namespace Evdavex.Client.Office.Core.MSOffice
         public IEnumerator<ICustomTaskPane> GetEnumerator()
         {
             this.ReloadTaskPaneLits();
-            // Reloads first so panes closed or added outside this class are reflected; a copied
+            // Reloads first so panes closed outside this class are reflected; a copied
             // list is returned so later changes do not break enumeration.
             return this.customTaskPaneWrappers.Values.ToList().GetEnumerator();
         }
@@ -143,11 +143,12 @@ namespace Evdavex.Client.Office.Core.MSOffice
 
             foreach (var add in this.customTaskPaneCollection)
             {
-                if (!this.customTaskPaneWrappers.ContainsKey(add))
+                AddInPaneType paneType;
+                if (!this.customTaskPaneWrappers.ContainsKey(add) && tmpTaskPaneKeyValuePairs.TryGetValue(add, out paneType))
                 {
                     // Panes added directly to the Office collection, not through Add, have no
-                    // entry in the snapshot and make this indexer throw KeyNotFoundException.
-                    this.customTaskPaneWrappers.Add(add, new CustomTaskPaneWrapper(add, tmpTaskPaneKeyValuePairs[add]));
+                    // entry in the snapshot and no known pane type, so they are not wrapped.
+                    this.customTaskPaneWrappers.Add(add, new CustomTaskPaneWrapper(add, paneType));
                 }
             }
         }
