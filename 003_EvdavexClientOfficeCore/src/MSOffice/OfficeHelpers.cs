@@ -84,8 +84,9 @@ namespace Evdavex.Client.Office.Core.MSOffice
         {
             // The prefix match is case-sensitive and culture-aware, so a name such as "evdavexX"
             // is kept.
-            foreach (DocumentProperty customProperty in documentProperties)
+            for (int i = documentProperties.Count; i >= 1; i--)
             {
+                DocumentProperty customProperty = documentProperties[i];
                 if (customProperty.Name.StartsWith("Evdavex"))
                     customProperty.Delete();
             }
