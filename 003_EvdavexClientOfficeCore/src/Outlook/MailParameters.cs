@@ -157,7 +157,7 @@ namespace Evdavex.Client.Office.Core.Outlook
         }
         
         /// <summary>
-        /// Needs both AssociatedServer and AssociatedDataroom to be set; a null in either throws.
+        /// Uses the live server and dataroom when set, otherwise the restored URL and ID.
         /// The key names must match the deserialization constructor.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext ctxt)
@@ -176,8 +176,8 @@ namespace Evdavex.Client.Office.Core.Outlook
             info.AddValue("protect", mProtect);
             info.AddValue("areAllRecipientsInDataroom", this.mAreAllRecipientsInDataroom);
             info.AddValue("showRecipients", mSettingsService.ShowRecipients);
-            info.AddValue("AssociatedServer", this.mAssociatedServer.URLWithoutProtocol);
-            info.AddValue("AssociatedDataroom", this.mAssociatedDataroom.ID);
+            info.AddValue("AssociatedServer", this.mAssociatedServer != null ? this.mAssociatedServer.URLWithoutProtocol : this.mAssociatedServerUrlWithoutProtocol);
+            info.AddValue("AssociatedDataroom", this.AssociatedDataroomId);
             info.AddValue("AssociatedItems", (this.mAssociatedItems.Select(oneAssociatedItem => oneAssociatedItem.Key)).ToArray());
         }
 
@@ -620,10 +620,7 @@ namespace Evdavex.Client.Office.Core.Outlook
 
             foreach (AssociatedItem oneAssociatedItem in this.mAssociatedItems.Values)
             {
-                // This resets to View for every item, so after the loop only the last item's
-                // minimum remains. The dataroom minimum applies only when there are no items.
-                minLinkSecurity = SendLinkType.View; // Select default inside foreach
-                
+                // The highest minimum over the dataroom and all items is kept.
                 if (oneAssociatedItem.DownloadTag.DownloadOriginal == false)
                 {
                     allowDownloadOriginal = false;
