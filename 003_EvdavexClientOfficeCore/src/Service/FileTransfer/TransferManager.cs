@@ -149,14 +149,20 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer
                 return;
             }
 
-            // All queued transfers are started in one tick, even if that goes over the running
-            // limit. For example, with a limit of 2, one running and three queued, all three
-            // start.
+            // Queued transfers are started in one tick only until the running limit is reached.
+            // For example, with a limit of 2, one running and three queued, one starts.
+            int running = this.queue.Values.Count(t => t.Status == TransferStatus.Running);
             foreach (ITransfer transfer in this.queue.Values)
             {
+                if (running >= this.maximumRunningTransfers)
+                {
+                    break;
+                }
+
                 if (transfer.Status == TransferStatus.Queued)
                 {
                     transfer.Start();
+                    running++;
                 }
             }
 
