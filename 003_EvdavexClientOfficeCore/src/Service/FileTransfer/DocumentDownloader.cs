@@ -2,6 +2,7 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer
 {
     using System;
     using System.IO;
+    using System.ComponentModel;
     using SydaRel.EvdavexServices;
     using Common.DataContainer;
     using Common.Enums;
@@ -205,10 +206,12 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer
         /// <param name="addin">The add-in.</param>
         public void Get(IOfficeWrappedObject referencedObject, IRecent recent, OneClientComponentType addin)
         {
-            // Each call adds another DoWork handler to the same worker service. If that service is
-            // shared and reused, earlier handlers would run again on the next RunWorkerAsync.
-            BackgroundWorkerService.DoWork += (sender, e) =>
+            // Each call adds a DoWork handler to the same worker service; it removes itself when it
+            // runs, so it does not run again on the next RunWorkerAsync.
+            DoWorkEventHandler doWork = null;
+            doWork = (sender, e) =>
             {
+                BackgroundWorkerService.DoWork -= doWork;
                 // No server for this recent entry means nothing can be fetched, so the work ends
                 // quietly with no progress shown.
                 var server = ServerHelper.GetServer(recent);
@@ -234,6 +237,7 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer
                 // to be checked.
                 this.Get(referencedObject, recent.Name, recent.ObjectID, null, null, server, recent, true, addin);
             };
+            BackgroundWorkerService.DoWork += doWork;
             BackgroundWorkerService.RunWorkerAsync();
         }
 

@@ -67,7 +67,8 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                 // though the work and completion handlers run later.
                 using (var worker = _backgroundWorkerService)
                 {
-                    worker.DoWork += delegate(object sender, DoWorkEventArgs e)
+                    RunWorkerCompletedEventHandler completed = null;
+                    DoWorkEventHandler doWork = delegate(object sender, DoWorkEventArgs e)
                     {
                         try
                         {
@@ -83,8 +84,10 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                             _loggingService.Log(LoggingLevel.Error, "Exception on checkout: " + exception.Message + " Stacktrace: " + exception.StackTrace);
                         }
                     };
-                    worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
+                    completed = delegate(object sender, RunWorkerCompletedEventArgs e)
                     {
+                        worker.DoWork -= doWork;
+                        worker.RunWorkerCompleted -= completed;
                         try
                         {
                             // Results from a failed background call are ignored here, so Status
@@ -250,6 +253,8 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                             Status = OperationStatus.Failed;
                         }
                     };
+                    worker.DoWork += doWork;
+                    worker.RunWorkerCompleted += completed;
                     // Run returns here; all outcome reporting happens in RunWorkerCompleted.
                     worker.RunWorkerAsync(args);
                 }
