@@ -134,7 +134,8 @@ namespace Evdavex.Client.Office.Core.Service
     {
       lock (_SyncServerCollectionRoot)
       {
-        var serv = _Server.Keys.FirstOrDefault(c => c.Connection.Url.ToString() == url);
+        string key = NormalizeUrl(url);
+        var serv = _Server.Keys.FirstOrDefault(c => c.Connection.Url.ToString() == key);
         if (serv != null)
         {
           _Server.Remove(serv);
@@ -191,13 +192,16 @@ namespace Evdavex.Client.Office.Core.Service
     /// </summary>
     public static void ClearSessions()
     {
-      // Goes through the map without the lock, so calls running at the same time can change it
+      // Goes through the map under the lock, so calls running at the same time cannot change it
       // while the loop runs.
-      foreach (var server in _Server)
+      lock (_SyncServerCollectionRoot)
       {
-        server.Value.Disconnect(false);
+        foreach (var server in _Server)
+        {
+          server.Value.Disconnect(false);
+        }
+        _Server.Clear();
       }
-      _Server.Clear();
       // Deleting the files is best effort: a missing folder or a locked file is ignored, so
       // clearing never throws.
       Cache.Instance.Clear();
@@ -254,13 +258,20 @@ namespace Evdavex.Client.Office.Core.Service
       {
         lock (_SyncServerCollectionRoot)
         {
-          // Matching is exact, including case and slashes, against how the Uri is printed.
-          var serv = _Server.Keys.FirstOrDefault(c => c.Connection.Url.ToString() == url);
+          // The url is parsed the same way as the connection Uri, then matched against how the Uri is printed.
+          string key = NormalizeUrl(url);
+          var serv = _Server.Keys.FirstOrDefault(c => c.Connection.Url.ToString() == key);
           return serv == null ? null : _Server[serv];
         }
       }
       catch { }
       return null;
+    }
+
+    private static string NormalizeUrl(string url)
+    {
+      Uri uri;
+      return Uri.TryCreate(url, UriKind.RelativeOrAbsolute, out uri) ? uri.ToString() : url;
     }
   }
 }
