@@ -52,7 +52,7 @@ namespace Evdavex.Client.Office.Core.Object
                 return;
             }
 
-            var pane = DependencyContainer.Instance.GetInstance<IAddInService>().ShowTaskPane(OwnerWindow.Handle.ToInt32(), null, AddInPaneType.CreateTask).Control as CreateTaskPaneControl;
+            var pane = DependencyContainer.Instance.GetInstance<IAddInService>().ShowTaskPane(OwnerWindow.Handle.ToInt32(), null, AddInPaneType.CreateTask)?.Control as CreateTaskPaneControl;
             if (pane != null)
             {
                 pane.SetUp(Server, ItemID);

@@ -82,9 +82,7 @@ namespace Evdavex.Client.Office.Core.Services
         {
             if (hwnd != 0)
             {
-                lock (taskPaneLocker)
                 {
-                    if (!taskPanes.ContainsKey(hwnd))
                     {
                         try
                         {
@@ -93,6 +91,12 @@ namespace Evdavex.Client.Office.Core.Services
                             threadDispatcherService.Invoke(
                                 () =>
                                 {
+                                    lock (taskPaneLocker)
+                                    {
+                                        if (taskPanes.ContainsKey(hwnd))
+                                            return;
+                                    }
+
                                     IList<ICustomTaskPane> panes = new List<ICustomTaskPane>();
 
                                     this.CreatePropertiesPane(customTaskPaneCollection, window, panes, addInService);
@@ -105,7 +109,8 @@ namespace Evdavex.Client.Office.Core.Services
                                     // If any Create step throws, the entry is never added and the
                                     // panes already added to the collection stay there without
                                     // being tracked.
-                                    taskPanes.Add(hwnd, panes);
+                                    lock (taskPaneLocker)
+                                        taskPanes.Add(hwnd, panes);
                                 });
                         }
                         catch (Exception e)
@@ -278,10 +283,18 @@ namespace Evdavex.Client.Office.Core.Services
         private ICustomTaskPane GetCustomTaskPane(ICustomTaskPaneCollection customTaskPaneCollection, int hwnd, object window,
             AddInPaneType paneType, [CanBeNull]IAddInService addInService)
         {
+            IList<ICustomTaskPane> oldPanes;
+            lock (taskPaneLocker)
+                taskPanes.TryGetValue(hwnd, out oldPanes);
             ICustomTaskPane customTaskPane = GetTaskPane(hwnd, paneType);
 
             if (customTaskPane == null)
             {
+                // Panes left from a dropped window entry are removed before the set is rebuilt.
+                if (oldPanes != null)
+                    foreach (ICustomTaskPane oldPane in oldPanes)
+                        if (customTaskPaneCollection.Contains(oldPane))
+                            RemoveTaskPane(customTaskPaneCollection, oldPane);
                 CreateTaskPaneForWindow(customTaskPaneCollection, hwnd, window, addInService);
                 // Second lookup returns null if creation failed or hwnd is zero, since no entry
                 // was added.
@@ -366,12 +379,15 @@ namespace Evdavex.Client.Office.Core.Services
                     // The pane is looked up or created in finally, so it is shown even when hiding
                     // the others threw; a zero hwnd returns null and shows nothing.
                     customTaskPane = GetCustomTaskPane(customTaskPaneCollection, hwnd, window, paneType, addInService);
-                    customTaskPane.Visible = true;
+                    if (customTaskPane != null)
+                    {
+                        customTaskPane.Visible = true;
 
-                    // Pumping pending messages lets the pane finish showing before focus is moved
-                    // into its control.
-                    Application.DoEvents();
-                    customTaskPane.Control.Focus();
+                        // Pumping pending messages lets the pane finish showing before focus is moved
+                        // into its control.
+                        Application.DoEvents();
+                        customTaskPane.Control.Focus();
+                    }
                 }
             }
 
@@ -425,9 +441,8 @@ namespace Evdavex.Client.Office.Core.Services
             try
             {
                 ICustomTaskPane customTaskPane = GetCustomTaskPane(customTaskPaneCollection, hwnd, window, AddInPaneType.Save, addInService);
-                // A direct cast is used; a null pane from the lookup throws
-                // NullReferenceException, which is not caught here.
-                var actionPane = (SaveActionPaneControl)customTaskPane.Control;
+                // A direct cast is used; a null pane from the lookup leaves nothing to write.
+                var actionPane = customTaskPane != null ? (SaveActionPaneControl)customTaskPane.Control : null;
                 if (actionPane != null)
                 {
                     // The name is locked when the document is used with the add-in or already has
@@ -498,6 +513,8 @@ namespace Evdavex.Client.Office.Core.Services
                 // Opening goes through ShowTaskPane so the open pane becomes the only visible pane
                 // of the window.
                 ICustomTaskPane customTaskPane = ShowTaskPane(customTaskPaneCollection, hwnd, window, AddInPaneType.Open, addInService);
+                if (customTaskPane == null)
+                    return;
                 var openPaneControl = (OpenActionPaneControl)customTaskPane.Control;
                 openPaneControl.RefreshBrowser(settingsService.GetLastLocation(applicationInfo.Application));
                 Application.DoEvents();
