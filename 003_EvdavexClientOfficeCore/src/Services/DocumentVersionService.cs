@@ -105,7 +105,7 @@ namespace Evdavex.Client.Office.Core.Services
                 if (serverTimeResult.Result == RequestResultCode.Success)
                 {
                     // Example: server time 10:05:00 and local UTC 10:03:30 give an offset of
-                    // +1:30, which is added to the server modification time below.
+                    // +1:30, which is subtracted from the server modification time below.
                     serverOffset = serverTimeResult.Data.ServerTime.Subtract(DateTime.UtcNow);
                 }
 
@@ -122,7 +122,7 @@ namespace Evdavex.Client.Office.Core.Services
                 var documentLastSaveTime = document.LastSaveTime;
 
                 // If the file on the server is newer than the opened document
-                if (serverModificationTime.Add(serverOffset) > documentLastSaveTime)
+                if (serverModificationTime.Subtract(serverOffset) > documentLastSaveTime)
                 {
                     return true;
                 }
