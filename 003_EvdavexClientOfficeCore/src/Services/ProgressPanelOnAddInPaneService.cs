@@ -36,7 +36,7 @@ namespace Evdavex.Client.Office.Core.Services
         }
 
         /// <summary>
-        /// Ignores text and percentage and resets the strip to hidden, the same as StopProgress.
+        /// Shows the strip with the given text and percentage.
         /// </summary>
         public void ShowProgress(string text, int percentage)
         {
@@ -46,12 +46,12 @@ namespace Evdavex.Client.Office.Core.Services
                 {
                     return;
                 }
-                this._statusstripProgress.Visible = false;
-                this._lblStatus.Text = string.Empty;
+                this._statusstripProgress.Visible = true;
+                this._lblStatus.Text = text;
                 this._tspbProgress.Style = ProgressBarStyle.Blocks;
-                this._tspbProgress.Value = 0;
-                // Zero speed together with Blocks style and value 0 leaves no marquee running once
-                // the strip is shown again.
+                this._tspbProgress.Value = Math.Max(0, percentage);
+                // Zero speed together with Blocks style leaves no marquee running while
+                // the strip is shown.
                 this._tspbProgress.MarqueeAnimationSpeed = 0;
             });
         }
