@@ -169,7 +169,7 @@ namespace Evdavex.Client.Office.Core.Services
                 mailParameters.MaxExpireDays = 365;
                 mailParameters.ExpireDays = 60;
             }
-            else if (tag.ItemType == ItemType.sendLink && requiredLinkSecurity != SendLinkType.Sendlink_PINisSMS)
+            else if (tag.ItemType == ItemType.sendLink)
             {
                 // Set LinkSecurity to PIN via SMS if Downloading not allowed
                 if (!tag.DownloadTag.CanDownload)
@@ -420,7 +420,7 @@ namespace Evdavex.Client.Office.Core.Services
                                 object address = EvdavexMailLink.GetLink(itemTag.ObjectID);
                                 object range2 = range;
                                 object extraInfo = itemTag.Name;
-                                object missing = new object();
+                                object missing = Type.Missing;
                                 object direction = Microsoft.Office.Interop.Word.WdCollapseDirection.wdCollapseEnd;
                                 try
                                 {
@@ -745,7 +745,7 @@ namespace Evdavex.Client.Office.Core.Services
             if (e.Data)
             {
                 // Every attachment on the mail is deleted, not only the one that was matched.
-                foreach (Outlook.Attachment attachment in item.Attachments)
+                foreach (Outlook.Attachment attachment in item.Attachments.Cast<Outlook.Attachment>().ToList())
                 {
                     attachment.Delete();
                 }
