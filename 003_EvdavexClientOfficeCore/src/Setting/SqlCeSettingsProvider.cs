@@ -228,9 +228,7 @@ namespace Evdavex.Client.Office.Core.Setting {
                 }
                 foreach (string item in knownServerUrls) {
                     using (SqlCeCommand command = new SqlCeCommand(InsertKnownServerQuery, tempCon)) {
-                        // CheckForDbNull turns null into an empty string and doubles single
-                        // quotes. Because the value goes in as a parameter, a URL containing ' is
-                        // stored with the quote doubled.
+                        // CheckForDbNull turns null into an empty string.
                         command.Parameters.AddWithValue("@url", this.CheckForDbNull(item));
                         command.ExecuteNonQuery();
                     }
@@ -380,13 +378,17 @@ namespace Evdavex.Client.Office.Core.Setting {
         public void SetDefaultSettings(bool isAllUsersInstall, ServerConfig[] defaultServers, string[] knownServers, Dictionary<string, string> defaultSettings) {            
             string connectionString = this.ConnectionString;
             // Set servers.
+            bool serversCleared = false;
             foreach (ServerConfig config in defaultServers) {
                 if (config == null) continue;
                 using (SqlCeConnection tempCon = new SqlCeConnection(connectionString)) {
                     tempCon.Open();
 
-                    using (SqlCeCommand command = new SqlCeCommand(DeleteServersQuery, tempCon)) {
-                        command.ExecuteNonQuery();
+                    if (!serversCleared) {
+                        using (SqlCeCommand command = new SqlCeCommand(DeleteServersQuery, tempCon)) {
+                            command.ExecuteNonQuery();
+                        }
+                        serversCleared = true;
                     }
 
                     using (SqlCeCommand command = new SqlCeCommand(InsertServerQuery, tempCon)) {
@@ -413,8 +415,8 @@ namespace Evdavex.Client.Office.Core.Setting {
                 foreach (KeyValuePair<string, string> keyValue in defaultSettings) {
                     using (SqlCeCommand command = new SqlCeCommand(UpdateSettingQuery, tempCon)) {
                         command.Parameters.AddWithValue("@key", keyValue.Key);
-                        // The value is passed through CheckForDbNull twice, so each single quote
-                        // becomes four. For example, O'Neil is stored as O''''Neil.
+                        // The value is passed through CheckForDbNull twice, which only turns null
+                        // into an empty string.
                         command.Parameters.AddWithValue("@value", this.CheckForDbNull(this.CheckForDbNull(keyValue.Value)));
                         // Upsert: the UPDATE changes 0 rows only when the key is absent, and only
                         // then is a row inserted.
@@ -719,9 +721,8 @@ namespace Evdavex.Client.Office.Core.Setting {
             if (val == null) {
                 val = string.Empty;
             }
-            // Single quotes are doubled even though every caller binds the value as a parameter,
-            // so stored values keep the doubled quotes.
-            return val.Replace("'", "''");
+            // Every caller binds the value as a parameter, so quotes are stored as they are.
+            return val;
         }
         
         /// <summary>
