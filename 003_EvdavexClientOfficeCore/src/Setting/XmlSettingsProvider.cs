@@ -59,6 +59,11 @@ namespace Evdavex.Client.Office.Core.Setting
         /// </summary>
         private bool _fileCurrentlyProcessing;
 
+        /// <summary>
+        /// Write time, in UTC ticks, of the file as left by this instance's last save.
+        /// </summary>
+        private long _lastOwnWriteTicks;
+
         #region Attributes and Tags
 
         /// <summary>
@@ -175,6 +180,10 @@ namespace Evdavex.Client.Office.Core.Setting
                 // rules out a rename whose new name is different.
                 if (changeTypes.Contains(e.ChangeType) && e.FullPath == SettingsFilePath)
                 {
+                    // Events that still show the write time of this instance's last save are its own.
+                    if (File.GetLastWriteTimeUtc(SettingsFilePath).Ticks == Interlocked.Read(ref _lastOwnWriteTicks))
+                        return;
+
                     Logger.Write($"FileSystemWatcherEventOccurs: SettingsFilePath [ {SettingsFilePath} ] {e.ChangeType}, do a reload!");
                     ReadFileToCache();
                 }
@@ -394,6 +403,7 @@ namespace Evdavex.Client.Office.Core.Setting
                     // Save errors are logged and swallowed, so the cache stays correct even when
                     // the file is out of date.
                     x.Save(SettingsFilePath);
+                    Interlocked.Exchange(ref _lastOwnWriteTicks, File.GetLastWriteTimeUtc(SettingsFilePath).Ticks);
                 }
                 catch (Exception ex)
                 {
@@ -420,6 +430,7 @@ namespace Evdavex.Client.Office.Core.Setting
 
             try
             {
+                lock (_lockCacheObject)
                 lock (_lockingFileAccess)
                 {
                     // check if file exist
@@ -439,11 +450,11 @@ namespace Evdavex.Client.Office.Core.Setting
                             reader.Close();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // A file that cannot be opened or parsed is deleted and the cache is left
-                        // as it is. The next reload then finds no file.
-                        File.Delete(SettingsFilePath);
+                        // A file that cannot be opened or parsed is left in place and the cache is
+                        // left as it is.
+                        Logger.Write($"ReadFileToCache() not able to read [ {SettingsFilePath} ]: {ex}");
                         return;
                     }
 
@@ -710,9 +721,8 @@ namespace Evdavex.Client.Office.Core.Setting
 
             WriteThreadSafe(() =>
             {
-                // The match ignores ServerUrl. SingleOrDefault throws if more than one recent
-                // matches, and the exception passes out of the lock to the caller.
-                var recentToDelete = _recents.SingleOrDefault(rec => rec.DataroomID == recent.DataroomID && rec.ObjectID == recent.ObjectID && rec.AddIn == recent.AddIn);
+                // The match ignores ServerUrl, and just the first matching recent is removed.
+                var recentToDelete = _recents.FirstOrDefault(rec => rec.DataroomID == recent.DataroomID && rec.ObjectID == recent.ObjectID && rec.AddIn == recent.AddIn);
                 if (recentToDelete != null)
                     _recents.Remove(recentToDelete);
             }, true);
