@@ -134,7 +134,7 @@ namespace Evdavex.Client.Office.Core.Util
                 // Start and End bounds are strict, so an appointment starting exactly at since is
                 // kept.
                 foreach (AppointmentItem appointment in calendarFolder.Items.OfType<AppointmentItem>().Where(ap => ItemHelper.GetProperty(ap, "EvdavexDataroomID", "-1") == dataroomID.ToString() &&
-                        ItemHelper.GetProperty(ap, "EvdavexServer", string.Empty).ToLower() == server.URLWithoutProtocol.ToLower() && ap.Start > since && ap.End < until))
+                        ItemHelper.GetProperty(ap, "EvdavexServer", string.Empty).ToLower() == server.URLWithoutProtocol.ToLower() && ap.Start > since && ap.End < until).ToList())
                 {
                     if (!existingEvents.Contains(Convert.ToInt32(ItemHelper.GetProperty(appointment, "EvdavexID", "-1"))))
                     {
