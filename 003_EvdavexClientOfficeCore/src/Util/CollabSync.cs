@@ -150,14 +150,14 @@ namespace Evdavex.Client.Office.Core.Util
                         }
 
                         // Syncing Calendar if wished
-                        if (DesignTime.SettingsService.CollabGetEvents)
+                        if (DesignTime.SettingsService.CollabGetEvents && !(visitedDataroom != null && visitedDataroom.CalenderEventsFeatureNotSupported))
                         {
                             if (visitedDataroom != null)
                             {
                                 if (visitedDataroom.CalenderEventsFeatureNotSupported)
                                 {
-                                    // This continue also skips the task sync for this dataroom,
-                                    // not just the calendar sync.
+                                    // Not reached: the condition above already skips only the
+                                    // calendar sync, so the task sync below still runs.
                                     continue;
                                 }
                             }
