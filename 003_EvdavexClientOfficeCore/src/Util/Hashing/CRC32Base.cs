@@ -76,7 +76,9 @@ namespace Evdavex.Client.Office.Core.Util.Hashing
     public byte[] ComputeHash(byte[] buffer, int offset, int count)
     {
       HashCore(buffer, offset, count);
-      return HashFinal();
+      var hash = HashFinal();
+      Initialize();
+      return hash;
     }
 
     public override void Initialize()
