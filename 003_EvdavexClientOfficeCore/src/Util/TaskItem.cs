@@ -149,6 +149,10 @@ namespace Evdavex.Client.Office.Core.Util
             }
             string[] partnerEmails = WrappedTask.ParticipantEmails;
             string contactNames = string.Empty;
+            for (int i = Task.Recipients.Count; i >= 1; i--)
+            {
+                Task.Recipients.Remove(i);
+            }
             // Each email is added as a recipient and to ContactNames; the semicolon-joined list
             // keeps a trailing ";", e.g. "a@x;b@y;".
             foreach (string email in partnerEmails)
