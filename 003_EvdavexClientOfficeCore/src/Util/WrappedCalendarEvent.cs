@@ -76,10 +76,14 @@ namespace Evdavex.Client.Office.Core.Util
 
                 description += "Participants:\n";
                 // A participant whose user lookup returned null has no entry in participantNames,
-                // and the indexer then throws KeyNotFoundException.
+                // and is left out of the list.
                 foreach (var participant in this.CalendarEvent.Participants)
                 {
-                    description += this.participantNames[participant.Key] + "\n";
+                    string participantName;
+                    if (this.participantNames.TryGetValue(participant.Key, out participantName))
+                    {
+                        description += participantName + "\n";
+                    }
                 }
 
                 return description;
