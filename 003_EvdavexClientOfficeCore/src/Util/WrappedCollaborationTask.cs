@@ -82,11 +82,17 @@ namespace Evdavex.Client.Office.Core.Util
                 // participants + status
                 description += "Contributors:\n";
                 // Each line shows the contributor's name and status separated by a tab. A
-                // contributor with no resolved user throws KeyNotFoundException here.
+                // contributor with no resolved user is shown by its ID.
                 foreach (var participant in this.Task.Contributors)
                 {
+                    string name;
+                    if (!this.participantNames.TryGetValue(participant.Key, out name))
+                    {
+                        name = participant.Key.ToString();
+                    }
+
                     description +=
-                        this.participantNames[participant.Key] + "\t" + participant.Value.ToString() + "\n";
+                        name + "\t" + participant.Value.ToString() + "\n";
                 }
 
                 return description;
