@@ -252,7 +252,9 @@ namespace Evdavex.Client.Office.Word
             var downloadProperties = new DownloadProperties(fileName, server, sentItem.ItemId, sentItem.VersionId, null, null, false, -1, DateTime.MaxValue, ((VersionableItem)(SydaRel.EvdavexServices.Document)(object)item).VersionStatus)
 							{ WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(item.ID, server), OneClientComponentType.Word, RecentObjectType.Folder) };
             
-            ApplicationInfo.DownloadedProperties.Add(fileName, downloadProperties);
+            // An entry already queued for this file name is kept as it is.
+            if (!ApplicationInfo.DownloadedProperties.ContainsKey(fileName))
+                ApplicationInfo.DownloadedProperties.Add(fileName, downloadProperties);
         }
         #endregion
     }

@@ -285,8 +285,9 @@ namespace Evdavex.Client.Office.Excel
             // is never newer and the newer-version prompt never appears for a sent item.
             var downloadProperties = new Evdavex.Client.Office.Core.Service.FileTransfer.DownloadProperties(filename, server, sendItem.ItemId, sendItem.VersionId, null, null, false, -1, DateTime.MaxValue, ((Document)result.Data).VersionStatus);
             downloadProperties.WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(result.Data.ID, server), Common.Enums.OneClientComponentType.Any, Common.Enums.RecentObjectType.Document);
-            // Add throws if an entry for this file name is already queued.
-            base.ApplicationInfo.DownloadedProperties.Add(filename, downloadProperties);
+            // An entry already queued for this file name is kept as it is.
+            if (!base.ApplicationInfo.DownloadedProperties.ContainsKey(filename))
+                base.ApplicationInfo.DownloadedProperties.Add(filename, downloadProperties);
             return;
         }
     }
