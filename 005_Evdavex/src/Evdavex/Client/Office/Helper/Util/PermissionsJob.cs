@@ -52,7 +52,9 @@ namespace Evdavex.Client.Office.Helper.Util
             IServerRequestResult<UserCollection> res = App.Server.GetUsers(document.DataroomID);
             if (res.Result != RequestResultCode.Success)
             {   
-                return true;
+                UserInteractionHelper.Instance.NotifyError(new WindowWrapper(updateWindow), res.Error.Message, null, false);
+                Environment.Exit(1);
+                return false;
             }
 
             user = res.Data.DataSource.FirstOrDefault(i=> i.ID == App.UserID);
