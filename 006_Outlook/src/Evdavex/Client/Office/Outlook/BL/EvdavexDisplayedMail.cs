@@ -52,11 +52,6 @@ namespace Evdavex.Client.Office.Outlook.BL
                     if (string.IsNullOrWhiteSpace(displayedMailItem.SenderEmailAddress))
                         return;
 
-                    // Only mails with attachments are processed, so a plain HTML mail without
-                    // attachments is never rewritten or saved.
-                    if (displayedMailItem.Attachments.Count == 0)
-                        return;
-
                     // "-" stays the sender segment of every link built below when the SMTP address
                     // cannot be resolved, so the links keep their field count.
                     var smtpMail = "-";
