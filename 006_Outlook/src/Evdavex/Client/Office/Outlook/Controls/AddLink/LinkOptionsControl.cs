@@ -255,6 +255,7 @@ namespace Evdavex.Client.Office.Outlook.Controls.AddLink
                             else
                             {
                                 cboLinkType.SelectedItem = EvdavexMethods.SendLinkTypeToText(availableTypes[0]);
+                                mSharedWrappedInspector.MailParameters.LinkType = availableTypes[0];
                             }
 
                             // Link validity.
