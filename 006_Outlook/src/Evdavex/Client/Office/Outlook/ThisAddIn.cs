@@ -282,6 +282,7 @@ namespace Evdavex.Client.Office.Outlook
         // Sent Mail
         private void Application_ItemSend(object item, ref bool cancel)
         {
+            var processingRequired = false;
             try
             {
                 var mail = item as MailItem;
@@ -295,7 +296,9 @@ namespace Evdavex.Client.Office.Outlook
                 if (wrapInspector != null && (wrapInspector.MailParameters.HasHadLinkAdded || wrapInspector.MailParameters.Protect))
                 {
                     var evdavexMail = new EvdavexMailItem(ServiceLocatorX.GetInstance<ISettingsService>(), mail, wrapInspector);
+                    processingRequired = true;
                     cancel = evdavexMail.Process();
+                    processingRequired = false;
 
                     if (!cancel)
                     {
@@ -315,6 +318,10 @@ namespace Evdavex.Client.Office.Outlook
             catch (Exception e)
             {
                 Logger.Write("Application_ItemSend: Exception " + e);
+                if (processingRequired)
+                {
+                    cancel = true;
+                }
             }
         }
 
