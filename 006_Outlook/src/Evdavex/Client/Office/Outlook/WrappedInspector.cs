@@ -1453,7 +1453,7 @@ namespace Evdavex.Client.Office.Outlook
             }
 
             // Every attachment is deleted, not only those that were linked.
-            foreach (Attachment attachment in this.InspectorMailItem.Attachments)
+            foreach (Attachment attachment in this.InspectorMailItem.Attachments.Cast<Attachment>().ToList())
             {
                 attachment.Delete();
             }
@@ -1564,7 +1564,7 @@ namespace Evdavex.Client.Office.Outlook
                 try
                 {
                     // Loop through all the attachments to add and set dataroom from the message
-                    foreach (Attachment att in this.InspectorMailItem.Attachments)
+                    foreach (Attachment att in this.InspectorMailItem.Attachments.Cast<Attachment>().ToList())
                     {
                         // The first attachment not stored switches protection off and ends the
                         // pass; attachments deleted earlier in the loop stay deleted.
