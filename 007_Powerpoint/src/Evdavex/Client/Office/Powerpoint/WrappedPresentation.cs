@@ -329,8 +329,11 @@ namespace Evdavex.Client.Office.Powerpoint
 
             addition.WrappedObject = new Recent(ServerWrappedObjectConverter.TreeItemConvert(result.Data.ID, server), OneClientComponentType.Powerpoint, RecentObjectType.Document);
 
-            // Add throws if the path already has an entry.
-            this.ApplicationInfo.DownloadedProperties.Add(fullName, addition);
+            // An existing entry for the path, such as a fresh download, is kept.
+            if (!this.ApplicationInfo.DownloadedProperties.ContainsKey(fullName))
+            {
+                this.ApplicationInfo.DownloadedProperties.Add(fullName, addition);
+            }
         }
      
     }
