@@ -45,7 +45,7 @@ namespace Evdavex.Client.Office.Word
         {
             // With no active document this returns an empty string instead of reading Name;
             // otherwise the extension is dropped, so "Report.docx" gives "Report".
-            return Globals.ThisAddIn.Application.ActiveDocument == null ? string.Empty : Path.GetFileNameWithoutExtension(Globals.ThisAddIn.Application.ActiveDocument.Name);
+            return Globals.ThisAddIn.Application.Documents.Count == 0 ? string.Empty : Path.GetFileNameWithoutExtension(Globals.ThisAddIn.Application.ActiveDocument.Name);
         }
 
         public void SetInteractiveStatus(bool status)

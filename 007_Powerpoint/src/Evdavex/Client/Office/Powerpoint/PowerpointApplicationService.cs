@@ -81,7 +81,7 @@ namespace Evdavex.Client.Office.Powerpoint
         {
             // Returns an empty string when no presentation is active; otherwise the name loses
             // only its last extension, e.g. "Deck.v2.pptx" gives "Deck.v2".
-            return Globals.ThisAddIn.Application.ActivePresentation != null ? Path.GetFileNameWithoutExtension(Globals.ThisAddIn.Application.ActivePresentation.Name) : String.Empty;
+            return Globals.ThisAddIn.Application.Presentations.Count > 0 ? Path.GetFileNameWithoutExtension(Globals.ThisAddIn.Application.ActivePresentation.Name) : String.Empty;
         }
 
         /// <summary>
