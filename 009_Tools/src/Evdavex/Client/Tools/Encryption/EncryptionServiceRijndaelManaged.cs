@@ -127,7 +127,12 @@ namespace Evdavex.Client.Tools.Encryption
 					while (true)
 					{
 						var buffer = new Byte[4096];
-						var read = cryptoStream.Read(buffer, 0, 4096);
+						var read = 0;
+						int chunk;
+						while (read < 4096 && (chunk = cryptoStream.Read(buffer, read, 4096 - read)) > 0)
+						{
+							read += chunk;
+						}
 						if (read < 4096)
 						{
 							unCryptedBytes = new byte[(bytecollection.Count * 4096) + read];
