@@ -17,10 +17,10 @@ namespace Evdavex.Client.Tools.Helpers
         /// </remarks>
         public static int Fibonacci(int n)
         {
-            // The input is capped at 47, the largest index whose Fibonacci value, 2971215073, fits
+            // The input is capped at 46, the largest index whose Fibonacci value, 1836311903, fits
             // in an int. Zero and negative inputs skip the loop and return 0. For example, n = 5
             // gives 0, 1, 1, 2, 3, 5, so the result is 5.
-            if (n > 47) n = 47;
+            if (n > 46) n = 46;
             int a = 0;
             int b = 1;
             for (int i = 0; i < n; i++)
