@@ -43,7 +43,7 @@ namespace Evdavex.Client.Tools.Helpers
 		/// <summary>
 		/// The canonical email RegEx as string.
 		/// </summary>
-		private const string canonicalEmailRegEx = @"(([a-zA-Z0-9~]{1}@)|(^[a-zA-Z0-9!#\$%&`'\*+\-/=\?\^_\{|\}~]{1}[a-zA-Z0-9!#\$%&`'\*+\-/=\?\^_\{|\}~\.]*[a-zA-Z0-9!#\$%&`'\*+\-/=\?\^_\{|\}~]{1}@))([a-zA-Z0-9\-]+\.)+[a-zA-Z0-9\-]{2,}$";
+		private const string canonicalEmailRegEx = @"(([a-zA-Z0-9~]{1}@)|([a-zA-Z0-9!#\$%&`'\*+\-/=\?\^_\{|\}~]{1}[a-zA-Z0-9!#\$%&`'\*+\-/=\?\^_\{|\}~\.]*[a-zA-Z0-9!#\$%&`'\*+\-/=\?\^_\{|\}~]{1}@))([a-zA-Z0-9\-]+\.)+[a-zA-Z0-9\-]{2,}$";
 
 		/// <summary>
 		/// The random.
@@ -1101,7 +1101,14 @@ namespace Evdavex.Client.Tools.Helpers
 
 			foreach (string key in replaceValues.Keys)
 			{
-				av = av.Replace(key, replaceValues[key]);
+				string[] values = replaceValues.GetValues(key);
+				string[] parts = av.Split(new[] { key }, StringSplitOptions.None);
+				StringBuilder sb = new StringBuilder(parts[0]);
+				for (int i = 1; i < parts.Length; i++)
+				{
+					sb.Append(values[(i - 1) % values.Length]).Append(parts[i]);
+				}
+				av = sb.ToString();
 			}
 
 			return av;
