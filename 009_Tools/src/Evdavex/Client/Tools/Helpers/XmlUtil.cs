@@ -19,9 +19,9 @@ namespace Evdavex.Client.Tools.Helpers
       // even when the import is skipped below.
       XmlNode node = GetNode(ref xmlDocument, xmlPath);
 
-      // The node is skipped only when the target has no owner document or the new node belongs to
-      // a different document; a null xmlNode passes this check.
-      if (node.OwnerDocument == null || xmlNode != null && node.OwnerDocument != xmlNode.OwnerDocument)
+      // The node is skipped when the target has no owner document or no new node is given; nodes
+      // from a different document are imported.
+      if (node.OwnerDocument == null || xmlNode == null)
         return;
 
       // Importing copies the node with all its children into the target document before it is
