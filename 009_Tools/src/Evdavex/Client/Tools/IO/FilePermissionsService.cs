@@ -25,7 +25,7 @@ namespace Evdavex.Client.Tools.IO
         }
 
         /// <summary>
-        /// Protects the file from inherited rules and removes the rules of the given identity
+        /// Protects the file from inherited rules and removes the rules of all other identities
         /// (all rules if no identity is given). The given identity then gets full control.
         /// </summary>
         /// <param name="file">The file.</param>
@@ -47,9 +47,9 @@ namespace Evdavex.Client.Tools.IO
             foreach(FileSystemAccessRule subdir in rules) 
             {
                 var subdirSid = (SecurityIdentifier)subdir.IdentityReference.Translate(typeof(SecurityIdentifier));
-                // With a user given, only that user's own rules are removed before full control is
-                // granted; other users' explicit rules stay.
-                if(userSid != null && subdirSid.Value != userSid.Value)
+                // With a user given, all other users' rules are removed before full control is
+                // granted; that user's own explicit rules stay.
+                if(userSid != null && subdirSid.Value == userSid.Value)
                 {
                     continue;
                 }
