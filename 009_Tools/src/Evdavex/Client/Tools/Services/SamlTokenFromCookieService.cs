@@ -37,9 +37,9 @@ namespace Evdavex.Client.Tools.Services
 				return false;
 			}
 
-			// The prefix is removed without trimming, so a leading space left by the split would
-			// stay and make the replace miss; a part without the "PIN=" prefix is returned whole.
-			token = startsWithToken.Replace("apilogintoken=PIN=", string.Empty);
+			// The part is trimmed before the prefix is removed, so a leading space left by the split
+			// does not remain; a part without the "PIN=" prefix is returned whole.
+			token = startsWithToken.Trim().Replace("apilogintoken=PIN=", string.Empty);
 			return !string.IsNullOrWhiteSpace(token);
 		}
 	}
