@@ -35,9 +35,12 @@ namespace Evdavex.Client.Tools.Services
 					{
 						callbackFailed(x);
 					}
-					// The rethrow escapes a background thread, which ends the process under
-					// default runtime policy even after the failure callback ran.
-					throw;
+					else
+					{
+						// Without a failure callback the rethrow escapes a background thread,
+						// which ends the process under default runtime policy.
+						throw;
+					}
 				}
 			});
 
