@@ -48,7 +48,7 @@ namespace Evdavex.Client.Tools.Services
 
 		public IntPtr GetHandle(Process process)
 		{
-			return SafeGetHandle(() => process.Handle);
+			return SafeGetHandle(() => process.MainWindowHandle);
 		}
 	}
 }
