@@ -40,8 +40,14 @@ namespace Evdavex.Globalization
                 return ( languageName != null ) ? languageName.ToUpper() : string.Empty;
             }
 
-            // GetCultureInfo returns null when no available culture matches, which throws here.
-            return ( language.GetCultureInfo(availableCultureInfos) ).NativeName.FirstCharToUpper();
+            // GetCultureInfo returns null when no available culture matches, so the upper-cased enum name is shown instead.
+            var cultureInfo = language.GetCultureInfo(availableCultureInfos);
+            if ( cultureInfo == null )
+            {
+                var fallbackName = Enum.GetName(typeof (TranslationLanguage), language);
+                return ( fallbackName != null ) ? fallbackName.ToUpper() : string.Empty;
+            }
+            return cultureInfo.NativeName.FirstCharToUpper();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
