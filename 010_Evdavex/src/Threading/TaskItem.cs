@@ -62,9 +62,20 @@ namespace Evdavex.Threading
         {
             // Subscribers are notified before the action runs, so they see the item as running.
             _stateChanged.ExecuteWithNullCheck<ITaskItem>(this);
-            // _catchExceptions is stored but not read here; an exception from the action faults
-            // the task and OccurredException is never set in the code shown.
-            _taskAction();
+            // An exception from the action is kept in OccurredException; it faults the task only
+            // when _catchExceptions is false.
+            try
+            {
+                _taskAction();
+            }
+            catch (Exception ex)
+            {
+                OccurredException = ex;
+                if (!_catchExceptions)
+                {
+                    throw;
+                }
+            }
         }
 
         /// <summary>
