@@ -363,7 +363,7 @@ namespace SydaRel.EvdavexServices {
         SystemModifyDRC = 0X0001000000000000UL,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
-        SystemDeleteDRC = 0X0000400000000000UL,
+        SystemDeleteDRC = 0X0002000000000000UL,
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         SystemDebug = 0X0004000000000000UL,
