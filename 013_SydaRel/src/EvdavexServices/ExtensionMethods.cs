@@ -17,7 +17,7 @@ namespace SydaRel.EvdavexServices
             if (importTree == null)
                 throw new ArgumentNullException("importTree");
 
-			hostTree.TotalRowCount = importTree.TotalRowCount-1;
+			hostTree.TotalRowCount = importTree.TotalRowCount;
 			
 			// DataSource must hold a TreeItem[]; any other type throws InvalidCastException, and a
 			// null DataSource throws NullReferenceException.
