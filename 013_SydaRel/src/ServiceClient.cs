@@ -204,7 +204,7 @@ namespace SydaRel
         {
             // Disconnect is given false for its second argument; its meaning is decided inside
             // ServiceConnection.
-            Connection.Disconnect(SessionService, false);
+            Connection?.Disconnect(SessionService, false);
         }
 
         /// <summary>
