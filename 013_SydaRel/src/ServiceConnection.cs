@@ -171,6 +171,7 @@ namespace SydaRel
 					result |= (pinResponse != null && pinResponse.StatusCode == HttpStatusCode.NotFound) ?
 						ServiceConnectionResult.VerifyCertificateFailedNotSupported : ServiceConnectionResult.VerifyCertificateFailedConnectionFailed;
 				}
+				pinResponse?.Close();
 			}
 
 			// Logging on goes ahead when verification succeeded or when checking is not forced, so
