@@ -384,17 +384,23 @@ namespace Evdavex.Tests.AddIns
                 {
                     options.BeginInvoke((Action)((Button)options.Controls.Find("btnAdd", true).Single()).PerformClick);
                 }
+                else if (serverForm != null && DateTime.Now > until)
+                {
+                    serverForm.DialogResult = DialogResult.Cancel;
+                }
                 else if (options != null && serverForm == null && messages.Any(message => message.Contains(saved)) || DateTime.Now > until)
                 {
-                    (serverForm ?? options)?.Close();
+                    options?.Close();
                 }
             };
+            // A server already known under a longer path of the same host is another server.
+            DesignTime.SettingsService.SaveServerConfig(new ServerConfig(url + "room/", false, "alice@example.com"));
             user.Start();
             Click("btnOptions");
             user.Stop();
 
             Assert.Equal(2, attempts);
-            var stored = DesignTime.SettingsService.GetServers().Single();
+            var stored = DesignTime.SettingsService.GetServers().Single(server => server.URL == url);
             Assert.Equal(url, stored.URL);
             Assert.Equal("alice@example.com", stored.Username);
         }

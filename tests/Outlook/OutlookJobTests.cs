@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Evdavex.Client.Common.Constants;
 using Evdavex.Client.Common.DataContainer;
 using Evdavex.Client.Common.Enums;
 using Evdavex.Client.Common.Service;
@@ -78,6 +79,12 @@ namespace Evdavex.Tests.Outlook
         public void MailDraggedOntoTheStorePaneIsStoredInTheDataroom()
         {
             Run(nameof(OutlookHost.MailDraggedOntoTheStorePaneIsStoredInTheDataroom));
+        }
+
+        [Fact]
+        public void APermissionRequestMailShownInTheInboxGetsItsGrantButton()
+        {
+            Run(nameof(OutlookHost.APermissionRequestMailShownInTheInboxGetsItsGrantButton));
         }
 
         private static void Run(string job)
@@ -359,6 +366,23 @@ namespace Evdavex.Tests.Outlook
             typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { drag });
 
             WaitFor(() => server.GetItemByName(contracts.ID, mail.Subject + ".msg").Data != null);
+        }
+
+        public void APermissionRequestMailShownInTheInboxGetsItsGrantButton()
+        {
+            // A permission request as the helper program sends it: no attachment, the request in the mail's properties.
+            var contracts = Folder("Contracts");
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.Subject = "Permission request";
+            mail.HTMLBody = "<html><body><div id=\"PermissionRequestButton\"></div></body></html>";
+            mail.PropertyAccessor.SetProperty(MailProperties.EvdavexServer, server.URLWithoutProtocol);
+            mail.PropertyAccessor.SetProperty(MailProperties.EvdavexID, contracts.ID.ToString());
+            mail.PropertyAccessor.SetProperty(MailProperties.EvdavexPermissionRequest, true);
+            outlook.Session.Deliver(mail, "bob@example.com");
+
+            explorer.CurrentFolder = outlook.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox);
+            explorer.AddToSelection(mail);
+            Assert.Contains("evdavex:permissionrequest&" + server.URLWithoutProtocol + "&" + contracts.ID + "&", mail.HTMLBody);
         }
 
         private static string Link(MailItem mail)

@@ -40,6 +40,9 @@ namespace Evdavex.Tests.SydaRel
 
             Assert.True(pinning.VerifyConnection(pinned.ConnectionKey, NoPinMessages));
             Assert.False(pinning.VerifyConnection(other.ConnectionKey, NoPinMessages));
+            // An envelope without messages, or an entry without a signed pin message, falls back to the stored keys.
+            Assert.True(pinning.VerifyConnection(pinned.ConnectionKey, "{}"));
+            Assert.True(pinning.VerifyConnection(pinned.ConnectionKey, "{\"messages\":[{}]}"));
 
             // The pin is kept for the next run; a key reported compromised is refused even when pinned.
             var nextRun = new TrustedPublicKeyStorageService(file);

@@ -176,6 +176,10 @@ namespace Evdavex.Tests.SydaRel
 
             var properties = RoundTrip(new Dataroom { Properties = new[] { new PropertyAndValue { Key = "LogoURL", Value = "https://x/logo.png" } } }, out xml);
             Assert.Equal("https://x/logo.png", ((stringAndanyType)properties.Properties[0]).Value);
+
+            // Each right is a bit of its own, so it goes on the wire under its own name.
+            Assert.Equal(PermissionBits.SystemDeleteDRC, RoundTrip(PermissionBits.SystemDeleteDRC, out xml));
+            Assert.Contains(">SystemDeleteDRC<", xml);
         }
 
         private static T RoundTrip<T>(T value, out string xml)
