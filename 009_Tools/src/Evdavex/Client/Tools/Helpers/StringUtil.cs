@@ -1,5 +1,6 @@
 using Evdavex.Client.Tools.Encryption;
 using Evdavex.Client.Tools.Services;
+using Evdavex.Constants;
 using Evdavex.Security;
 using System;
 using System.Collections.Generic;
@@ -501,25 +502,25 @@ namespace Evdavex.Client.Tools.Helpers
 		{
 			if (filesize > 1099511627776)
 			{
-				return ((double)filesize / 1099511627776).ToString("0.00") + "TiB";
+				return ((double)filesize / FileSystemConstants.Tebibyte).ToString("0.00") + FileSystemConstants.PostfixTebibyte;
 			}
 			else
 			{
 				if (filesize > 1073741824)
 				{
-					return ((double)filesize / 1073741824).ToString("0.00") + "GiB";
+					return ((double)filesize / FileSystemConstants.Gibibyte).ToString("0.00") + FileSystemConstants.PostfixGibibyte;
 				}
 				else
 				{
 					if (filesize > 1048576)
 					{
-						return ((double)filesize / 1048576).ToString("0.00") + "MiB";
+						return ((double)filesize / FileSystemConstants.Mebibyte).ToString("0.00") + FileSystemConstants.PostfixMebibyte;
 					}
 					else
 					{
 						if (filesize > 1024)
 						{
-							return ((double)filesize / 1024).ToString("0.00") + "KiB";
+							return ((double)filesize / FileSystemConstants.Kibibyte).ToString("0.00") + FileSystemConstants.PostfixKibibyte;
 						}
 					}
 				}
