@@ -146,29 +146,29 @@ namespace Evdavex.Threading
                 // Lock-free subscription: the combined delegate is stored only if no other thread
                 // changed _stateChanged meanwhile, otherwise the loop retries with the newer
                 // value.
-                Action<ITaskItem> cbef;
-                Action<ITaskItem> cb = _stateChanged;
+                Action<ITaskItem> original;
+                Action<ITaskItem> current = _stateChanged;
                 do
                 {
-                    cbef = cb;
-                    Action<ITaskItem> c = (Action<ITaskItem>)Delegate.Combine(cbef, value);
-                    cb = global::System.Threading.Interlocked.CompareExchange(ref _stateChanged, c, cbef);
+                    original = current;
+                    Action<ITaskItem> combined = (Action<ITaskItem>)Delegate.Combine(original, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref _stateChanged, combined, original);
                 }
-                while (cb != cbef);
+                while (current != original);
             }
             remove
             {
-                Action<ITaskItem> cbef;
-                Action<ITaskItem> cb = _stateChanged;
+                Action<ITaskItem> original;
+                Action<ITaskItem> current = _stateChanged;
                 do
                 {
-                    cbef = cb;
+                    original = current;
                     // Same compare-and-retry loop as add, so concurrent removes and adds are not
                     // lost.
-                    Action<ITaskItem> c = (Action<ITaskItem>)Delegate.Remove(cbef, value);
-                    cb = global::System.Threading.Interlocked.CompareExchange(ref _stateChanged, c, cbef);
+                    Action<ITaskItem> remaining = (Action<ITaskItem>)Delegate.Remove(original, value);
+                    current = global::System.Threading.Interlocked.CompareExchange(ref _stateChanged, remaining, original);
                 }
-                while (cb != cbef);
+                while (current != original);
             }
         }
 
