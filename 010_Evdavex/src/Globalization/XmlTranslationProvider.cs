@@ -28,10 +28,10 @@ namespace Evdavex.Globalization
                 while (enumerator.MoveNext()) {
                     string name = enumerator.Current;
                     Stream stream = assemblyWithTranslationFiles.GetManifestResourceStream(name);
-                    string str2 = name.Replace(prefix, string.Empty).Replace(".xml", string.Empty);
+                    string languageCode = name.Replace(prefix, string.Empty).Replace(".xml", string.Empty);
                     XDocument document = XDocument.Load(stream);
                     if (document.Root != null) {
-                        TranslationLanguage key = TranslationLanguageLookUpService.GetLanguage(str2);
+                        TranslationLanguage key = TranslationLanguageLookUpService.GetLanguage(languageCode);
                         // The root must carry an xmlns attribute; TRANSLATION elements are looked
                         // up in that namespace.
                         string defaultNamespace = document.Root.Attribute(XName.Get("xmlns")).Value;
