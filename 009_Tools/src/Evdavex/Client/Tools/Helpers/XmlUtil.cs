@@ -180,9 +180,8 @@ namespace Evdavex.Client.Tools.Helpers
       // The walk starts below the document element, so the first segment names a child of the
       // root, not the root itself.
       XmlNode xmlNode = xmlDocument.DocumentElement;
-      var array2 = array;
 
-      foreach (var text in array2)
+      foreach (var text in array)
       {
         if (xmlNode != null)
         {
