@@ -245,11 +245,11 @@ namespace Evdavex.Client.Tools.Helpers
         if (xmlNodeList != null && xmlNodeList.Count > 0)
         {
           result = new string[xmlNodeList.Count];
-          var num = 0;
+          var index = 0;
           foreach (XmlNode xmlNode in xmlNodeList)
           {
-            result[num] = xmlNode.InnerText;
-            num++;
+            result[index] = xmlNode.InnerText;
+            index++;
           }
         }
       }
