@@ -172,7 +172,7 @@ namespace Evdavex.Client.Tools.Helpers
       XmlNode result = null;
 
       // Empty segments are dropped, so "/a//b/" walks the same path as "a/b".
-      var array = xmlPath.Split(new[]
+      var segments = xmlPath.Split(new[]
       {
         '/'
       }, System.StringSplitOptions.RemoveEmptyEntries);
@@ -181,16 +181,16 @@ namespace Evdavex.Client.Tools.Helpers
       // root, not the root itself.
       XmlNode xmlNode = xmlDocument.DocumentElement;
 
-      foreach (var text in array)
+      foreach (var segment in segments)
       {
         if (xmlNode != null)
         {
           // Each segment is used as an XPath expression relative to the current node, so the first
           // match wins when several children share a name.
-          result = xmlNode.SelectSingleNode(text);
+          result = xmlNode.SelectSingleNode(segment);
           if (result == null)
           {
-            var xmlElement = xmlDocument.CreateElement(text);
+            var xmlElement = xmlDocument.CreateElement(segment);
             result = xmlNode.AppendChild(xmlElement);
           }
         }
