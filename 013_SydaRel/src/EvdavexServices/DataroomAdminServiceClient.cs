@@ -30,8 +30,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallInviteUsers(object c, int iDataroomID, object r, int iGroupID, int iLanguageID, object s, bool bSendMail) {
-            return ((IDataroomAdminService)(c)).InviteUsers(iDataroomID, ((string[])(r)), iGroupID, iLanguageID, ((string)(s)), bSendMail);
+        private static object CallInviteUsers(object channel, int iDataroomID, object aUsers, int iGroupID, int iLanguageID, object sComment, bool bSendMail) {
+            return ((IDataroomAdminService)(channel)).InviteUsers(iDataroomID, ((string[])(aUsers)), iGroupID, iLanguageID, ((string)(sComment)), bSendMail);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,8 +55,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallCreateSecurityGroup(object c, int iDataroomID, object r, object s, object t, bool bVisibleToAll) {
-            return ((IDataroomAdminService)(c)).CreateSecurityGroup(iDataroomID, ((string)(r)), ((string)(s)), ((int[])(t)), bVisibleToAll);
+        private static object CallCreateSecurityGroup(object channel, int iDataroomID, object sName, object sDescription, object aUserIDArray, bool bVisibleToAll) {
+            return ((IDataroomAdminService)(channel)).CreateSecurityGroup(iDataroomID, ((string)(sName)), ((string)(sDescription)), ((int[])(aUserIDArray)), bVisibleToAll);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -70,8 +70,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallSetDataroomStatus(object c, int iDataroomID, DataroomStatus dataroomStatus) {
-            return ((IDataroomAdminService)(c)).SetDataroomStatus(iDataroomID, dataroomStatus);
+        private static object CallSetDataroomStatus(object channel, int iDataroomID, DataroomStatus dataroomStatus) {
+            return ((IDataroomAdminService)(channel)).SetDataroomStatus(iDataroomID, dataroomStatus);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -95,8 +95,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallGetSecurityGroups(object c, int iDataroomID, ServiceGroupFields eFields) {
-            return ((IDataroomAdminService)(c)).GetSecurityGroups(iDataroomID, eFields);
+        private static object CallGetSecurityGroups(object channel, int iDataroomID, ServiceGroupFields eFields) {
+            return ((IDataroomAdminService)(channel)).GetSecurityGroups(iDataroomID, eFields);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -110,8 +110,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallGetSecurityGroup(object c, int iDataroomID, int iSecurityGroupID) {
-            return ((IDataroomAdminService)(c)).GetSecurityGroup(iDataroomID, iSecurityGroupID);
+        private static object CallGetSecurityGroup(object channel, int iDataroomID, int iSecurityGroupID) {
+            return ((IDataroomAdminService)(channel)).GetSecurityGroup(iDataroomID, iSecurityGroupID);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -125,8 +125,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallChangePassword(object c, object r, object s) {
-            ((IDataroomAdminService)(c)).ChangePassword(((string)(r)), ((string)(s)));
+        private static void CallChangePassword(object channel, object sOldPassword, object sNewPassword) {
+            ((IDataroomAdminService)(channel)).ChangePassword(((string)(sOldPassword)), ((string)(sNewPassword)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -135,8 +135,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallChangePasswordAsync(object c, object r, object s) {
-            return ((IDataroomAdminService)(c)).ChangePasswordAsync(((string)(r)), ((string)(s)));
+        private static object CallChangePasswordAsync(object channel, object sOldPassword, object sNewPassword) {
+            return ((IDataroomAdminService)(channel)).ChangePasswordAsync(((string)(sOldPassword)), ((string)(sNewPassword)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -145,8 +145,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static int CallGetRequiredPasswordStrength(object c) {
-            return ((IDataroomAdminService)(c)).GetRequiredPasswordStrength();
+        private static int CallGetRequiredPasswordStrength(object channel) {
+            return ((IDataroomAdminService)(channel)).GetRequiredPasswordStrength();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -160,8 +160,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static int CallGetMinPasswordLength(object c) {
-            return ((IDataroomAdminService)(c)).GetMinPasswordLength();
+        private static int CallGetMinPasswordLength(object channel) {
+            return ((IDataroomAdminService)(channel)).GetMinPasswordLength();
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -175,8 +175,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallCreateDataroom(object c, int iTemplateID, object r, int iDRCID, LoginMethods eSecurityMode) {
-            return ((IDataroomAdminService)(c)).CreateDataroom(iTemplateID, ((string)(r)), iDRCID, eSecurityMode);
+        private static object CallCreateDataroom(object channel, int iTemplateID, object sName, int iDRCID, LoginMethods eSecurityMode) {
+            return ((IDataroomAdminService)(channel)).CreateDataroom(iTemplateID, ((string)(sName)), iDRCID, eSecurityMode);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -190,8 +190,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallCreateDataroomWithParameters(object c, object r) {
-            return ((IDataroomAdminService)(c)).CreateDataroomWithParameters(((CreateDataroomParameters)(r)));
+        private static object CallCreateDataroomWithParameters(object channel, object parameters) {
+            return ((IDataroomAdminService)(channel)).CreateDataroomWithParameters(((CreateDataroomParameters)(parameters)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -215,8 +215,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallAddUsersToSecurityGroup(object c, int iSecurityGroupID, object r) {
-            ((IDataroomAdminService)(c)).AddUsersToSecurityGroup(iSecurityGroupID, ((int[])(r)));
+        private static void CallAddUsersToSecurityGroup(object channel, int iSecurityGroupID, object aUserIDs) {
+            ((IDataroomAdminService)(channel)).AddUsersToSecurityGroup(iSecurityGroupID, ((int[])(aUserIDs)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -225,8 +225,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallAddUsersToSecurityGroupAsync(object c, int iSecurityGroupID, object r) {
-            return ((IDataroomAdminService)(c)).AddUsersToSecurityGroupAsync(iSecurityGroupID, ((int[])(r)));
+        private static object CallAddUsersToSecurityGroupAsync(object channel, int iSecurityGroupID, object aUserIDs) {
+            return ((IDataroomAdminService)(channel)).AddUsersToSecurityGroupAsync(iSecurityGroupID, ((int[])(aUserIDs)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -240,8 +240,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallRemoveUsersFromSecurityGroupAsync(object c, int iSecurityGroupID, object r) {
-            return ((IDataroomAdminService)(c)).RemoveUsersFromSecurityGroupAsync(iSecurityGroupID, ((int[])(r)));
+        private static object CallRemoveUsersFromSecurityGroupAsync(object channel, int iSecurityGroupID, object aUserIDs) {
+            return ((IDataroomAdminService)(channel)).RemoveUsersFromSecurityGroupAsync(iSecurityGroupID, ((int[])(aUserIDs)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -250,8 +250,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallDeleteSecurityGroup(object c, int iGroupID) {
-            ((IDataroomAdminService)(c)).DeleteSecurityGroup(iGroupID);
+        private static void CallDeleteSecurityGroup(object channel, int iGroupID) {
+            ((IDataroomAdminService)(channel)).DeleteSecurityGroup(iGroupID);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -260,8 +260,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallDeleteSecurityGroupAsync(object c, int iGroupID) {
-            return ((IDataroomAdminService)(c)).DeleteSecurityGroupAsync(iGroupID);
+        private static object CallDeleteSecurityGroupAsync(object channel, int iGroupID) {
+            return ((IDataroomAdminService)(channel)).DeleteSecurityGroupAsync(iGroupID);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -270,8 +270,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallAddDRCGroupsToSecurityGroup(object c, int iSecurityGroupID, object r) {
-            ((IDataroomAdminService)(c)).AddDRCGroupsToSecurityGroup(iSecurityGroupID, ((int[])(r)));
+        private static void CallAddDRCGroupsToSecurityGroup(object channel, int iSecurityGroupID, object aDRCGroupIDs) {
+            ((IDataroomAdminService)(channel)).AddDRCGroupsToSecurityGroup(iSecurityGroupID, ((int[])(aDRCGroupIDs)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -315,8 +315,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallRemoveUserFromDRC(object c, int iDRCID, int iUserID, int iReplacementUserID) {
-            ((IDataroomAdminService)(c)).RemoveUserFromDRC(iDRCID, iUserID, iReplacementUserID);
+        private static void CallRemoveUserFromDRC(object channel, int iDRCID, int iUserID, int iReplacementUserID) {
+            ((IDataroomAdminService)(channel)).RemoveUserFromDRC(iDRCID, iUserID, iReplacementUserID);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -345,8 +345,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallSetDRCPermissionsForSecurityGroupAsync(object c, int iDRCID, int iSecurityGroupID, PermissionBits ePermissionBits) {
-            return ((IDataroomAdminService)(c)).SetDRCPermissionsForSecurityGroupAsync(iDRCID, iSecurityGroupID, ePermissionBits);
+        private static object CallSetDRCPermissionsForSecurityGroupAsync(object channel, int iDRCID, int iSecurityGroupID, PermissionBits ePermissionBits) {
+            return ((IDataroomAdminService)(channel)).SetDRCPermissionsForSecurityGroupAsync(iDRCID, iSecurityGroupID, ePermissionBits);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -355,8 +355,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallGetDRCs(object c, bool bAdminAccess, DRCFields eDRCFields, int iStartRowIndex, int iMaxRowCount, object r) {
-            return ((IDataroomAdminService)(c)).GetDRCs(bAdminAccess, eDRCFields, iStartRowIndex, iMaxRowCount, ((string[])(r)));
+        private static object CallGetDRCs(object channel, bool bAdminAccess, DRCFields eDRCFields, int iStartRowIndex, int iMaxRowCount, object aProperties) {
+            return ((IDataroomAdminService)(channel)).GetDRCs(bAdminAccess, eDRCFields, iStartRowIndex, iMaxRowCount, ((string[])(aProperties)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -400,8 +400,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallDeleteDataroom(object c, int iDataroomID, bool bDestroy) {
-            ((IDataroomAdminService)(c)).DeleteDataroom(iDataroomID, bDestroy);
+        private static void CallDeleteDataroom(object channel, int iDataroomID, bool bDestroy) {
+            ((IDataroomAdminService)(channel)).DeleteDataroom(iDataroomID, bDestroy);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -410,8 +410,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallDeleteDataroomAsync(object c, int iDataroomID, bool bDestroy) {
-            return ((IDataroomAdminService)(c)).DeleteDataroomAsync(iDataroomID, bDestroy);
+        private static object CallDeleteDataroomAsync(object channel, int iDataroomID, bool bDestroy) {
+            return ((IDataroomAdminService)(channel)).DeleteDataroomAsync(iDataroomID, bDestroy);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -420,8 +420,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallAuditCompleted(object c, int iDataroomID) {
-            ((IDataroomAdminService)(c)).AuditCompleted(iDataroomID);
+        private static void CallAuditCompleted(object channel, int iDataroomID) {
+            ((IDataroomAdminService)(channel)).AuditCompleted(iDataroomID);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -435,8 +435,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static void CallAuditAddComment(object c, int iDataroomID, int iAuditorID, object r) {
-            ((IDataroomAdminService)(c)).AuditAddComment(iDataroomID, iAuditorID, ((string)(r)));
+        private static void CallAuditAddComment(object channel, int iDataroomID, int iAuditorID, object strComment) {
+            ((IDataroomAdminService)(channel)).AuditAddComment(iDataroomID, iAuditorID, ((string)(strComment)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -445,8 +445,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallAuditAddCommentAsync(object c, int iDataroomID, int iAuditorID, object r) {
-            return ((IDataroomAdminService)(c)).AuditAddCommentAsync(iDataroomID, iAuditorID, ((string)(r)));
+        private static object CallAuditAddCommentAsync(object channel, int iDataroomID, int iAuditorID, object strComment) {
+            return ((IDataroomAdminService)(channel)).AuditAddCommentAsync(iDataroomID, iAuditorID, ((string)(strComment)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -455,8 +455,8 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private static object CallGetDRCsByPermissions(object c, PermissionBits filterPermissions, DRCFields eDRCFields, int iStartRowIndex, int iMaxRowCount, object r) {
-            return ((IDataroomAdminService)(c)).GetDRCsByPermissions(filterPermissions, eDRCFields, iStartRowIndex, iMaxRowCount, ((string[])(r)));
+        private static object CallGetDRCsByPermissions(object channel, PermissionBits filterPermissions, DRCFields eDRCFields, int iStartRowIndex, int iMaxRowCount, object aProperties) {
+            return ((IDataroomAdminService)(channel)).GetDRCsByPermissions(filterPermissions, eDRCFields, iStartRowIndex, iMaxRowCount, ((string[])(aProperties)));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
