@@ -247,38 +247,38 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientCreateTemplate(object c, int iDRCID, System.Object r, System.Object s) => ((IDRCAdminService)(c)).CreateTemplate(iDRCID, ((string)(r)), ((string)(s)));
+        internal static object DRCAdminServiceClientCreateTemplate(object channel, int iDRCID, System.Object sName, System.Object sDescription) => ((IDRCAdminService)(channel)).CreateTemplate(iDRCID, ((string)(sName)), ((string)(sDescription)));
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetAvailableTemplates(object c, int drcId, DataroomFields eDetails, System.Object r, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(c)).GetAvailableTemplates(drcId, eDetails, ((string[])(r)), iStartRowIndex, iMaximumRowCount);
+        internal static object DRCAdminServiceClientGetAvailableTemplates(object channel, int drcId, DataroomFields eDetails, System.Object aProperties, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(channel)).GetAvailableTemplates(drcId, eDetails, ((string[])(aProperties)), iStartRowIndex, iMaximumRowCount);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetDrcSecurityGroups(object c, int iDRCID, ServiceGroupFields eFields) => ((IDRCAdminService)(c)).GetDrcSecurityGroups(iDRCID, eFields);
+        internal static object DRCAdminServiceClientGetDrcSecurityGroups(object channel, int iDRCID, ServiceGroupFields eFields) => ((IDRCAdminService)(channel)).GetDrcSecurityGroups(iDRCID, eFields);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientAddUsersToDrcSecurityGroup(object c, int iSecurityGroupID, System.Object r) => ((IDRCAdminService)(c)).AddUsersToDrcSecurityGroup(iSecurityGroupID, ((int[])(r)));
+        internal static void DRCAdminServiceClientAddUsersToDrcSecurityGroup(object channel, int iSecurityGroupID, System.Object aUserIDs) => ((IDRCAdminService)(channel)).AddUsersToDrcSecurityGroup(iSecurityGroupID, ((int[])(aUserIDs)));
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientInviteUsersWithEmailToDrc(object c, int drcId, System.Object r, int iGroupID, int iLanguageID, System.Object s, bool sendEmail) => ((IDRCAdminService)(c)).InviteUsersWithEmailToDrc(drcId, ((string[])(r)), iGroupID, iLanguageID, ((string)(s)), sendEmail);
+        internal static object DRCAdminServiceClientInviteUsersWithEmailToDrc(object channel, int drcId, System.Object aUsers, int iGroupID, int iLanguageID, System.Object sComment, bool sendEmail) => ((IDRCAdminService)(channel)).InviteUsersWithEmailToDrc(drcId, ((string[])(aUsers)), iGroupID, iLanguageID, ((string)(sComment)), sendEmail);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientDeleteUserFromDRC(object c, int iDrcId, int iUserId, int iReplacementUserId) => ((IDRCAdminService)(c)).DeleteUserFromDRC(iDrcId, iUserId, iReplacementUserId);
+        internal static void DRCAdminServiceClientDeleteUserFromDRC(object channel, int iDrcId, int iUserId, int iReplacementUserId) => ((IDRCAdminService)(channel)).DeleteUserFromDRC(iDrcId, iUserId, iReplacementUserId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientChangeUserStatusInDRC(object c, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(c)).ChangeUserStatusInDRC(iDrcId, iUserId, eUserStatus);
+        internal static void DRCAdminServiceClientChangeUserStatusInDRC(object channel, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(channel)).ChangeUserStatusInDRC(iDrcId, iUserId, eUserStatus);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientChangeUserStatusInDRCAsync(object c, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(c)).ChangeUserStatusInDRCAsync(iDrcId, iUserId, eUserStatus);
+        internal static object DRCAdminServiceClientChangeUserStatusInDRCAsync(object channel, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(channel)).ChangeUserStatusInDRCAsync(iDrcId, iUserId, eUserStatus);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientCloseDrcDataroom(object c, int dataroomId) => ((IDRCAdminService)(c)).CloseDrcDataroom(dataroomId);
+        internal static void DRCAdminServiceClientCloseDrcDataroom(object channel, int dataroomId) => ((IDRCAdminService)(channel)).CloseDrcDataroom(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientCloseDrcDataroomAsync(object c, int dataroomId) => ((IDRCAdminService)(c)).CloseDrcDataroomAsync(dataroomId);
+        internal static object DRCAdminServiceClientCloseDrcDataroomAsync(object channel, int dataroomId) => ((IDRCAdminService)(channel)).CloseDrcDataroomAsync(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientDeleteDrcDataroom(object c, int dataroomId) => ((IDRCAdminService)(c)).DeleteDrcDataroom(dataroomId);
+        internal static void DRCAdminServiceClientDeleteDrcDataroom(object channel, int dataroomId) => ((IDRCAdminService)(channel)).DeleteDrcDataroom(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientDeleteDrcDataroomAsync(object c, int dataroomId) => ((IDRCAdminService)(c)).DeleteDrcDataroomAsync(dataroomId);
+        internal static object DRCAdminServiceClientDeleteDrcDataroomAsync(object channel, int dataroomId) => ((IDRCAdminService)(channel)).DeleteDrcDataroomAsync(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientRevokeAllTokensForUserInDrc(object c, int drcId, int userId) => ((IDRCAdminService)(c)).RevokeAllTokensForUserInDrc(drcId, userId);
+        internal static void DRCAdminServiceClientRevokeAllTokensForUserInDrc(object channel, int drcId, int userId) => ((IDRCAdminService)(channel)).RevokeAllTokensForUserInDrc(drcId, userId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientRevokeAllTokensForUserInDrcAsync(object c, int drcId, int userId) => ((IDRCAdminService)(c)).RevokeAllTokensForUserInDrcAsync(drcId, userId);
+        internal static object DRCAdminServiceClientRevokeAllTokensForUserInDrcAsync(object channel, int drcId, int userId) => ((IDRCAdminService)(channel)).RevokeAllTokensForUserInDrcAsync(drcId, userId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetDrcUser(object c, int iDRCID, int iUserID, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(c)).GetDrcUser(iDRCID, iUserID, iStartRowIndex, iMaximumRowCount);
+        internal static object DRCAdminServiceClientGetDrcUser(object channel, int iDRCID, int iUserID, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(channel)).GetDrcUser(iDRCID, iUserID, iStartRowIndex, iMaximumRowCount);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetDRC(object c, int drcId, DRCFields DRCFields, System.Object r) => ((IDRCAdminService)(c)).GetDRC(drcId, DRCFields, ((string[])(r)));
+        internal static object DRCAdminServiceClientGetDRC(object channel, int drcId, DRCFields DRCFields, System.Object properties) => ((IDRCAdminService)(channel)).GetDRC(drcId, DRCFields, ((string[])(properties)));
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetOngoingAudits(object c, int drcId) => ((IDRCAdminService)(c)).GetOngoingAudits(drcId);
+        internal static object DRCAdminServiceClientGetOngoingAudits(object channel, int drcId) => ((IDRCAdminService)(channel)).GetOngoingAudits(drcId);
     }
 }
