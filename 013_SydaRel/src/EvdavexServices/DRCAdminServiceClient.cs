@@ -38,7 +38,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Dataroom CreateTemplate(int iDRCID, string sName, string sDescription) {
-            return ((Dataroom)(DRCAdminServiceClientCreateTemplate(base.Channel, iDRCID, sName, sDescription)));
+            return ((Dataroom)(CallCreateTemplate(base.Channel, iDRCID, sName, sDescription)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -68,7 +68,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataroomCollection GetAvailableTemplates(int drcId, DataroomFields eDetails, string[] aProperties, int iStartRowIndex, int iMaximumRowCount) {
-            return ((DataroomCollection)(DRCAdminServiceClientGetAvailableTemplates(base.Channel, drcId, eDetails, aProperties, iStartRowIndex, iMaximumRowCount)));
+            return ((DataroomCollection)(CallGetAvailableTemplates(base.Channel, drcId, eDetails, aProperties, iStartRowIndex, iMaximumRowCount)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SecurityGroupCollection GetDrcSecurityGroups(int iDRCID, ServiceGroupFields eFields) {
-            return ((SecurityGroupCollection)(DRCAdminServiceClientGetDrcSecurityGroups(base.Channel, iDRCID, eFields)));
+            return ((SecurityGroupCollection)(CallGetDrcSecurityGroups(base.Channel, iDRCID, eFields)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -88,7 +88,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AddUsersToDrcSecurityGroup(int iSecurityGroupID, int[] aUserIDs) {
-            DRCAdminServiceClientAddUsersToDrcSecurityGroup(base.Channel, iSecurityGroupID, aUserIDs);
+            CallAddUsersToDrcSecurityGroup(base.Channel, iSecurityGroupID, aUserIDs);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -98,7 +98,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public User[] InviteUsersWithEmailToDrc(int drcId, string[] aUsers, int iGroupID, int iLanguageID, string sComment, bool sendEmail) {
-            return ((User[])(DRCAdminServiceClientInviteUsersWithEmailToDrc(base.Channel, drcId, aUsers, iGroupID, iLanguageID, sComment, sendEmail)));
+            return ((User[])(CallInviteUsersWithEmailToDrc(base.Channel, drcId, aUsers, iGroupID, iLanguageID, sComment, sendEmail)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -118,7 +118,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DeleteUserFromDRC(int iDrcId, int iUserId, int iReplacementUserId) {
-            DRCAdminServiceClientDeleteUserFromDRC(base.Channel, iDrcId, iUserId, iReplacementUserId);
+            CallDeleteUserFromDRC(base.Channel, iDrcId, iUserId, iReplacementUserId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -128,12 +128,12 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ChangeUserStatusInDRC(int iDrcId, int iUserId, UserStatus eUserStatus) {
-            DRCAdminServiceClientChangeUserStatusInDRC(base.Channel, iDrcId, iUserId, eUserStatus);
+            CallChangeUserStatusInDRC(base.Channel, iDrcId, iUserId, eUserStatus);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Threading.Tasks.Task ChangeUserStatusInDRCAsync(int iDrcId, int iUserId, UserStatus eUserStatus) {
-            return ((System.Threading.Tasks.Task)(DRCAdminServiceClientChangeUserStatusInDRCAsync(base.Channel, iDrcId, iUserId, eUserStatus)));
+            return ((System.Threading.Tasks.Task)(CallChangeUserStatusInDRCAsync(base.Channel, iDrcId, iUserId, eUserStatus)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -148,37 +148,37 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CloseDrcDataroom(int dataroomId) {
-            DRCAdminServiceClientCloseDrcDataroom(base.Channel, dataroomId);
+            CallCloseDrcDataroom(base.Channel, dataroomId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Threading.Tasks.Task CloseDrcDataroomAsync(int dataroomId) {
-            return ((System.Threading.Tasks.Task)(DRCAdminServiceClientCloseDrcDataroomAsync(base.Channel, dataroomId)));
+            return ((System.Threading.Tasks.Task)(CallCloseDrcDataroomAsync(base.Channel, dataroomId)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DeleteDrcDataroom(int dataroomId) {
-            DRCAdminServiceClientDeleteDrcDataroom(base.Channel, dataroomId);
+            CallDeleteDrcDataroom(base.Channel, dataroomId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Threading.Tasks.Task DeleteDrcDataroomAsync(int dataroomId) {
-            return ((System.Threading.Tasks.Task)(DRCAdminServiceClientDeleteDrcDataroomAsync(base.Channel, dataroomId)));
+            return ((System.Threading.Tasks.Task)(CallDeleteDrcDataroomAsync(base.Channel, dataroomId)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RevokeAllTokensForUserInDrc(int drcId, int userId) {
-            DRCAdminServiceClientRevokeAllTokensForUserInDrc(base.Channel, drcId, userId);
+            CallRevokeAllTokensForUserInDrc(base.Channel, drcId, userId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Threading.Tasks.Task RevokeAllTokensForUserInDrcAsync(int drcId, int userId) {
-            return ((System.Threading.Tasks.Task)(DRCAdminServiceClientRevokeAllTokensForUserInDrcAsync(base.Channel, drcId, userId)));
+            return ((System.Threading.Tasks.Task)(CallRevokeAllTokensForUserInDrcAsync(base.Channel, drcId, userId)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServiceDataroomUserCollection GetDrcUser(int iDRCID, int iUserID, int iStartRowIndex, int iMaximumRowCount) {
-            return ((ServiceDataroomUserCollection)(DRCAdminServiceClientGetDrcUser(base.Channel, iDRCID, iUserID, iStartRowIndex, iMaximumRowCount)));
+            return ((ServiceDataroomUserCollection)(CallGetDrcUser(base.Channel, iDRCID, iUserID, iStartRowIndex, iMaximumRowCount)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -208,7 +208,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DRC GetDRC(int drcId, DRCFields DRCFields, string[] properties) {
-            return ((DRC)(DRCAdminServiceClientGetDRC(base.Channel, drcId, DRCFields, properties)));
+            return ((DRC)(CallGetDRC(base.Channel, drcId, DRCFields, properties)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -218,7 +218,7 @@ namespace SydaRel.EvdavexServices {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public OngoingAudit[] GetOngoingAudits(int drcId) {
-            return ((OngoingAudit[])(DRCAdminServiceClientGetOngoingAudits(base.Channel, drcId)));
+            return ((OngoingAudit[])(CallGetOngoingAudits(base.Channel, drcId)));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -247,38 +247,38 @@ namespace SydaRel.EvdavexServices {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientCreateTemplate(object channel, int iDRCID, System.Object sName, System.Object sDescription) => ((IDRCAdminService)(channel)).CreateTemplate(iDRCID, ((string)(sName)), ((string)(sDescription)));
+        internal static object CallCreateTemplate(object channel, int iDRCID, System.Object sName, System.Object sDescription) => ((IDRCAdminService)(channel)).CreateTemplate(iDRCID, ((string)(sName)), ((string)(sDescription)));
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetAvailableTemplates(object channel, int drcId, DataroomFields eDetails, System.Object aProperties, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(channel)).GetAvailableTemplates(drcId, eDetails, ((string[])(aProperties)), iStartRowIndex, iMaximumRowCount);
+        internal static object CallGetAvailableTemplates(object channel, int drcId, DataroomFields eDetails, System.Object aProperties, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(channel)).GetAvailableTemplates(drcId, eDetails, ((string[])(aProperties)), iStartRowIndex, iMaximumRowCount);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetDrcSecurityGroups(object channel, int iDRCID, ServiceGroupFields eFields) => ((IDRCAdminService)(channel)).GetDrcSecurityGroups(iDRCID, eFields);
+        internal static object CallGetDrcSecurityGroups(object channel, int iDRCID, ServiceGroupFields eFields) => ((IDRCAdminService)(channel)).GetDrcSecurityGroups(iDRCID, eFields);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientAddUsersToDrcSecurityGroup(object channel, int iSecurityGroupID, System.Object aUserIDs) => ((IDRCAdminService)(channel)).AddUsersToDrcSecurityGroup(iSecurityGroupID, ((int[])(aUserIDs)));
+        internal static void CallAddUsersToDrcSecurityGroup(object channel, int iSecurityGroupID, System.Object aUserIDs) => ((IDRCAdminService)(channel)).AddUsersToDrcSecurityGroup(iSecurityGroupID, ((int[])(aUserIDs)));
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientInviteUsersWithEmailToDrc(object channel, int drcId, System.Object aUsers, int iGroupID, int iLanguageID, System.Object sComment, bool sendEmail) => ((IDRCAdminService)(channel)).InviteUsersWithEmailToDrc(drcId, ((string[])(aUsers)), iGroupID, iLanguageID, ((string)(sComment)), sendEmail);
+        internal static object CallInviteUsersWithEmailToDrc(object channel, int drcId, System.Object aUsers, int iGroupID, int iLanguageID, System.Object sComment, bool sendEmail) => ((IDRCAdminService)(channel)).InviteUsersWithEmailToDrc(drcId, ((string[])(aUsers)), iGroupID, iLanguageID, ((string)(sComment)), sendEmail);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientDeleteUserFromDRC(object channel, int iDrcId, int iUserId, int iReplacementUserId) => ((IDRCAdminService)(channel)).DeleteUserFromDRC(iDrcId, iUserId, iReplacementUserId);
+        internal static void CallDeleteUserFromDRC(object channel, int iDrcId, int iUserId, int iReplacementUserId) => ((IDRCAdminService)(channel)).DeleteUserFromDRC(iDrcId, iUserId, iReplacementUserId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientChangeUserStatusInDRC(object channel, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(channel)).ChangeUserStatusInDRC(iDrcId, iUserId, eUserStatus);
+        internal static void CallChangeUserStatusInDRC(object channel, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(channel)).ChangeUserStatusInDRC(iDrcId, iUserId, eUserStatus);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientChangeUserStatusInDRCAsync(object channel, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(channel)).ChangeUserStatusInDRCAsync(iDrcId, iUserId, eUserStatus);
+        internal static object CallChangeUserStatusInDRCAsync(object channel, int iDrcId, int iUserId, UserStatus eUserStatus) => ((IDRCAdminService)(channel)).ChangeUserStatusInDRCAsync(iDrcId, iUserId, eUserStatus);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientCloseDrcDataroom(object channel, int dataroomId) => ((IDRCAdminService)(channel)).CloseDrcDataroom(dataroomId);
+        internal static void CallCloseDrcDataroom(object channel, int dataroomId) => ((IDRCAdminService)(channel)).CloseDrcDataroom(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientCloseDrcDataroomAsync(object channel, int dataroomId) => ((IDRCAdminService)(channel)).CloseDrcDataroomAsync(dataroomId);
+        internal static object CallCloseDrcDataroomAsync(object channel, int dataroomId) => ((IDRCAdminService)(channel)).CloseDrcDataroomAsync(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientDeleteDrcDataroom(object channel, int dataroomId) => ((IDRCAdminService)(channel)).DeleteDrcDataroom(dataroomId);
+        internal static void CallDeleteDrcDataroom(object channel, int dataroomId) => ((IDRCAdminService)(channel)).DeleteDrcDataroom(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientDeleteDrcDataroomAsync(object channel, int dataroomId) => ((IDRCAdminService)(channel)).DeleteDrcDataroomAsync(dataroomId);
+        internal static object CallDeleteDrcDataroomAsync(object channel, int dataroomId) => ((IDRCAdminService)(channel)).DeleteDrcDataroomAsync(dataroomId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DRCAdminServiceClientRevokeAllTokensForUserInDrc(object channel, int drcId, int userId) => ((IDRCAdminService)(channel)).RevokeAllTokensForUserInDrc(drcId, userId);
+        internal static void CallRevokeAllTokensForUserInDrc(object channel, int drcId, int userId) => ((IDRCAdminService)(channel)).RevokeAllTokensForUserInDrc(drcId, userId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientRevokeAllTokensForUserInDrcAsync(object channel, int drcId, int userId) => ((IDRCAdminService)(channel)).RevokeAllTokensForUserInDrcAsync(drcId, userId);
+        internal static object CallRevokeAllTokensForUserInDrcAsync(object channel, int drcId, int userId) => ((IDRCAdminService)(channel)).RevokeAllTokensForUserInDrcAsync(drcId, userId);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetDrcUser(object channel, int iDRCID, int iUserID, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(channel)).GetDrcUser(iDRCID, iUserID, iStartRowIndex, iMaximumRowCount);
+        internal static object CallGetDrcUser(object channel, int iDRCID, int iUserID, int iStartRowIndex, int iMaximumRowCount) => ((IDRCAdminService)(channel)).GetDrcUser(iDRCID, iUserID, iStartRowIndex, iMaximumRowCount);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetDRC(object channel, int drcId, DRCFields DRCFields, System.Object properties) => ((IDRCAdminService)(channel)).GetDRC(drcId, DRCFields, ((string[])(properties)));
+        internal static object CallGetDRC(object channel, int drcId, DRCFields DRCFields, System.Object properties) => ((IDRCAdminService)(channel)).GetDRC(drcId, DRCFields, ((string[])(properties)));
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object DRCAdminServiceClientGetOngoingAudits(object channel, int drcId) => ((IDRCAdminService)(channel)).GetOngoingAudits(drcId);
+        internal static object CallGetOngoingAudits(object channel, int drcId) => ((IDRCAdminService)(channel)).GetOngoingAudits(drcId);
     }
 }
