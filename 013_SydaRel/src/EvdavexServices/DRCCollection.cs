@@ -7,27 +7,27 @@ namespace SydaRel.EvdavexServices
     public partial class DRCCollection : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static bool AreSameReference(object c, object r)
+        internal static bool AreSameReference(object first, object second)
         {
-            return object.ReferenceEquals(c, r);
+            return object.ReferenceEquals(first, second);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object CombineDelegate(object c, object r)
+        internal static object CombineDelegate(object first, object second)
         {
-            return System.Delegate.Combine((System.Delegate)c, (System.Delegate)r);
+            return System.Delegate.Combine((System.Delegate)first, (System.Delegate)second);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object RemoveDelegate(object c, object r)
+        internal static object RemoveDelegate(object source, object value)
         {
-            return System.Delegate.Remove((System.Delegate)c, (System.Delegate)r);
+            return System.Delegate.Remove((System.Delegate)source, (System.Delegate)value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void InvokeHandler(object c, object r, object s)
+        internal static void InvokeHandler(object handler, object sender, object args)
         {
-            ((System.ComponentModel.PropertyChangedEventHandler)c).Invoke(r, (System.ComponentModel.PropertyChangedEventArgs)s);
+            ((System.ComponentModel.PropertyChangedEventHandler)handler).Invoke(sender, (System.ComponentModel.PropertyChangedEventArgs)args);
         }
 
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;

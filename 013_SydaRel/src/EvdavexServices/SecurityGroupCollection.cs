@@ -7,9 +7,9 @@ namespace SydaRel.EvdavexServices
     public partial class SecurityGroupCollection : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object RemoveDelegate(object c, object r)
+        internal static object RemoveDelegate(object source, object value)
         {
-            return System.Delegate.Remove((System.Delegate)c, (System.Delegate)r);
+            return System.Delegate.Remove((System.Delegate)source, (System.Delegate)value);
         }
 
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
