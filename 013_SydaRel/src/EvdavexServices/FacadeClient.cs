@@ -120,37 +120,37 @@ namespace SydaRel.EvdavexServices {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             add {
-                System.ComponentModel.PropertyChangedEventHandler inval0 = this.PropertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler inval1;
-                System.ComponentModel.PropertyChangedEventHandler inval2;
-                inval1 = inval0;
+                System.ComponentModel.PropertyChangedEventHandler original = this.PropertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler current;
+                System.ComponentModel.PropertyChangedEventHandler updated;
+                current = original;
                 do {
-                    inval0 = inval1;
-                    inval2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(inval0, value)));
-                    inval1 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, inval2, inval0);
+                    original = current;
+                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, updated, original);
                 }
-                while ((object.ReferenceEquals(inval1, inval0) != true));
+                while ((object.ReferenceEquals(current, original) != true));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove {
-                System.ComponentModel.PropertyChangedEventHandler value0 = this.PropertyChangedField;
-                System.ComponentModel.PropertyChangedEventHandler value1;
-                System.ComponentModel.PropertyChangedEventHandler value2;
-                value1 = value0;
+                System.ComponentModel.PropertyChangedEventHandler original = this.PropertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler current;
+                System.ComponentModel.PropertyChangedEventHandler updated;
+                current = original;
                 do {
-                    value0 = value1;
-                    value2 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(value0, value)));
-                    value1 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, value2, value0);
+                    original = current;
+                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(original, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedField, updated, original);
                 }
-                while ((object.ReferenceEquals(value1, value0) != true));
+                while ((object.ReferenceEquals(current, original) != true));
             }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected void RaisePropertyChanged(string propertyName) {
-            System.ComponentModel.PropertyChangedEventHandler leval0 = this.PropertyChangedField;
-            if ((leval0 != null)) {
-                leval0(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChangedField;
+            if ((handler != null)) {
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
 

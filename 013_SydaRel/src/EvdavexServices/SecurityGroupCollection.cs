@@ -129,34 +129,34 @@ namespace SydaRel.EvdavexServices
 
             add
             {
-                System.ComponentModel.PropertyChangedEventHandler c;
-                System.ComponentModel.PropertyChangedEventHandler r;
-                System.ComponentModel.PropertyChangedEventHandler s;
-                c = this.propertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler current;
+                System.ComponentModel.PropertyChangedEventHandler original;
+                System.ComponentModel.PropertyChangedEventHandler updated;
+                current = this.propertyChangedField;
                 do
                 {
-                    r = c;
-                    s = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(r, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, s, r);
+                    original = current;
+                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(original, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, updated, original);
                 }
-                while (((object)c != (object)r));
+                while (((object)current != (object)original));
             }
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
             remove
             {
-                System.ComponentModel.PropertyChangedEventHandler c;
-                System.ComponentModel.PropertyChangedEventHandler r;
-                System.ComponentModel.PropertyChangedEventHandler s;
-                c = this.propertyChangedField;
+                System.ComponentModel.PropertyChangedEventHandler current;
+                System.ComponentModel.PropertyChangedEventHandler original;
+                System.ComponentModel.PropertyChangedEventHandler updated;
+                current = this.propertyChangedField;
                 do
                 {
-                    r = c;
-                    s = ((System.ComponentModel.PropertyChangedEventHandler)(RemoveDelegate(r, value)));
-                    c = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, s, r);
+                    original = current;
+                    updated = ((System.ComponentModel.PropertyChangedEventHandler)(RemoveDelegate(original, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.propertyChangedField, updated, original);
                 }
-                while (((object)c != (object)r));
+                while (((object)current != (object)original));
             }
 
         }
@@ -165,11 +165,11 @@ namespace SydaRel.EvdavexServices
 
         protected void RaisePropertyChanged(string propertyName)
         {
-            System.ComponentModel.PropertyChangedEventHandler c;
-            c = this.propertyChangedField;
-            if ((c != null))
+            System.ComponentModel.PropertyChangedEventHandler handler;
+            handler = this.propertyChangedField;
+            if ((handler != null))
             {
-                c(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
     }
