@@ -218,7 +218,7 @@ namespace SydaRel
             // Dispose of resources.
             Dispose(true);
             // Suppress finalization.
-            GC.SuppressFinalize((object) this);
+            GC.SuppressFinalize(this);
         }
 		#endregion Public methods
 
@@ -322,7 +322,7 @@ namespace SydaRel
         {
             // Requires an active session: SessionInfo reads Connection.SessionInfo, so calling
             // before a successful Connect or on a client built without a connection fails here.
-            return SessionService.SMSRequest((String)this.SessionInfo.Key, dataroomId);
+            return SessionService.SMSRequest(this.SessionInfo.Key, dataroomId);
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace SydaRel
             }
             // Validation uses the same session key that requested the PIN, so the PIN must be
             // checked within the session that requested it.
-            return SessionService.SMSValidate((String)this.SessionInfo.Key, pin);
+            return SessionService.SMSValidate(this.SessionInfo.Key, pin);
         }
 
         #endregion Public methods

@@ -48,7 +48,7 @@ namespace SydaRel
 				// The challenge is requested for the same user name that StartTokenSession
 				// receives; it must be fetched first and passed along with the token.
 				var challengeData = sessionService.RequestToken(UserName);
-				return (SessionInfo)sessionService.StartTokenSession(UserName, challengeData, token);
+				return sessionService.StartTokenSession(UserName, challengeData, token);
 			}
 			return null;
 		}

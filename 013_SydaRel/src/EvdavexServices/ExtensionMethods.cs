@@ -19,9 +19,8 @@ namespace SydaRel.EvdavexServices
 
 			hostTree.TotalRowCount = importTree.TotalRowCount;
 			
-			// DataSource must hold a TreeItem[]; any other type throws InvalidCastException, and a
-			// null DataSource throws NullReferenceException.
-			foreach (TreeItem item in (TreeItem[])importTree.DataSource)
+			// A null DataSource throws NullReferenceException.
+			foreach (TreeItem item in importTree.DataSource)
 			{
 				// Items are appended in import order with no duplicate check, so merging the same
 				// page twice adds its items twice.
