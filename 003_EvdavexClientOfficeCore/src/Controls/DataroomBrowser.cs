@@ -832,8 +832,8 @@ namespace Evdavex.Client.Office.Core.Controls
                                 }
                             }
                         }
-                        // do not use GetErrorMap (use hard coded errorcode)
-                        else if ((int)getItemResult.Error.SubCode == 5002)
+                        // do not use GetErrorMap (compare the fault code directly)
+                        else if (getItemResult.Error.SubCode == EvdavexFaultCode.ItemNotFound)
                         {
                             // ItemNotFound
                             itemNotFound = true;
@@ -862,8 +862,8 @@ namespace Evdavex.Client.Office.Core.Controls
                         }
                     }
                 }
-                // do not use GetErrorMap (use hard coded errorcode)
-                else if ((int)getDataroomResult.Error.SubCode == 5003)
+                // do not use GetErrorMap (compare the fault code directly)
+                else if (getDataroomResult.Error.SubCode == EvdavexFaultCode.DataroomNotFound)
                 {
                     // DataroomNotFound
                     DesignTime.SettingsService.RemoveRecent(currentItemTag.WrappedObject);

@@ -104,7 +104,7 @@ namespace Evdavex.Client.Office.Core.Controls {
                      SetUp(eventArgs.Server, null, _applicationInfo);
                   }
 
-                  if ((int)requestResult.Error.SubCode == 5003) {
+                  if (requestResult.Error.SubCode == EvdavexFaultCode.DataroomNotFound) {
                      ((ISettingsServiceRecents)DesignTime.SettingsService).RemoveRecent(Convert.ToInt32(eventArgs.ExtraData));
                   }
 

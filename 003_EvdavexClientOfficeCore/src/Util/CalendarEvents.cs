@@ -40,9 +40,9 @@ namespace Evdavex.Client.Office.Core.Util
             {
                 var serverException = events.Error as ServerException;
 
-                // Error code 7000 marks the dataroom as lacking calendar support, so later sync
+                // Error code FeatureNotSupported marks the dataroom as lacking calendar support, so later sync
                 // passes skip it.
-                if (serverException != null && (int)serverException.Code == 7000)
+                if (serverException != null && serverException.Code == EvdavexFaultCode.FeatureNotSupported)
                 {
                     SetCalendarEventsFeatureNotSupported(server.URLWithoutProtocol, dataroom.ID);
                 }

@@ -114,11 +114,11 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                         // anyone else gives false.
                                         wopi.IsCheckedOut = document.Status != null && document.Status == DocumentStatus.CheckedOut && document.CheckOutUser != null &&
                                                             document.CheckOutUser.ID == wopi.Server.CurrentUserID;
-                                        // Sub-code 2008 is the locked-by-another-user case: the
+                                        // Sub-code InvalidState_CheckedOut is the locked-by-another-user case: the
                                         // user either waits for release or keeps a local copy, and
                                         // the operation always ends as completed but not
                                         // succeeded.
-                                        if ((int) e.Args<IServerRequestResult<bool>>().Data.Error.SubCode == 2008)
+                                        if (e.Args<IServerRequestResult<bool>>().Data.Error.SubCode == EvdavexFaultCode.InvalidState_CheckedOut)
                                         {
                                             // The dialog is skipped when the refreshed server
                                             // state shows the current user already holds the

@@ -31,6 +31,7 @@ using Evdavex.Common;
 using Microsoft.Office.Interop.Outlook;
 using Application = Microsoft.Office.Interop.Outlook.Application;
 using PermissionBits = SydaRel.EvdavexServices.PermissionBits;
+using EvdavexFaultCode = SydaRel.EvdavexServices.EvdavexFaultCode;
 
 namespace Evdavex.Client.Office.Helper.Util
 {
@@ -66,7 +67,7 @@ namespace Evdavex.Client.Office.Helper.Util
 
             if (e.Transfer.Status != TransferStatus.Active)
             {
-                if (e.Exception is ServerException se && (int)se.SubCode == 4000 && !String.IsNullOrWhiteSpace(App.Sender))
+                if (e.Exception is ServerException se && se.SubCode == EvdavexFaultCode.AccessDenied && !String.IsNullOrWhiteSpace(App.Sender))
                 {
                     AskForPermissions();
                     Environment.Exit(0);
