@@ -51,18 +51,18 @@ namespace Evdavex.Client.Office.Core.Service.Operations
         public override void Run()
         {
             _loggingService.Log(LoggingLevel.Verbose, "CheckOutOperation.Run()");
-            var wopi = (IOfficeWrappedObject) (Parameters[0]);
+            var wrappedObject = (IOfficeWrappedObject) (Parameters[0]);
 
             // Nothing is done for unsaved items, items without a server, items already checked out
             // by this client, or while document status polling is active; in all these cases
             // Status and Succeeded are left untouched.
-            if (wopi.ItemID <= 0 || wopi.Server == null || wopi.IsCheckedOut != null && wopi.IsCheckedOut.Value || DesignTimeWrapper.DesignTime.ApplicationHelperService.PollDocumentStatusActive) return;
+            if (wrappedObject.ItemID <= 0 || wrappedObject.Server == null || wrappedObject.IsCheckedOut != null && wrappedObject.IsCheckedOut.Value || DesignTimeWrapper.DesignTime.ApplicationHelperService.PollDocumentStatusActive) return;
 
             try
             {
-                DesignTimeWrapper.DesignTime.ApplicationHelperService.ShowProgressStatus(wopi, _translationService.Translate("MsgText_CheckingOutDocument"), true);
+                DesignTimeWrapper.DesignTime.ApplicationHelperService.ShowProgressStatus(wrappedObject, _translationService.Translate("MsgText_CheckingOutDocument"), true);
 
-                var args = new DataLoadEventArgs<IServerRequestResult<bool>> { Server = wopi.Server, BLItem = new BLItem { ID = wopi.ItemID } };
+                var args = new DataLoadEventArgs<IServerRequestResult<bool>> { Server = wrappedObject.Server, BLItem = new BLItem { ID = wrappedObject.ItemID } };
                 // The service is disposed when this block ends, right after RunWorkerAsync, even
                 // though the work and completion handlers run later.
                 using (var worker = _backgroundWorkerService)
@@ -80,7 +80,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                         {
                             // The error is shown from the worker thread, and the args keep no
                             // data, so the completion handler does nothing further.
-                            UserInteractionHelper.Instance.NotifyError(new WindowWrapper(wopi.OwnerWindow), "MsgText_CheckOutProblem", null, true);
+                            UserInteractionHelper.Instance.NotifyError(new WindowWrapper(wrappedObject.OwnerWindow), "MsgText_CheckOutProblem", null, true);
                             _loggingService.Log(LoggingLevel.Error, "Exception on checkout: " + exception.Message + " Stacktrace: " + exception.StackTrace);
                         }
                     };
@@ -102,7 +102,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                 {
                                     // Reads the item bypassing the cache so the lock holder and
                                     // version status reflect the server right now.
-                                    var result = wopi.Server.GetItemNoCache(wopi.ItemID, 0);
+                                    var result = wrappedObject.Server.GetItemNoCache(wrappedObject.ItemID, 0);
 
                                     if (result.Result == RequestResultCode.Success)
                                     {
@@ -112,8 +112,8 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                         // Checked out only when the server reports CheckedOut and
                                         // the lock holder is the current user; a lock held by
                                         // anyone else gives false.
-                                        wopi.IsCheckedOut = document.Status != null && document.Status == DocumentStatus.CheckedOut && document.CheckOutUser != null &&
-                                                            document.CheckOutUser.ID == wopi.Server.CurrentUserID;
+                                        wrappedObject.IsCheckedOut = document.Status != null && document.Status == DocumentStatus.CheckedOut && document.CheckOutUser != null &&
+                                                            document.CheckOutUser.ID == wrappedObject.Server.CurrentUserID;
                                         // Sub-code InvalidState_CheckedOut is the locked-by-another-user case: the
                                         // user either waits for release or keeps a local copy, and
                                         // the operation always ends as completed but not
@@ -124,25 +124,25 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                             // state shows the current user already holds the
                                             // checkout, so decision stays null and only the
                                             // newer-version check below runs.
-                                            if (!wopi.IsCheckedOut.Value)
-                                                decision = _documentLockedDialog.ShowDialog(wopi.OwnerWindow, document.CheckOutUser != null ? document.CheckOutUser.FullName : null);
+                                            if (!wrappedObject.IsCheckedOut.Value)
+                                                decision = _documentLockedDialog.ShowDialog(wrappedObject.OwnerWindow, document.CheckOutUser != null ? document.CheckOutUser.FullName : null);
                                             if (decision != null)
                                                 try
                                                 {
                                                     if (decision.Value)
                                                     {
-                                                        DesignTimeWrapper.DesignTime.ApplicationHelperService.ShowProgressStatus(wopi, _translationService.Translate("MsgText_WaitingForDocument"), true);
+                                                        DesignTimeWrapper.DesignTime.ApplicationHelperService.ShowProgressStatus(wrappedObject, _translationService.Translate("MsgText_WaitingForDocument"), true);
                                                         // Run is passed as the callback so the whole
                                                         // checkout is attempted again once the lock is
                                                         // released; the finally block still marks this
                                                         // attempt completed and unsuccessful before
                                                         // returning.
-                                                        _notifyOnDocumentUnlockService.Start(wopi, Run);
+                                                        _notifyOnDocumentUnlockService.Start(wrappedObject, Run);
                                                         return;
                                                     }
                                                     else
                                                     {
-                                                        _saveDocumentHelper.SaveLocally(wopi, DownloadSaveToLocation.EvdavexFolder, wopi.FullName, true, true);
+                                                        _saveDocumentHelper.SaveLocally(wrappedObject, DownloadSaveToLocation.EvdavexFolder, wrappedObject.FullName, true, true);
                                                     }
                                                 }
                                                 finally
@@ -154,73 +154,73 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                         else if ((document.IsAutoVersioned == null || !document.IsAutoVersioned.Value) &&
                                                  (document.VersionStatus == VersionStatus.StorageReleased || document.VersionStatus == VersionStatus.InProgress))
                                         {
-                                            var createVersion = wopi.Server.CreateNewItemVersion(wopi.ItemID);
+                                            var createVersion = wrappedObject.Server.CreateNewItemVersion(wrappedObject.ItemID);
                                             if (createVersion.Result == RequestResultCode.Success)
                                             {
-                                                var checkoutResult = wopi.Server.CheckoutDocument(wopi.ItemID);
+                                                var checkoutResult = wrappedObject.Server.CheckoutDocument(wrappedObject.ItemID);
                                                 if (checkoutResult.Result == RequestResultCode.Success)
                                                 {
-                                                    wopi.IsCheckedOut = true;
+                                                    wrappedObject.IsCheckedOut = true;
                                                 }
                                                 else
                                                 {
-                                                    ProcessErrorMessage(wopi, checkoutResult.Error.Message, "An error on checkout after create new version: " + checkoutResult.Error.Message);
+                                                    ProcessErrorMessage(wrappedObject, checkoutResult.Error.Message, "An error on checkout after create new version: " + checkoutResult.Error.Message);
                                                 }
                                             }
                                             else
                                             {
-                                                ProcessErrorMessage(wopi, createVersion.Error.Message, "An error on create new item version: " + createVersion.Error.Message);
+                                                ProcessErrorMessage(wrappedObject, createVersion.Error.Message, "An error on create new item version: " + createVersion.Error.Message);
                                             }
                                         }
                                         else
                                         {
                                             // Any other failure that cannot be recovered is
                                             // reported with the server's original checkout error.
-                                            ProcessErrorMessage(wopi, e.Args<IServerRequestResult<bool>>().Data.Error.Message, "Error on second check out: " + e.Args<IServerRequestResult<bool>>().Data.Error.Message);
+                                            ProcessErrorMessage(wrappedObject, e.Args<IServerRequestResult<bool>>().Data.Error.Message, "Error on second check out: " + e.Args<IServerRequestResult<bool>>().Data.Error.Message);
                                         }
                                     }
                                     else
                                     {
-                                        ProcessErrorMessage(wopi, result.Error.Message, "Error on check out on GetItem: " + result.Error.Message);
+                                        ProcessErrorMessage(wrappedObject, result.Error.Message, "Error on check out on GetItem: " + result.Error.Message);
                                     }
                                 }
                                 else
                                 {
                                     // With no error, the checkout result's boolean payload decides
                                     // the checked-out state directly.
-                                    wopi.IsCheckedOut = (e.Args<IServerRequestResult<bool>>().Data.Data);
+                                    wrappedObject.IsCheckedOut = (e.Args<IServerRequestResult<bool>>().Data.Data);
                                 }
 
                                 var fileIsNewer = false;
-                                if (wopi.IsCheckedOut != null && wopi.IsCheckedOut.Value)
+                                if (wrappedObject.IsCheckedOut != null && wrappedObject.IsCheckedOut.Value)
                                 {
                                     // A newer server copy makes Succeeded false below even when
                                     // the user declines the reload.
-                                    fileIsNewer = _documentVersionService.IsServerVersionNewer(wopi);
-                                    if (fileIsNewer && UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(wopi.OwnerWindow), String.Format(_translationService.Translate("Lbl_Update"), wopi.Name),
+                                    fileIsNewer = _documentVersionService.IsServerVersionNewer(wrappedObject);
+                                    if (fileIsNewer && UserInteractionHelper.Instance.AskQuestionYesNo(new WindowWrapper(wrappedObject.OwnerWindow), String.Format(_translationService.Translate("Lbl_Update"), wrappedObject.Name),
                                                                         _translationService.Translate("MsgText_NewerDocument"), UserInteractionResult.Yes, false) == UserInteractionResult.Yes)
                                     {
                                         // Owner window and path are captured before Close, because
                                         // the download callbacks run after the document has been
                                         // closed.
-                                        var ownerWindow = wopi.OwnerWindow;
-                                        var downloadPath = wopi.FullName;
+                                        var ownerWindow = wrappedObject.OwnerWindow;
+                                        var downloadPath = wrappedObject.FullName;
 
-                                        var doc = new Recent(ServerWrappedObjectConverter.OfficeWrappedObjectConvert(wopi), _applicationInfo.Application, RecentObjectType.Document);
+                                        var doc = new Recent(ServerWrappedObjectConverter.OfficeWrappedObjectConvert(wrappedObject), _applicationInfo.Application, RecentObjectType.Document);
                                         // The flag is set only around Close so close handlers can
                                         // tell a reload-on-checkout apart from a user close; an
                                         // exception in Close leaves it set.
                                         DesignTimeWrapper.DesignTime.ApplicationHelperService.ClosingOnCheckout = true;
-                                        wopi.Close();
+                                        wrappedObject.Close();
                                         DesignTimeWrapper.DesignTime.ApplicationHelperService.ClosingOnCheckout = false;
 
-                                        DesignTimeWrapper.DesignTime.ApplicationHelperService.ShowProgressStatus(wopi, _translationService.Translate("MsgText_ProgressOpeningDocument"));
+                                        DesignTimeWrapper.DesignTime.ApplicationHelperService.ShowProgressStatus(wrappedObject, _translationService.Translate("MsgText_ProgressOpeningDocument"));
                                         // The download runs asynchronously, so the reopen and
                                         // progress hiding happen in the completion callback, after
                                         // HandleCheckout and the status updates below.
-                                        _downloader.Get(downloadPath, wopi.ItemID, null, wopi.Server, delegate(object gs, ProgressChangedEventArgs ge)
+                                        _downloader.Get(downloadPath, wrappedObject.ItemID, null, wrappedObject.Server, delegate(object gs, ProgressChangedEventArgs ge)
                                         {
-                                            DesignTimeWrapper.DesignTime.ApplicationHelperService.UpdateProgressStatus(wopi, ge.ProgressPercentage);
+                                            DesignTimeWrapper.DesignTime.ApplicationHelperService.UpdateProgressStatus(wrappedObject, ge.ProgressPercentage);
                                         }, delegate(object gs, TransferCompleteEventArgs ge)
                                         {
                                             if (ge.Transfer.Status == TransferStatus.Success)
@@ -231,25 +231,25 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                                                 _downloadHandler.HandleDownload(
                                                     new DownloadProperties(downloadPath, ge.Server, ge.ItemID, ge.Version, null, doc, ge.IsCheckedOut, ge.CheckedOutUserID, ge.CheckOutDate, versionStatus), true,
                                                     _applicationInfo.Application);
-                                                DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(wopi);
+                                                DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(wrappedObject);
                                             }
                                             else if (ge.Transfer.Status == TransferStatus.Error)
                                             {
-                                                DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(wopi);
+                                                DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(wrappedObject);
                                                 UserInteractionHelper.Instance.NotifyError(new WindowWrapper(ownerWindow), ge.Exception.Message, null, false);
                                             }
                                         });
                                     }
                                 }
-                                _checkoutHandler.HandleCheckout(wopi);
-                                Succeeded = wopi.IsCheckedOut != null && wopi.IsCheckedOut.Value && !fileIsNewer;
+                                _checkoutHandler.HandleCheckout(wrappedObject);
+                                Succeeded = wrappedObject.IsCheckedOut != null && wrappedObject.IsCheckedOut.Value && !fileIsNewer;
                                 Status = OperationStatus.Complete;
                             }
                         }
                         catch (Exception exception)
                         {
                             _loggingService.Log(LoggingLevel.Error, "Error on check out: " + exception.Message);
-                            wopi.IsCheckedOut = false;
+                            wrappedObject.IsCheckedOut = false;
                             Status = OperationStatus.Failed;
                         }
                     };
@@ -261,7 +261,7 @@ namespace Evdavex.Client.Office.Core.Service.Operations
             }
             catch (Exception)
             {
-                DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(wopi);
+                DesignTimeWrapper.DesignTime.ApplicationHelperService.HideProgressStatus(wrappedObject);
                 Status = OperationStatus.Failed;
             }
         }
