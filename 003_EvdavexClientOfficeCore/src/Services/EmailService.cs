@@ -52,9 +52,9 @@ namespace Evdavex.Client.Office.Core.Services
         {
             var name = wrapped.Name;
             var body = string.Empty;
-            var recipients = new[] { wrapped.FullName };
+            var attachments = new[] { wrapped.FullName };
 
-            SendEmailViaOutlook("IOfficeWrappedObject", name, body, recipients, (mailSubject, mailBody, mailAttachments) => HandleOutlookAction(false, mailSubject, mailBody, mailAttachments, (outlookSend, mailItem) =>
+            SendEmailViaOutlook("IOfficeWrappedObject", name, body, attachments, (mailSubject, mailBody, mailAttachments) => HandleOutlookAction(false, mailSubject, mailBody, mailAttachments, (outlookSend, mailItem) =>
             {
                 var strippingLogic = new StripOnSendFromOtherAddinService(_translationService, _settingsService, _applicationInfo, wrapped.OwnerWindow, mailItem);
                 Document officeDocument = null;
