@@ -85,8 +85,7 @@ namespace Evdavex.Client.Office.Core.Services
                 var now = _dateTimeService.NowLocal;
                 var subject = string.Format(_translationService.Translate("Email_SendLogFiles_Subject"), _applicationInfo.UserAgent);
                 var body = string.Format(_translationService.Translate("Email_SendLogFiles_Body"), _loggingSettingsService.NewLine, _applicationInfo.UserAgent, now.ToLongDateString() + " - " + now.ToLongTimeString());
-                var recipients = latestFilePaths;
-                SendEmailViaOutlook("Log-Files", subject, body, recipients, (mailSubject, mailBody, mailAttachments) => HandleOutlookAction(sendWithoutDisplayEmail, mailSubject, mailBody, mailAttachments, (outlookSend, mailItem) =>
+                SendEmailViaOutlook("Log-Files", subject, body, latestFilePaths, (mailSubject, mailBody, mailAttachments) => HandleOutlookAction(sendWithoutDisplayEmail, mailSubject, mailBody, mailAttachments, (outlookSend, mailItem) =>
                 {
                     ItemHelper.SetProperty(mailItem, "http://schemas.microsoft.com/mapi/string/{9ea90571-fe16-49e2-9621-9afdd0289778}/EvdavexAlreadyDoneAttachmentWarning", true, false);
 
