@@ -63,10 +63,10 @@ namespace Evdavex.Client.Office.Core.MSOffice
            
             // Without a window the pane is added for the active window; passing one binds it to
             // that specific window.
-            var customTaskPaneADollInStance = window != null ? this.customTaskPaneCollection.Add(control, title, window) : this.customTaskPaneCollection.Add(control, title);
+            var customTaskPane = window != null ? this.customTaskPaneCollection.Add(control, title, window) : this.customTaskPaneCollection.Add(control, title);
            
             // New panes start hidden and unrestricted; the caller decides when to show them.
-            var customTaskPaneWrapper = new CustomTaskPaneWrapper(customTaskPaneADollInStance, addInPaneType) { DockPositionRestrict = Common.Services.DockPositionRestrict.NoRestrict, Visible = false };
+            var customTaskPaneWrapper = new CustomTaskPaneWrapper(customTaskPane, addInPaneType) { DockPositionRestrict = Common.Services.DockPositionRestrict.NoRestrict, Visible = false };
 
             // Height applies only to bottom-docked panes and width only to side-docked ones, so
             // only the matching default size is set.
@@ -82,7 +82,7 @@ namespace Evdavex.Client.Office.Core.MSOffice
             }
             
             // The Office pane is the key, so each underlying pane has exactly one wrapper.
-            this.customTaskPaneWrappers.Add(customTaskPaneADollInStance, customTaskPaneWrapper);
+            this.customTaskPaneWrappers.Add(customTaskPane, customTaskPaneWrapper);
             return customTaskPaneWrapper;
         }
 
