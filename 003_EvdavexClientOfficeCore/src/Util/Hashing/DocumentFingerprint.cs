@@ -9,7 +9,7 @@ namespace Evdavex.Client.Office.Core.Util.Hashing
   /// </summary>
   public static class DocumentFingerprint
   {
-    private static readonly int[] _magically = {1, 3, 7};
+    private static readonly int[] _weights = {1, 3, 7};
 
     /// <summary>
     /// Weights bytes 1, 3, 7 repeating; e.g. {10, 20, 30} gives 10+60+210=280, which is 80 with
@@ -25,8 +25,8 @@ namespace Evdavex.Client.Office.Core.Util.Hashing
 
       foreach (var oneByte in bytes)
       {
-        checksum += oneByte*_magically[mIdx++];
-        if (mIdx >= _magically.Length)
+        checksum += oneByte*_weights[mIdx++];
+        if (mIdx >= _weights.Length)
           mIdx = 0;
       }
 
