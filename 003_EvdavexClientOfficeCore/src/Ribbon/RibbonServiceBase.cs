@@ -127,13 +127,13 @@ namespace Evdavex.Client.Office.Core.Ribbon
               {
                 // The tag is 1-based, so tag "3" reads the third recent entry at index 2. A
                 // non-numeric tag makes Convert throw.
-                int num = Convert.ToInt32(controlTag) - 1;
+                int recentIndex = Convert.ToInt32(controlTag) - 1;
                 IRecent[] recentFiles = _settingsServiceRecents.GetRecents(_applicationInfo.Application, RecentObjectType.Document).ToArray();
                 // Fewer recents than the button number, or no icon for the file, falls back to the
                 // generic document image.
-                if (recentFiles.Length > num)
+                if (recentFiles.Length > recentIndex)
                 {
-                  Image icon = FileIcon.GetIcon(recentFiles[num].Name);
+                  Image icon = FileIcon.GetIcon(recentFiles[recentIndex].Name);
                   if (icon != null)
                   {
                     return icon;
