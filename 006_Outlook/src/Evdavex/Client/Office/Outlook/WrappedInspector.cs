@@ -150,8 +150,8 @@ namespace Evdavex.Client.Office.Outlook
                 do
                 {
                     eventHandler = eventLinksInserted;
-                    EventHandler<DataLoadEventArgs<bool>> value2 = (EventHandler<DataLoadEventArgs<bool>>) Delegate.Combine(eventHandler, value);
-                    eventLinksInserted = Interlocked.CompareExchange(ref this._eventLinksInserted, value2, eventHandler);
+                    EventHandler<DataLoadEventArgs<bool>> newHandler = (EventHandler<DataLoadEventArgs<bool>>) Delegate.Combine(eventHandler, value);
+                    eventLinksInserted = Interlocked.CompareExchange(ref this._eventLinksInserted, newHandler, eventHandler);
                 }
                 while (eventLinksInserted != eventHandler);
             }
@@ -164,8 +164,8 @@ namespace Evdavex.Client.Office.Outlook
                 do
                 {
                     eventHandler = eventLinksInserted;
-                    EventHandler<DataLoadEventArgs<bool>> value2 = (EventHandler<DataLoadEventArgs<bool>>) Delegate.Remove(eventHandler, value);
-                    eventLinksInserted = Interlocked.CompareExchange(ref this._eventLinksInserted, value2, eventHandler);
+                    EventHandler<DataLoadEventArgs<bool>> newHandler = (EventHandler<DataLoadEventArgs<bool>>) Delegate.Remove(eventHandler, value);
+                    eventLinksInserted = Interlocked.CompareExchange(ref this._eventLinksInserted, newHandler, eventHandler);
                 }
                 while (eventLinksInserted != eventHandler);
 
