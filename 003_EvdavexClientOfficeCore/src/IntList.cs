@@ -25,7 +25,7 @@ namespace Evdavex.Client.Office.Core
                 // Doubling keeps the amortized cost of Add constant; capacity starts at 16 and is
                 // never zero, so the doubled size always grows, e.g. 16 to 32.
                 int[] buffer = new int[this.count * 2];
-                System.Array.Copy((Array)this.items, 0, (Array)buffer, 0, this.count);
+                System.Array.Copy(this.items, 0, buffer, 0, this.count);
                 this.items = buffer;
             }
 
@@ -38,7 +38,7 @@ namespace Evdavex.Client.Office.Core
         {
             // Copies only the filled part, so an empty list yields a zero-length array.
             int[] buffer = new int[this.count];
-            System.Array.Copy((Array)this.items, 0, (Array)buffer, 0, this.count);
+            System.Array.Copy(this.items, 0, buffer, 0, this.count);
             return buffer;
         }
     }
