@@ -16,7 +16,7 @@ namespace Evdavex.Client.Office.Core.Accessibility
         {
             if (textbox is IScreenReaderControl == false) return;
 
-            ((IScreenReaderControl)textbox).AccessibleName = description;
+            textbox.AccessibleName = description;
         }
 
         public void SetRequiredAccessibleName(ITextBox textbox, string description)
@@ -26,7 +26,7 @@ namespace Evdavex.Client.Office.Core.Accessibility
             // This suffix is fixed English and is not translated.
             string requiredText = "Required field";
 
-            ((IScreenReaderControl)textbox).AccessibleName = string.Format("{0} ({1})", description, requiredText);
+            textbox.AccessibleName = string.Format("{0} ({1})", description, requiredText);
         }
 
 
@@ -34,7 +34,7 @@ namespace Evdavex.Client.Office.Core.Accessibility
         {
             if (button is IScreenReaderControl == false) return;
 
-            ((IScreenReaderControl)button).AccessibleName = description;
+            button.AccessibleName = description;
         }
 
 
@@ -42,14 +42,14 @@ namespace Evdavex.Client.Office.Core.Accessibility
         {
             if (comboBox is IScreenReaderControl == false) return;
 
-            ((IScreenReaderControl)comboBox).AccessibleName = description;
+            comboBox.AccessibleName = description;
         }
 
         public void SetAccessibleName(INumericUpDown numericUpDown, string description, string unit)
         {
             if (numericUpDown is IScreenReaderControl == false) return;
 
-            ((IScreenReaderControl)numericUpDown).AccessibleName = string.Format(DesignTime.TranslationService.Translate("AccessibleName_NumericUpDown"), description, unit, numericUpDown.Minimum, numericUpDown.Maximum);
+            numericUpDown.AccessibleName = string.Format(DesignTime.TranslationService.Translate("AccessibleName_NumericUpDown"), description, unit, numericUpDown.Minimum, numericUpDown.Maximum);
         }
 	      #endregion
     }
