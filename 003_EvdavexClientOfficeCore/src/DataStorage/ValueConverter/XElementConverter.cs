@@ -284,16 +284,16 @@ using System.Xml.Linq;
         {
             return new XElement(
                 XMLElementRecent,
-                new XAttribute(XMLAttrServerUrl, ((IServerWrappedObject)obj).ServerUrl),
-                new XAttribute(XMLAttrDataroomId, ((IServerWrappedObject)obj).DataroomID),
-                new XAttribute(XMLAttrItemId, ((IServerWrappedObject)obj).ObjectID),
+                new XAttribute(XMLAttrServerUrl, obj.ServerUrl),
+                new XAttribute(XMLAttrDataroomId, obj.DataroomID),
+                new XAttribute(XMLAttrItemId, obj.ObjectID),
                 new XAttribute(XMLAttrAddIn, obj.AddIn),
                 new XAttribute(XMLAttrType, obj.Type),
-                new XAttribute(XMLAttrDataroomCenterName, ((IServerWrappedObject)obj).DataroomCenterName),
-                new XAttribute(XMLAttrDataroomName, ((IServerWrappedObject)obj).DataroomName),
-                new XAttribute(XMLAttrRootFolderName, ((IServerWrappedObject)obj).RootFolderName),
-                new XAttribute(XMLAttrFolders, ((IServerWrappedObject)obj).Folders),
-                new XAttribute(XMLAttrName, ((IServerWrappedObject)obj).Name),
+                new XAttribute(XMLAttrDataroomCenterName, obj.DataroomCenterName),
+                new XAttribute(XMLAttrDataroomName, obj.DataroomName),
+                new XAttribute(XMLAttrRootFolderName, obj.RootFolderName),
+                new XAttribute(XMLAttrFolders, obj.Folders),
+                new XAttribute(XMLAttrName, obj.Name),
                 new XAttribute(XMLAttrLastUsed, obj.LastRecentTime.HasValue == false ? string.Empty : obj.LastRecentTime.Value.ToUniversalTime().ToString(TimeFormatYYYYmmdd_HHMMSS)));
         }
 
