@@ -105,7 +105,7 @@ namespace Evdavex.Client.Office.Core.Controls {
                   }
 
                   if (requestResult.Error.SubCode == EvdavexFaultCode.DataroomNotFound) {
-                     ((ISettingsServiceRecents)DesignTime.SettingsService).RemoveRecent(Convert.ToInt32(eventArgs.ExtraData));
+                     DesignTime.SettingsService.RemoveRecent(Convert.ToInt32(eventArgs.ExtraData));
                   }
 
                   LoadDataroomError(nodes, requestResult.Error);

@@ -124,7 +124,7 @@ namespace Evdavex.Client.Office.Core.Forms
         private void AddAttachmentForm_Load(object sender, EventArgs e)
         {
             // The last used location goes first and is preselected; the recents follow it.
-            UpdateStoreLocationComboBox(((ISettingsServiceRecents)DesignTime.SettingsService).GetLastLocation(applicationInfo.Application));
+            UpdateStoreLocationComboBox(DesignTime.SettingsService.GetLastLocation(applicationInfo.Application));
             
             // Runs after the combo box is filled, so switching to "keep" here also writes the
             // stored default back as "0" through the CheckedChanged handler.
@@ -234,7 +234,7 @@ namespace Evdavex.Client.Office.Core.Forms
             }
 
             //add all recents areas which are not selected one
-            foreach (IRecent recent in ((ISettingsServiceRecents)DesignTime.SettingsService).GetRecents(applicationInfo.Application, RecentObjectType.Folder))
+            foreach (IRecent recent in DesignTime.SettingsService.GetRecents(applicationInfo.Application, RecentObjectType.Folder))
             {
                 // Skips the recent equal to the new selection so it is not listed twice.
                 if (recent.Equals(newSelection))

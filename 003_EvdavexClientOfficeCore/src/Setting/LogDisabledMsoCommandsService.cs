@@ -29,7 +29,7 @@ namespace Evdavex.Client.Office.Core.Setting
 
       // The cast assumes the injected settings service also implements
       // ISettingsServiceOfficeCommands; otherwise it throws InvalidCastException.
-      var officeCommandsWhichAreDisabled = officeCommandsToBeHandled.Except(((ISettingsServiceOfficeCommands)_settingsService).ListOfficeComamndsWhichShouldHandled)
+      var officeCommandsWhichAreDisabled = officeCommandsToBeHandled.Except(_settingsService.ListOfficeComamndsWhichShouldHandled)
                                                                     .ToArray();
 
       // A single line is always written, including when nothing is disabled.

@@ -189,7 +189,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
 
             // This setting lives on a separate interface. The cast throws if the settings service
             // does not implement ISettingsServiceOfficeCommands.
-            cbEnableFileSendAsAttachment.Checked = ((ISettingsServiceOfficeCommands)DesignTime.SettingsService).MsoCommandFileSendAsAttachment;
+            cbEnableFileSendAsAttachment.Checked = DesignTime.SettingsService.MsoCommandFileSendAsAttachment;
 
             checkCRCCheckBox.Checked = DesignTime.SettingsService.CheckCRC;
 
@@ -205,7 +205,7 @@ namespace Evdavex.Client.Office.Core.Controls.Options
 
         private void cbEnableFileSendAsAttachment_CheckedChanged(object sender, EventArgs e)
         {
-            ((ISettingsServiceOfficeCommands)DesignTime.SettingsService).MsoCommandFileSendAsAttachment = cbEnableFileSendAsAttachment.Checked;
+            DesignTime.SettingsService.MsoCommandFileSendAsAttachment = cbEnableFileSendAsAttachment.Checked;
         }
 
         private void checkboxEnhancedSimpleMapiHandling_CheckedChanged(object sender, EventArgs e)

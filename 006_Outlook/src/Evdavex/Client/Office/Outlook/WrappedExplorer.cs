@@ -49,7 +49,7 @@ namespace Evdavex.Client.Office.Outlook
             // The pane opens as the last explorer left it.
             if (_settingService.StartExplorerPaneOpen)
             {
-                ShowStorePane(((ISettingsServiceRecents)_settingService).GetLastLocation(OneClientComponentType.Outlook));
+                ShowStorePane(_settingService.GetLastLocation(OneClientComponentType.Outlook));
             }
         }
 
@@ -236,7 +236,7 @@ namespace Evdavex.Client.Office.Outlook
         {
             try
             {
-                System.Diagnostics.Process.Start(_settingService.GetHelpUrl(OneClientComponentType.Outlook, ((IApplicationInfoBase)Globals.AddIn.ApplicationInfo).HostAssembly.GetName().Version, _settingService.CurrentLanguage));
+                System.Diagnostics.Process.Start(_settingService.GetHelpUrl(OneClientComponentType.Outlook, Globals.AddIn.ApplicationInfo.HostAssembly.GetName().Version, _settingService.CurrentLanguage));
             }
             catch
             {
@@ -250,7 +250,7 @@ namespace Evdavex.Client.Office.Outlook
 
         private void StorePaneCommandBar_Click(CommandBarButton sender, ref bool cancelDefault)
         {
-            ShowStorePane(((ISettingsServiceRecents)_settingService).GetLastLocation(OneClientComponentType.Outlook));
+            ShowStorePane(_settingService.GetLastLocation(OneClientComponentType.Outlook));
         }
 
         #endregion
@@ -264,7 +264,7 @@ namespace Evdavex.Client.Office.Outlook
                 // On host version 15.0 and above the right-docked pane is kept at least 350 wide.
                 // The Escape key ends the user's drag, and the return keeps the forced width from
                 // being saved as the setting.
-                if (new Version(((IApplicationInfoBase)Globals.AddIn.ApplicationInfo).ApplicationVersion) >= new Version(15, 0))
+                if (new Version(Globals.AddIn.ApplicationInfo.ApplicationVersion) >= new Version(15, 0))
                 {
                     if (StorePane.Width < 350)
                     {
