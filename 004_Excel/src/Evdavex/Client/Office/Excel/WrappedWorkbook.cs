@@ -51,10 +51,10 @@ namespace Evdavex.Client.Office.Excel
                 Logger.Write("WrappedWorkbook(): Has been downloaded.  Document ID [ " + downloadProperties.ID + " ]");
                 base.ItemID = downloadProperties.ID;
                 base.Version = downloadProperties.Version;
-                base.DataroomId = ((IServerWrappedObject)downloadProperties.WrappedObject).DataroomID;
+                base.DataroomId = downloadProperties.WrappedObject.DataroomID;
                 base.Server = downloadProperties.Server;
                 base.DownloadDate = downloadProperties.Downloaded;
-                base.FolderId = downloadProperties.FolderId ?? ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID;
+                base.FolderId = downloadProperties.FolderId ?? downloadProperties.WrappedObject.ObjectID;
                 // Checked out only when the server flags it, a real user id is set (-1 means none)
                 // and that id is the current user's.
                 base.IsCheckedOut = (((downloadProperties.IsCheckedOut && downloadProperties.CheckedOutUserID != -1) && (downloadProperties.CheckedOutUserID == base.Server.CurrentUserID)) != false);

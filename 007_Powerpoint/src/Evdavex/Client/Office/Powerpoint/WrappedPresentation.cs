@@ -65,13 +65,13 @@ namespace Evdavex.Client.Office.Powerpoint
 
             this.Version = downloadProperties.Version;
 
-            this.DataroomId = ((IServerWrappedObject)downloadProperties.WrappedObject).DataroomID;
+            this.DataroomId = downloadProperties.WrappedObject.DataroomID;
 
             this.Server = downloadProperties.Server;
 
             this.DownloadDate = downloadProperties.Downloaded;
                         
-            this.FolderId = downloadProperties.FolderId ?? ((IServerWrappedObject)downloadProperties.WrappedObject).ObjectID;
+            this.FolderId = downloadProperties.FolderId ?? downloadProperties.WrappedObject.ObjectID;
 
             // Counts as checked out only when the server reports a check-out held by the current
             // user; -1 stands for no user, so a sent item, which is built with -1, is never
