@@ -90,7 +90,7 @@ namespace Evdavex.Client.Office.Core.Controls {
 
             backgroundWorker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs args) {
                
-               DataLoadEventArgs<IServerRequestResult<Dataroom>> eventArgs = (DataLoadEventArgs<IServerRequestResult<Dataroom>>)args.Args<IServerRequestResult<Dataroom>>();
+               DataLoadEventArgs<IServerRequestResult<Dataroom>> eventArgs = args.Args<IServerRequestResult<Dataroom>>();
                IServerRequestResult<Dataroom> requestResult = eventArgs.Data;
 
                TreeNodeCollection nodes = treeObjects.Nodes;

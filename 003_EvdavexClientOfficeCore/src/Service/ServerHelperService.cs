@@ -33,7 +33,7 @@ namespace Evdavex.Client.Office.Core.Service
         /// <returns>Server handle</returns>
         public IServer GetServer(IRecent wrappedObject)
         {
-            return Evdavex.Client.Office.Core.Service.ServerHelper.GetServer((IServerWrappedObject)wrappedObject, DesignTime.ServiceLocator);
+            return Evdavex.Client.Office.Core.Service.ServerHelper.GetServer(wrappedObject, DesignTime.ServiceLocator);
         }
         /// <summary>
         /// Server of the document goes online, if it is realy offline

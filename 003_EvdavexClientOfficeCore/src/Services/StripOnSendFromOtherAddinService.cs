@@ -339,7 +339,7 @@ namespace Evdavex.Client.Office.Core.Services
                             mailParameters.HasCheckedDataroomMailEncryption = true;
 
                             string emailEncryption =
-                                linkTag.Dataroom.Properties.Where(mt => ((SydaRel.EvdavexServices.stringAndanyType)mt).Key == "EncryptOutgoingEmail").Select(mu => ((SydaRel.EvdavexServices.stringAndanyType)mu).Value as string).FirstOrDefault();
+                                linkTag.Dataroom.Properties.Where(mt => mt.Key == "EncryptOutgoingEmail").Select(mu => mu.Value as string).FirstOrDefault();
 
                             if (!string.IsNullOrWhiteSpace(emailEncryption))
                             {

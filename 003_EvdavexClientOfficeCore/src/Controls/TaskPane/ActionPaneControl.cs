@@ -631,8 +631,8 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
 
         private void btnNewFolder_Click(object sender, EventArgs e)
         {
-            ((IOfficeAddInCommand)new CreateFolderCommand(DesignTime.TranslationService, this,
-                DependencyContainer.Instance.GetInstance<ICacheEventAggregator>(), _statusPanelService, folderName => dataroomBrowser.Contains(folderName), () => dataroomBrowser.RefreshBrowser(), CurrentLocationTag)).Execute();
+            new CreateFolderCommand(DesignTime.TranslationService, this,
+                DependencyContainer.Instance.GetInstance<ICacheEventAggregator>(), _statusPanelService, folderName => dataroomBrowser.Contains(folderName), () => dataroomBrowser.RefreshBrowser(), CurrentLocationTag).Execute();
         }
 
         private void ActionPaneControl_SizeChanged(object sender, EventArgs e)

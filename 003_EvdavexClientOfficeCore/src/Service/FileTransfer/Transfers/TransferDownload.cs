@@ -240,7 +240,7 @@ namespace Evdavex.Client.Office.Core.Service.FileTransfer.Transfers
 
                             // The length from the server result sizes the progress stream, so
                             // progress is reported against the server's figure.
-                            this.Length = ((DownloadResult)response.ItemResult).Length;
+                            this.Length = response.ItemResult.Length;
 
                             Stream = new ContentStream(response.ContentStream, ID, this.Length);
                             Stream.ProgressHandler += (sender, e) =>

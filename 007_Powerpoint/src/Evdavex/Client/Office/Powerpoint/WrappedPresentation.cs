@@ -301,7 +301,7 @@ namespace Evdavex.Client.Office.Powerpoint
 
             Logger.Write("CheckSentItems(): Found sent item [ " + StringUtil.SanitizeFilePath(fullName) + " ]");
 
-            IServer server = (IServer)ServerHelper.GetServer(item.ServerUrl, this.ServiceLocator);
+            IServer server = ServerHelper.GetServer(item.ServerUrl, this.ServiceLocator);
 
             if (server == null) { 
                 return;
