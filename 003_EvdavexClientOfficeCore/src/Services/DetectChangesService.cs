@@ -145,9 +145,8 @@ namespace Evdavex.Client.Office.Core.Services
                     Timer.Change(-1, -1);
                     try
                     {
-                        foreach (IOfficeWrappedObject wractiveDocument in DesignTime.ApplicationHelperService.Documents)
+                        foreach (IOfficeWrappedObject document in DesignTime.ApplicationHelperService.Documents)
                         {
-                            IOfficeWrappedObject document = wractiveDocument;
                             // Skips any document that has no server, is awaiting authentication,
                             // is not used with the add-in, is offline, has checkout disabled, is
                             // already checked out, already has a Checkout, CheckoutRevision or
