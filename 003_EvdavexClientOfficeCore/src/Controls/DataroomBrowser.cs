@@ -240,9 +240,8 @@ namespace Evdavex.Client.Office.Core.Controls
                     // example, the 30th result stops the loop before it is added.
                     if (resultCount >= 30) break;
 
-                    TreeItem searchResultTreeItem = searchResult;
-                    var toAdd2 = new ListViewItem(searchResult.Name) { ToolTipText = GetTreeItemToolTip(treeItemCollection.Server, searchResultTreeItem) };
-                    toAdd2.AddTag(treeItemCollection.Server, treeItemCollection.Dataroom, searchResultTreeItem, treeItemCollection);
+                    var toAdd2 = new ListViewItem(searchResult.Name) { ToolTipText = GetTreeItemToolTip(treeItemCollection.Server, searchResult) };
+                    toAdd2.AddTag(treeItemCollection.Server, treeItemCollection.Dataroom, searchResult, treeItemCollection);
                     toAdd2.LoadIcon(lvBrowser.SmallImageList);
                     toAdd.Add(toAdd2);
                 }
