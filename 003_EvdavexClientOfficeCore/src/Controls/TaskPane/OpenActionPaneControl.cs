@@ -240,11 +240,10 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                 // The delegate is copied to a local before invoking so that a handler removed on
                 // another thread between the check and the call does not cause a null invocation.
                 EventHandler<DataLoadEventArgs<IItemTag>> handler = this.OpenRequested;
-                var args = data;
 
                 if (handler != null)
                 {
-                    handler(null, args);
+                    handler(null, data);
                 }
             }
         }
