@@ -137,11 +137,10 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
         {
             get
             {
-                var ctrl = txtName;
 #pragma warning disable 618
-                if (string.IsNullOrWhiteSpace(ctrl.Text))
+                if (string.IsNullOrWhiteSpace(txtName.Text))
                 {
-                    errorProvider.SetError(ctrl, DesignTime.TranslationService.Translate("MsgText_ValidFilenameRequired"));
+                    errorProvider.SetError(txtName, DesignTime.TranslationService.Translate("MsgText_ValidFilenameRequired"));
                     return false;
                 }
                 // A name is valid only if GetValidFilename leaves it unchanged within 255
@@ -149,12 +148,12 @@ namespace Evdavex.Client.Office.Core.Controls.TaskPane
                 // rather than silently corrected.
                 if (txtName.Text != StringUtil.GetValidFilename(txtName.Text, 255))
                 {
-                    errorProvider.SetError(ctrl, DesignTime.TranslationService.Translate("MsgText_ValidFilenameRequired"));
+                    errorProvider.SetError(txtName, DesignTime.TranslationService.Translate("MsgText_ValidFilenameRequired"));
                     return false;
                 }
                 // Clearing the error keeps a stale message from remaining beside the field once
                 // the name is valid.
-                errorProvider.SetError(ctrl, null);
+                errorProvider.SetError(txtName, null);
 #pragma warning restore 618
                 return true;
             }
