@@ -82,44 +82,40 @@ namespace Evdavex.Client.Office.Core.Services
         {
             if (hwnd != 0)
             {
+                try
                 {
-                    {
-                        try
+                    // Panes are built through the dispatcher and the dictionary entry is
+                    // added there, so the entry appears only after all panes were added.
+                    threadDispatcherService.Invoke(
+                        () =>
                         {
-                            // Panes are built through the dispatcher and the dictionary entry is
-                            // added there, so the entry appears only after all panes were added.
-                            threadDispatcherService.Invoke(
-                                () =>
-                                {
-                                    lock (taskPaneLocker)
-                                    {
-                                        if (taskPanes.ContainsKey(hwnd))
-                                            return;
-                                    }
+                            lock (taskPaneLocker)
+                            {
+                                if (taskPanes.ContainsKey(hwnd))
+                                    return;
+                            }
 
-                                    IList<ICustomTaskPane> panes = new List<ICustomTaskPane>();
+                            IList<ICustomTaskPane> panes = new List<ICustomTaskPane>();
 
-                                    this.CreatePropertiesPane(customTaskPaneCollection, window, panes, addInService);
-                                    this.CreateOpenPane(customTaskPaneCollection, window, panes, addInService, applicationInfo.AllowedExtensions);
+                            this.CreatePropertiesPane(customTaskPaneCollection, window, panes, addInService);
+                            this.CreateOpenPane(customTaskPaneCollection, window, panes, addInService, applicationInfo.AllowedExtensions);
 
-                                    this.CreateSavePane(customTaskPaneCollection, hwnd, window, panes, applicationInfo.AllowedExtensions);
-                                    this.CreateCreatePane(customTaskPaneCollection, window, panes);
-                                    this.CreateProgressPane(customTaskPaneCollection, window, panes);
+                            this.CreateSavePane(customTaskPaneCollection, hwnd, window, panes, applicationInfo.AllowedExtensions);
+                            this.CreateCreatePane(customTaskPaneCollection, window, panes);
+                            this.CreateProgressPane(customTaskPaneCollection, window, panes);
 
-                                    // If any Create step throws, the entry is never added and the
-                                    // panes already added to the collection stay there without
-                                    // being tracked.
-                                    lock (taskPaneLocker)
-                                        taskPanes.Add(hwnd, panes);
-                                });
-                        }
-                        catch (Exception e)
-                        {
-                            // Errors are logged and swallowed, so callers see a null pane from the
-                            // following lookup.
-                            exceptionService.HandleException(e, "SetUpTaskPanes failed");
-                        }
-                    }
+                            // If any Create step throws, the entry is never added and the
+                            // panes already added to the collection stay there without
+                            // being tracked.
+                            lock (taskPaneLocker)
+                                taskPanes.Add(hwnd, panes);
+                        });
+                }
+                catch (Exception e)
+                {
+                    // Errors are logged and swallowed, so callers see a null pane from the
+                    // following lookup.
+                    exceptionService.HandleException(e, "SetUpTaskPanes failed");
                 }
             }
         }
