@@ -152,16 +152,6 @@ namespace Evdavex.Client.Office.Core.Util
                         // Syncing Calendar if wished
                         if (DesignTime.SettingsService.CollabGetEvents && !(visitedDataroom != null && visitedDataroom.CalenderEventsFeatureNotSupported))
                         {
-                            if (visitedDataroom != null)
-                            {
-                                if (visitedDataroom.CalenderEventsFeatureNotSupported)
-                                {
-                                    // Not reached: the condition above already skips only the
-                                    // calendar sync, so the task sync below still runs.
-                                    continue;
-                                }
-                            }
-
                             try
                             {
                                 var calendarException = CalendarEvents.Get(OutlookApplication, calendarFolder, server, dataroom);
