@@ -287,7 +287,7 @@ namespace Evdavex.Client.Office.Core.Service
 
             try
             {
-                this.m_ServiceClient.Connect();
+                WithoutSynchronizationContext(() => this.m_ServiceClient.Connect());
                 // Milliseconds gives only the milliseconds part of the duration, so a call taking
                 // 2.5 seconds is logged as 500.
                 this.Logger.Log(LoggingLevel.Info, "Server=\"{0}\" Action=\"{1}\" Duration=\"{2}\"", URLWithoutProtocol, ServerOperationName.Connect, (DateTime.Now - start).Milliseconds);
@@ -1180,7 +1180,7 @@ namespace Evdavex.Client.Office.Core.Service
                     }
                 }
 
-                data = (T)operation.PerformOperation(this.m_ServiceClient, parameters);
+                data = WithoutSynchronizationContext(() => (T)operation.PerformOperation(this.m_ServiceClient, parameters));
 
                 this.Logger.Log(LoggingLevel.Info, "Server=\"{0}\" Action=\"{1}\" Duration=\"{2}\"", this.URLWithoutProtocol, serverOperationName, (DateTime.Now - start).Milliseconds);
 
@@ -1316,6 +1316,24 @@ namespace Evdavex.Client.Office.Core.Service
             // Only the success path reaches this line; every catch block returns its own error
             // result.
             return new ServerRequestResult<T>(data);
+        }
+
+        /// <summary>
+        /// Makes a service call without the calling thread's synchronization context: Mono's HttpWebRequest
+        /// resumes a pending response on that context, so a call made on the UI thread would wait for itself.
+        /// </summary>
+        private static TResult WithoutSynchronizationContext<TResult>(Func<TResult> call)
+        {
+            var callerContext = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(callerContext);
+            }
         }
 
         /// <summary>
