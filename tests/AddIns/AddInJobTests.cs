@@ -115,6 +115,12 @@ namespace Evdavex.Tests.AddIns
         }
 
         [Fact]
+        public void CallsOfOneServerFromSeveralThreadsAtOnceAreAllAnswered()
+        {
+            Run("word", nameof(DocumentAddInHost.CallsOfOneServerFromSeveralThreadsAtOnceAreAllAnswered));
+        }
+
+        [Fact]
         public void OpenInWebInterfaceOpensTheOneTimePasswordLink()
         {
             Run("word", nameof(DocumentAddInHost.OpenInWebInterfaceOpensTheOneTimePasswordLink));
@@ -486,6 +492,24 @@ namespace Evdavex.Tests.AddIns
             WaitFor(() => Stored(stored).CheckOutUser != null);
             Click("btnCheckIn");
             WaitFor(() => Stored(stored).CheckOutUser == null);
+        }
+
+        /// <summary>The add-in calls a server from workers while its UI thread calls it too (a check-in beside the pane's browsing): every call is answered.</summary>
+        public void CallsOfOneServerFromSeveralThreadsAtOnceAreAllAnswered()
+        {
+            var contracts = Folder("Contracts");
+            var answered = 0;
+            ThreadStart calls = () =>
+            {
+                for (int i = 0; i < 50; i++)
+                    if (server.GetItemByName(contracts.ID, "Offer.txt").Data != null)
+                        Interlocked.Increment(ref answered);
+            };
+            var workers = Enumerable.Range(0, 3).Select(n => new Thread(calls)).ToList();
+            workers.ForEach(worker => worker.Start());
+            calls();
+            workers.ForEach(worker => worker.Join());
+            Assert.Equal(200, answered);
         }
 
         /// <summary>"Open in web interface" of a stored document: the browser is given the item's one-time-password login link.</summary>
