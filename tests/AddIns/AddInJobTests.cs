@@ -276,6 +276,8 @@ namespace Evdavex.Tests.AddIns
             {
                 DesignTime.SettingsService.SaveServerConfig(new ServerConfig(url, false, "alice@example.com", SecurityUtil.GetSecureString("alice-secret"), true));
                 server = ServerHelper.GetServer(url, DesignTime.ServiceLocator);
+                // Mono opens a client's channel factories and checks the server's certificate without a lock: the first call goes alone.
+                server.GetDatarooms();
             }
 
             // The user opens a document of this host (after the add-in has started).
