@@ -198,6 +198,8 @@ namespace Evdavex.Tests.Outlook
             settings = addIn.ServiceLocatorX.GetInstance<ISettingsService>();
             settings.SaveServerConfig(new ServerConfig(url, false, "alice@example.com", SecurityUtil.GetSecureString("alice-secret"), true));
             server = ServerHelper.GetServer(url, addIn.ServiceLocatorX);
+            // Mono opens a client's channel factories and checks the server's certificate without a lock: the first call goes alone.
+            server.GetDatarooms();
         }
 
         public void StartShowsTheRibbonsAndTheStorePane()
