@@ -9,6 +9,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using Microsoft.Office.Core;
 
@@ -29,6 +30,10 @@ namespace Microsoft.Office.StandIn
         private static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
         private byte[] content;
+        private bool saved;
+        // Office's documents live in the apartment of its UI thread: a call from another thread waits until that thread is free.
+        private readonly SynchronizationContext apartment = SynchronizationContext.Current;
+        private readonly Thread owner = Thread.CurrentThread;
 
         private DocumentFile(string fullName, byte[] content, bool readOnly)
         {
@@ -50,7 +55,18 @@ namespace Microsoft.Office.StandIn
 
         public bool ReadOnly { get; private set; }
 
-        public bool Saved { get; set; }
+        public bool Saved
+        {
+            get
+            {
+                if (apartment == null || Thread.CurrentThread == owner)
+                    return saved;
+                var value = false;
+                apartment.Send(state => value = saved, null);
+                return value;
+            }
+            set { saved = value; }
+        }
 
         public DocumentProperties CustomProperties { get; }
 
