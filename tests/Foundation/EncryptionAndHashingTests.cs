@@ -7,6 +7,7 @@ using System.Text;
 using Evdavex.Client.Tools.Encryption;
 using Evdavex.Client.Tools.Hashing.Provider;
 using Evdavex.Client.Tools.Hashing.Services;
+using Evdavex.Client.Tools.Helpers;
 using Evdavex.IO;
 using Evdavex.Security;
 using Xunit;
@@ -68,6 +69,12 @@ namespace Evdavex.Tests.Foundation
 
             Assert.Equal("25F9E794323B453885F5181F1B624D0B", new HashingService(new Md5Provider()).GetFormatedHash(Stream()));
             Assert.Equal("15E2B0D3C33891EBB0F1EF609EC419420C20E320CE94C65FBC8C3312448EB225", new HashingService(new SHA256Provider()).GetFormatedHash(Stream()));
+        }
+
+        [Fact]
+        public void StringHashKeepsEveryByteOfTheDigest()
+        {
+            Assert.Equal("15E2B0D3C33891EBB0F1EF609EC419420C20E320CE94C65FBC8C3312448EB225", StringUtil.ComputeHash("123456789"));
         }
 
         [Fact]

@@ -1,3 +1,6 @@
+using System.Globalization;
+using System.Threading;
+using System.Xml;
 using Evdavex.Client.Tools.Helpers;
 using Evdavex.Client.Tools.Services;
 using Xunit;
@@ -18,6 +21,23 @@ namespace Evdavex.Tests.Foundation
         {
             Assert.True(new SamlTokenFromCookieService().CheckSamlLoginCookie("ASP.NET_SessionId=abc; apilogintoken=PIN=xyz", out var token));
             Assert.Equal("xyz", token);
+        }
+
+        [Fact]
+        public void XmlDecimalReadsTheSameOnAMachineWithDecimalCommas()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var xml = new XmlDocument();
+                xml.LoadXml("<evdavex><ratio>1.5</ratio></evdavex>");
+                Assert.Equal(1.5, XmlUtil.GetDouble(xml, "/ratio", 0));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

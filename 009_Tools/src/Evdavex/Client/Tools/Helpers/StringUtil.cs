@@ -1081,7 +1081,7 @@ namespace Evdavex.Client.Tools.Helpers
 				hash = hashAlgorithm.ComputeHash(hash);
 			}
 
-			return Encoding.ASCII.GetString(hash);
+			return BitConverter.ToString(hash).Replace("-", string.Empty);
 		}
 		#endregion
 

@@ -125,9 +125,9 @@ namespace Evdavex.Client.Tools.Helpers
         XmlNode xmlNode = xmlDocument.SelectSingleNode(xmlPath);
         if (xmlNode != null)
         {
-          // Parsing follows the current culture, so "1.5" may fail or read differently on a
-          // machine using a comma as decimal separator; on failure the default is kept.
-          result = System.Convert.ToDouble(xmlNode.InnerText);
+          // Parsed with the invariant culture, as XML writes numbers, so "1.5" reads the same on
+          // every machine; on failure the default is kept.
+          result = System.Convert.ToDouble(xmlNode.InnerText, System.Globalization.CultureInfo.InvariantCulture);
         }
       }
       catch {}
