@@ -90,6 +90,12 @@ namespace Evdavex.Tests.AddIns
             Run(app, nameof(DocumentAddInHost.CheckOutAndCheckInStoreANewVersion));
         }
 
+        [Fact]
+        public void ACheckInTheServerRefusesIsReportedAsAProblem()
+        {
+            Run("word", nameof(DocumentAddInHost.ACheckInTheServerRefusesIsReportedAsAProblem));
+        }
+
         [Theory, InlineData("excel"), InlineData("powerpoint"), InlineData("word")]
         public void ADocumentClosedWithItsCheckOutUndoneOpensAgainWithItsActions(string app)
         {
@@ -130,6 +136,12 @@ namespace Evdavex.Tests.AddIns
         public void AProxyChangedInOptionsIsUsedByTheNextRequest()
         {
             Run("word", nameof(DocumentAddInHost.AProxyChangedInOptionsIsUsedByTheNextRequest));
+        }
+
+        [Fact]
+        public void TheProxyCredentialsDialogShowsTheCredentialsGivenBefore()
+        {
+            Run("word", nameof(DocumentAddInHost.TheProxyCredentialsDialogShowsTheCredentialsGivenBefore));
         }
 
         private static void Run(string app, string job)
@@ -440,6 +452,18 @@ namespace Evdavex.Tests.AddIns
             Assert.Equal(2, Stored(stored).Version);
         }
 
+        /// <summary>The check-out is undone on the server (in its web interface) before the user checks the document in: the refusal is shown.</summary>
+        public void ACheckInTheServerRefusesIsReportedAsAProblem()
+        {
+            var stored = SaveToDataroom();
+            Click("btnCheckOut");
+            WaitFor(() => Stored(stored).CheckOutUser != null);
+            server.UndoCheckoutDocument(stored.ID, null);
+
+            Click("btnCheckIn");
+            WaitFor(() => messages.Any(message => message.Contains("The document could not be checked in.")));
+        }
+
         /// <summary>A stored document opened, checked out and closed with Yes to the undo-check-out question opens again with its actions.</summary>
         public void ADocumentClosedWithItsCheckOutUndoneOpensAgainWithItsActions()
         {
@@ -597,6 +621,20 @@ namespace Evdavex.Tests.AddIns
             server.Ping();
             // The service clients go through WebRequest.DefaultWebProxy (the stand-in's 127.0.0.1 bypasses it).
             Assert.Equal(new Uri("http://127.0.0.1:3129/"), System.Net.WebRequest.DefaultWebProxy.GetProxy(new Uri("https://dataroom.example/")));
+        }
+
+        /// <summary>A proxy asks for credentials again: the dialog shows the ones given before, and the user retypes only the password.</summary>
+        public void TheProxyCredentialsDialogShowsTheCredentialsGivenBefore()
+        {
+            using (var dialog = new GetCredentialsDialog(DesignTime.TranslationService, "proxy-user", SecurityUtil.GetSecureString("old-secret")))
+            {
+                dialog.Show();
+                Assert.Equal("proxy-user", dialog.Controls.Find("txtUsername", true).Single().Text);
+                Assert.True(dialog.Controls.Find("btnOk", true).Single().Enabled);
+                dialog.Controls.Find("txtPassword", true).Single().Text = "new-secret";
+                Assert.Equal("proxy-user", dialog.Username);
+                Assert.Equal("new-secret", SecurityUtil.GetStringFromSecure(dialog.Password));
+            }
         }
 
         /// <summary>Clicks a ribbon button of the active window: calls the onAction callback its ribbon XML names.</summary>

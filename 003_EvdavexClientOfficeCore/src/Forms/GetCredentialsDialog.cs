@@ -54,11 +54,12 @@ namespace Evdavex.Client.Office.Core.Forms
 		public GetCredentialsDialog(ITranslationService translationService, string username, SecureString password)
 			: this(translationService)
 		{
-			// These values are stored without filling the text boxes, so they are returned
-			// unchanged unless the user types. OK stays disabled until both boxes have been
-			// edited.
+			// The preset values are shown in the text boxes, so the user sees what is returned
+			// and OK is enabled when both are present.
 			Username = username;
 			Password = password;
+			txtUsername.Text = username;
+			txtPassword.Text = password == null ? null : SecurityUtil.GetStringFromSecure(password);
 		}
 
 		public string Description

@@ -40,12 +40,16 @@ namespace Evdavex.Client.Office.Core.Service.Operations
             ApplicationHelperService.ShowProgressStatus(wrappedObject, _translationService.Translate("MsgText_CheckingInDocument"), true);
             try
             {
-                wrappedObject.Server.CheckinDocument(wrappedObject.ItemID, reason, gocPolicyConfirmed);
+                // The server's refusal comes back as the result's error, and is handled as a throw.
+                var checkinResult = wrappedObject.Server.CheckinDocument(wrappedObject.ItemID, reason, gocPolicyConfirmed);
+                if (checkinResult.Error != null)
+                    throw checkinResult.Error.Exception;
             }
             catch
             {
-                // A failed check-in is only reported; the refresh below still runs so local state
-                // matches the server either way.
+                // A failed check-in is reported and fails the operation; the refresh below still
+                // runs so local state matches the server either way.
+                Status = OperationStatus.Failed;
                 if (!SuppressErrors)
                     UserInteractionHelper.Instance.NotifyError(new WindowWrapper(wrappedObject.OwnerWindow), "MsgText_CheckInProblem", null, true);
             }
@@ -70,12 +74,15 @@ namespace Evdavex.Client.Office.Core.Service.Operations
                 else
                     ProcessErrorMessage(wrappedObject, project.Error.Message, "Check-in error with get item: " + project.Error.Message);
 
-                // Runs even after a failed get-item; ProcessErrorMessage already set Status to
-                // Failed, but the lines below set it to Succeeded again.
+                // Runs even after a failed check-in or get-item; a Failed status set by either
+                // stays.
                 _checkinHandler.HandleCheckin(wrappedObject);
 
-                Succeeded = true;
-                Status = OperationStatus.Complete;
+                if (Status != OperationStatus.Failed)
+                {
+                    Succeeded = true;
+                    Status = OperationStatus.Complete;
+                }
 
             }
             catch (Exception)
