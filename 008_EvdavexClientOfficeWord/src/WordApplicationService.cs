@@ -63,9 +63,9 @@ namespace Evdavex.Client.Office.Word
 
         public bool IsActiveDataroomCheckOutEnabled
         {
-            // Wraps the active document anew on each read, so the constructor runs again,
-            // including the sent-item lookup and the consumption of any pending download entry.
-            get{return new WrappedDocument(Globals.ThisAddIn.Application.ActiveDocument).IsCheckoutEnabledOnDataroom();}
+            // Reads the registered wrapper of the active document, so a pending download entry is
+            // left to it.
+            get{return Globals.ThisAddIn.GetWrappedObject(Globals.ThisAddIn.Application.ActiveDocument).IsCheckoutEnabledOnDataroom();}
         }
 
         public void AddDownloadProperties(string key, IDownloadProperties downloadProperties)

@@ -65,8 +65,9 @@ namespace Evdavex.Client.Office.Excel
 
         public bool IsActiveDataroomCheckOutEnabled
         {
-            // Reads the checkout setting of whichever workbook is active at the time of the call.
-            get { return new WrappedWorkbook(OfficeAddInHost.AddIn.hostApplication.ActiveWorkbook).IsCheckoutEnabledOnDataroom(); }
+            // Reads the checkout setting of whichever workbook is active at the time of the call,
+            // through its registered wrapper, so a pending download entry is left to it.
+            get { return OfficeAddInHost.AddIn.GetWrappedWorkbook(OfficeAddInHost.AddIn.hostApplication.ActiveWorkbook).IsCheckoutEnabledOnDataroom(); }
         }
 
         /// <summary>

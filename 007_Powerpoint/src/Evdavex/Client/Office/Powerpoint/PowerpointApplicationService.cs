@@ -114,9 +114,10 @@ namespace Evdavex.Client.Office.Powerpoint
         /// <value><c>true</c> if the active document is a powerpoint document and check out is enabled for the dataroom to which this document belongs; otherwise, <c>false</c>.</value>
         public bool IsActiveDataroomCheckOutEnabled
         {
-            // Wraps the current ActivePresentation on each read; the answer depends on whichever
-            // presentation is active at the moment of the call.
-            get { return new WrappedPresentation(Globals.ThisAddIn.Application.ActivePresentation).IsCheckoutEnabledOnDataroom(); }
+            // Reads the registered wrapper of the current ActivePresentation, so a pending
+            // download entry is left to it; the answer depends on whichever presentation is
+            // active at the moment of the call.
+            get { return Globals.ThisAddIn.GetWrappedObject(Globals.ThisAddIn.Application.ActivePresentation).IsCheckoutEnabledOnDataroom(); }
         }
 
         /// <summary>
