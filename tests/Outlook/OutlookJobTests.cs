@@ -27,6 +27,7 @@ using SydaRel.EvdavexServices;
 using Xunit;
 using Application = Microsoft.Office.Interop.Outlook.Application;
 using MailItem = Microsoft.Office.Interop.Outlook.MailItem;
+using TaskItem = Microsoft.Office.Interop.Outlook.TaskItem;
 using Exception = System.Exception;
 
 namespace Evdavex.Tests.Outlook
@@ -73,6 +74,18 @@ namespace Evdavex.Tests.Outlook
         public void LinkTypeChosenForTheMailStaysWhenMoreLinksAreInserted()
         {
             Run(nameof(OutlookHost.LinkTypeChosenForTheMailStaysWhenMoreLinksAreInserted));
+        }
+
+        [Fact]
+        public void ALinkToAFolderIsInsertedIntoTheMail()
+        {
+            Run(nameof(OutlookHost.ALinkToAFolderIsInsertedIntoTheMail));
+        }
+
+        [Fact]
+        public void TaskSyncAddsTheDataroomsTaskBesideATaskOfAnotherServerWithTheSameId()
+        {
+            Run(nameof(OutlookHost.TaskSyncAddsTheDataroomsTaskBesideATaskOfAnotherServerWithTheSameId));
         }
 
         [Fact]
@@ -333,6 +346,35 @@ namespace Evdavex.Tests.Outlook
             wrappedInspector.MailParameters.LinkType = SendLinkType.Externals;
             InsertLink(wrappedInspector, new ItemTag(server, room, (TreeItem)server.GetItemByName(Folder("Financials").ID, "Budget.csv").Data, null));
             Assert.Equal(SendLinkType.Externals, wrappedInspector.MailParameters.LinkType);
+        }
+
+        public void ALinkToAFolderIsInsertedIntoTheMail()
+        {
+            var contracts = Folder("Contracts");
+            MailItem mail = outlook.CreateItem(OlItemType.olMailItem);
+            mail.HTMLBody = "<html><body><p>All contracts.</p></body></html>";
+            mail.Display();
+            InsertLink(addIn.GetWrappedInspector(mail.GetInspector), new ItemTag(server, server.GetDataroom(contracts.DataroomID).Data, contracts, null));
+            Assert.Contains(LinkPlaceholder + contracts.ID + ")_", mail.HTMLBody);
+        }
+
+        /// <summary>Options, collaboration: tasks are synchronized; a task that another server gave the same ID stays as it is.</summary>
+        public void TaskSyncAddsTheDataroomsTaskBesideATaskOfAnotherServerWithTheSameId()
+        {
+            settings.CollabGetTasks = true;
+            settings.CollabSyncOnlyVisitedDataroom = false;
+            var task = server.CreateTask(Folder("Contracts").ID, "Review the offer", "Read it", DateTime.Now.AddDays(7), new[] { "alice@example.com" }).Data;
+            TaskItem other = outlook.CreateItem(OlItemType.olTaskItem);
+            other.Subject = "Call the bank";
+            ItemHelper.SetProperty(other, "EvdavexID", task.ID.ToString());
+            ItemHelper.SetProperty(other, "EvdavexDataroomID", task.DataroomID.ToString());
+            ItemHelper.SetProperty(other, "EvdavexServer", "dataroom.example/");
+            other.Save();
+
+            CollabSync.Start(addIn.ApplicationInfo, outlook, addIn.Tasks, addIn.Calendar);
+            CollabSync.SyncCollab();
+            WaitFor(() => addIn.Tasks.Items.Cast<TaskItem>().Any(item => item.Subject == "Review the offer"));
+            Assert.Equal("Call the bank", other.Subject);
         }
 
         private static void InsertLink(WrappedInspector wrappedInspector, ItemTag tag)

@@ -84,7 +84,7 @@ namespace Evdavex.Client.Office.Core.Util
                         try
                         {
                             var calendarEvent = new WrappedCalendarEvent((CalendarEvent)item, server, dataroom);
-                            var outlookAppointmentItem = calendarFolder.FindAppointment((CalendarEvent)item);
+                            var outlookAppointmentItem = calendarFolder.FindAppointment((CalendarEvent)item, server);
 
                             new Appointment(app, outlookAppointmentItem, calendarEvent);
                         }
@@ -148,16 +148,18 @@ namespace Evdavex.Client.Office.Core.Util
             }
         }
 
-        private static AppointmentItem FindAppointment(this MAPIFolder calendarFolder, CalendarEvent calendarEvent)
+        private static AppointmentItem FindAppointment(this MAPIFolder calendarFolder, CalendarEvent calendarEvent, IServer server)
         {
             AppointmentItem appointmentItem = null;
 
             try
             {
-                // Matching uses only EvdavexID, without server or dataroom, so equal IDs from
-                // different datarooms resolve to the same item. Returns null if not found or on
-                // error.
-                appointmentItem = calendarFolder.Items.OfType<AppointmentItem>().FirstOrDefault(ap => ItemHelper.GetProperty(ap, "EvdavexID", "-1") == calendarEvent.ID.ToString());
+                // Matches EvdavexID, dataroom and server, as clean does, so an event of another
+                // dataroom or server with the same ID is not taken. Returns null if not found or
+                // on error.
+                appointmentItem = calendarFolder.Items.OfType<AppointmentItem>().FirstOrDefault(ap => ItemHelper.GetProperty(ap, "EvdavexID", "-1") == calendarEvent.ID.ToString() &&
+                        ItemHelper.GetProperty(ap, "EvdavexDataroomID", "-1") == calendarEvent.DataroomID.ToString() &&
+                        ItemHelper.GetProperty(ap, "EvdavexServer", string.Empty).ToLower() == server.URLWithoutProtocol.ToLower());
             }
             catch (System.Exception ex)
             {

@@ -346,9 +346,9 @@ namespace Evdavex.Client.Office.Outlook
                                 }
                             }
 
-                            // Non-file tags and files without the SeeUser permission bit stop the
-                            // whole insert and report a failure with a null error.
-                            if (CanCheckUserRights(tag) == false)
+                            // Files without the SeeUser permission bit stop the whole insert and
+                            // report a failure with a null error; other items are not checked.
+                            if (tag.ItemType == ItemType.Document && CanCheckUserRights(tag) == false)
                             {
                                 // check the user rights of the target users on the item
                                 // this operation is implemented for BLItem of the type _BLType.T_FILE in the TreeItem class

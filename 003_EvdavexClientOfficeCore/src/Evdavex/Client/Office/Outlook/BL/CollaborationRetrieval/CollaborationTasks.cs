@@ -80,7 +80,7 @@ namespace Evdavex.Client.Office.Outlook.BL.CollaborationRetrieval
                 {
                     // GetTask returns null when there is no local match; TaskItem receives that
                     // null.
-                    var oanTask = GetTask(tasksFolder, collTask);
+                    var oanTask = GetTask(tasksFolder, collTask, server);
                     new TaskItem(outlook, oanTask, new WrappedCollaborationTask(collTask, server, dataroom));
                 }
                 catch (Exception ex)
@@ -180,15 +180,17 @@ namespace Evdavex.Client.Office.Outlook.BL.CollaborationRetrieval
         /// When several items share the ID, the last one wins and the earlier matches are never
         /// released.
         /// </summary>
-        private static OfficeOutlook.TaskItem GetTask(OfficeOutlook.MAPIFolder tasksFolder, Task collTask)
+        private static OfficeOutlook.TaskItem GetTask(OfficeOutlook.MAPIFolder tasksFolder, Task collTask, IServer server)
         {
             OfficeOutlook.TaskItem task = null;
             try
             {
                 foreach (OfficeOutlook.TaskItem t in tasksFolder.Items)
                 {
-                    // Matches Items EvdavexID
-                    if (ItemHelper.GetProperty(t, "EvdavexID", "-1") == collTask.ID.ToString())
+                    // Matches Items EvdavexID, Dataroom and Server
+                    if (ItemHelper.GetProperty(t, "EvdavexID", "-1") == collTask.ID.ToString() &&
+                        ItemHelper.GetProperty(t, "EvdavexDataroomID", "-1") == collTask.DataroomID.ToString() &&
+                        ItemHelper.GetProperty(t, "EvdavexServer", string.Empty).ToLower() == server.URLWithoutProtocol.ToLower())
                     {
                         task = t;
                         continue;
